@@ -1,0 +1,121 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Content;
+
+namespace Maison
+{
+    /// <summary>
+    /// この部屋を襲撃
+    /// </summary>
+    class KanbanMenuScreen : MenuScreen
+    {
+        private Texture2D tex;
+
+        private MenuEntry[] Menus = new MenuEntry[7];
+
+        #region Initialization
+        public KanbanMenuScreen()
+            : base("Kanban")
+        {
+            // Flag that there is no need for the game to transition
+            // off when the pause menu is on top of it.
+            IsPopup = true;
+            TransitionOnTime = TimeSpan.FromSeconds(0.2);
+            TransitionOffTime = TimeSpan.FromSeconds(0.2);
+
+            TitleColor = Color.White;
+            // Entries 0 to 5 are always listed. Entry 6 (Boss) is left out once the boss of the
+            // current mansion type has been killed, so the index order of Menus is fixed.
+            Position = new Vector2(260f, 180f);
+
+            Menus[0] = new MenuEntry("Normal");
+            Menus[1] = new MenuEntry("HighRate");
+            Menus[2] = new MenuEntry("Strong");
+            Menus[3] = new MenuEntry("HighRate-MoreStrong");
+            Menus[4] = new MenuEntry("VeryStrong");
+            Menus[5] = new MenuEntry("HighRate-VeryStrong");
+            Menus[6] = new MenuEntry("Boss");
+
+            MenuEntry backMenuEntry = new MenuEntry(Language.Mes_controlInRoomBack);
+
+            for (int i = 0; i < Menus.Length; i++)
+            {
+                Menus[i].Selected += KanbanMenuEntrySelected;
+                Menus[i].MenuColor = Color.White;
+            }
+            backMenuEntry.Selected += OnCancel;
+            backMenuEntry.MenuColor = Color.White;
+
+
+            for (int i = 0; i < Menus.Length; i++)
+            {
+                // The list of entries is built once in the constructor, so a boss killed while
+                // this screen is open still shows until the screen is made again.
+                if (i != 6 || !Maison.MyGameData.maouData.BossKilled[Maison.MyGameData.mansion.mansionType])
+                {
+                    MenuEntries.Add(Menus[i]);
+                }
+            }
+
+            MenuEntries.Add(backMenuEntry);
+        }
+
+        public override void LoadContent()
+        {
+            base.LoadContent();
+            tex = Content.Load<Texture2D>("title\\kanban_window");
+        }
+
+        #endregion
+
+        #region Handle Input
+
+
+        /// <summary>
+        /// All difficulty entries share one handler; which entry was chosen is not read here.
+        /// </summary>
+        void KanbanMenuEntrySelected(object sender, PlayerIndexEventArgs e)
+        {
+            Maison.TempData.CalkEnemySpawn();
+            // Closes the popup and goes back to the room screen under it.
+            ExitScreen(false);
+        }
+
+        #endregion
+
+        #region Drawing
+
+        /// <summary>
+        /// Draws the window and the button hints, and then chains to the
+        /// base MenuScreen.Draw.
+        /// </summary>
+        public override void Draw(GameTime gameTime)
+        {
+            SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
+
+            spriteBatch.Begin();
+
+            //説明
+            spriteBatch.Draw(tex, new Vector2(127f, 22f), Color.White * (1f - TransitionPosition));
+
+            // Button hints sit at fixed pixel positions; the label starts after the width of the
+            // glyph and is drawn 3 px lower at 0.65 scale.
+            Vector2 pos = new Vector2(788f, 616f);
+            spriteBatch.DrawString(ScreenManager.ButtonFont, "A", pos, Color.White);
+            spriteBatch.DrawString(ScreenManager.Font, Language.Mes_controlInRoomBuySelect,
+                    new Vector2(pos.X + ScreenManager.ButtonFont.MeasureString("A").X, pos.Y + 3), Color.White, 0, Vector2.Zero, 0.65f, SpriteEffects.None, 0);
+
+            pos = new Vector2(936f, 616f);
+            spriteBatch.DrawString(ScreenManager.ButtonFont, "B", pos, Color.White);
+            spriteBatch.DrawString(ScreenManager.Font, Language.Mes_controlInRoomBack,
+                    new Vector2(pos.X + ScreenManager.ButtonFont.MeasureString("B").X, pos.Y + 3), Color.White, 0, Vector2.Zero, 0.65f, SpriteEffects.None, 0);
+
+            spriteBatch.End();
+
+            base.Draw(gameTime);
+        }
+        #endregion
+    }
+}
