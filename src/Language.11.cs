@@ -305,7 +305,7 @@ namespace Maison
         {
             // The stat changes from these exercise entries go through AgentControl.addStatus with
             // false as the last argument. Sizes range from 0.075 here to 1 on the treadmill.
-            AgentControl.addStatus(ref state, Maison.Status.Fatigue, 0.075f, false);
+            AgentControl.addStatus(ref state, Status.Fatigue, 0.075f, false);
             return;
         }
 
@@ -336,7 +336,7 @@ namespace Maison
 
         private static void dgv(AgentState state)
         {
-            AgentControl.addStatus(ref state, Maison.Status.Muscle, 0.125f, false);
+            AgentControl.addStatus(ref state, Status.Muscle, 0.125f, false);
             return;
         }
 
@@ -365,7 +365,7 @@ namespace Maison
 
         private static void dha(AgentState state)
         {
-            AgentControl.addStatus(ref state, Maison.Status.Defense, 0.25f, false);
+            AgentControl.addStatus(ref state, Status.Defense, 0.25f, false);
             return;
         }
 
@@ -395,7 +395,7 @@ namespace Maison
         private static void dhf(AgentState state)
         {
             // Bench presses add Muscle 0.6, nearly five times the 0.125 from lifting weights.
-            AgentControl.addStatus(ref state, Maison.Status.Muscle, 0.6f, false);
+            AgentControl.addStatus(ref state, Status.Muscle, 0.6f, false);
             return;
         }
 
@@ -425,7 +425,7 @@ namespace Maison
         private static void dhk(AgentState state)
         {
             // Defense 0.6 here, against 0.25 for punch practice.
-            AgentControl.addStatus(ref state, Maison.Status.Defense, 0.6f, false);
+            AgentControl.addStatus(ref state, Status.Defense, 0.6f, false);
             return;
         }
 
@@ -454,7 +454,7 @@ namespace Maison
         private static void dhp(AgentState state)
         {
             // The treadmill adds Fatigue 1, the largest exercise stat change in this file.
-            AgentControl.addStatus(ref state, Maison.Status.Fatigue, 1f, false);
+            AgentControl.addStatus(ref state, Status.Fatigue, 1f, false);
             return;
         }
 
@@ -589,7 +589,7 @@ namespace Maison
         private static void dij(AgentState state)
         {
             // Reason 0.125 per call. Magic reading on later shelves gives 0.25, 0.32 and 0.85.
-            AgentControl.addStatus(ref state, Maison.Status.Reason, 0.125f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.125f, false);
             return;
         }
 
@@ -667,7 +667,7 @@ namespace Maison
 
         private static void dix(AgentState state)
         {
-            AgentControl.addStatus(ref state, Maison.Status.Reason, 0.25f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.25f, false);
             return;
         }
 
@@ -781,7 +781,7 @@ namespace Maison
         private static void djn(AgentState state)
         {
             // Reason 0.32 per call.
-            AgentControl.addStatus(ref state, Maison.Status.Reason, 0.32f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.32f, false);
             return;
         }
 
@@ -901,7 +901,7 @@ namespace Maison
         private static void dkh(AgentState state)
         {
             // Reason 0.85, the largest Reason gain here.
-            AgentControl.addStatus(ref state, Maison.Status.Reason, 0.85f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.85f, false);
             return;
         }
 

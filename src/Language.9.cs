@@ -24,7 +24,7 @@ namespace Maison {
 		private static string lget_normal(AgentState state) {
 			// For the first game hour of the activity only the plain caption is shown, whatever
 			// the traits.
-			if(state.tick < Maison.Setting.TimeHour) return "sleeping in bed";
+			if(state.tick < Setting.TimeHour) return "sleeping in bed";
 			// Below 40% of max hitpoints the resident shows as passed out, e.g. 39 of 100.
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
@@ -140,7 +140,7 @@ namespace Maison {
 		}
 
 		private static string lsys_hammonc(AgentState state) {
-			if(state.tick < Maison.Setting.TimeHour) return "sleeping in a hammock";
+			if(state.tick < Setting.TimeHour) return "sleeping in a hammock";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
 			// The hammock uses the same 0.2 and 0.8 thresholds for both the trait bands and the
@@ -203,7 +203,7 @@ namespace Maison {
 		}
 
 		private static string ldup_normal(AgentState state) {
-			if(state.tick < Maison.Setting.TimeHour) return "sleeping in a double bed";
+			if(state.tick < Setting.TimeHour) return "sleeping in a double bed";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
 			//活力パワー15%以下の場合の会話
@@ -292,7 +292,7 @@ namespace Maison {
 
 
 		private static string lswv_obj_kegai(AgentState state) {
-			if(state.tick < Maison.Setting.TimeHour) return "sleeping in a swivel bed";
+			if(state.tick < Setting.TimeHour) return "sleeping in a swivel bed";
 			if (state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
 			//活力パワー75%以上の場合の会話
@@ -366,7 +366,7 @@ namespace Maison {
 		//	治療
 
 		private static string lrp_obj_ryokai(AgentState state) {
-			if (state.tick < Maison.Setting.TimeHour) return "In the recovery pod";
+			if (state.tick < Setting.TimeHour) return "In the recovery pod";
 			// Any missing hitpoint at all counts as being treated, unlike the 40% threshold the
 			// beds use.
 			if (state.hitpoint < state.hitpoint_max) return "being treated in the recovery pod";
@@ -402,7 +402,7 @@ namespace Maison {
 
 		//	キングサイズの寝心地
 		private static string lkst_obj_kegai(AgentState state){
-			if(state.tick < Maison.Setting.TimeHour) return "sleeping in a king bed";
+			if(state.tick < Setting.TimeHour) return "sleeping in a king bed";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
 			//活力パワー75%以上の場合の会話
