@@ -56,7 +56,10 @@ namespace Maison
         public float Atr_Desire;
         public float Atr_Clean;
         public float Atr_Charm;
-        public float Atr_Hot;
+        /// <summary>
+        /// The warmth the race likes, 0 cold to 1 hot; middling where an entry leaves it out.
+        /// </summary>
+        public float Atr_Hot = 0.5f;
         public float Wea_Taiyo = 1f;
         public float Wea_Rain = 1f;
         public float Wea_Yoru = 1f;

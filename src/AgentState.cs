@@ -1,12 +1,15 @@
-using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
 
 namespace Maison
 {
+    /// <summary>
+    /// Out: away from the mansion. In: in its room. Mansion: on foot in the mansion's halls.
+    /// </summary>
     public enum AgentField
     {
         Out,
         In,
+        Mansion,
     }
 
     public enum AgentMove
@@ -103,10 +106,14 @@ namespace Maison
         public int[] parent = { -1, -1 };
         public int wantKagu = -1;
         public float wantKaguLine;
+        /// <summary>
+        /// Game ms since the current activity or move began.
+        /// </summary>
         public double tick;
-        public double stateTick;
+        /// <summary>
+        /// Where the agent stands on the mansion view (1280x720).
+        /// </summary>
         public Vector2 position;
-        public Vector2 targetPos;
         public Animation anim = new Animation();
         public Animation stateAnim = new Animation();
         public float hitpoint;

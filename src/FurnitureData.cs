@@ -52,26 +52,172 @@ namespace Maison
             return cells;
         }
 
+        /// <summary>
+        /// Empties a slot, leaving its type, and the room's value drops.
+        /// </summary>
         public static void deleteRoomFurniture(int roomNum, int slot)
         {
             Room room = Maison.MyGameData.mansion.rooms[roomNum];
             room.furnitures[slot] = room.furnitures[slot] / 100 * 100;
+            room.calkKati();
         }
 
-        public static float checkTemperature(ref AgentState state) { return 0f; }
-        public static float calcEat(ref AgentState state) { return 0f; }
-        public static float calcSleep(ref AgentState state) { return 0f; }
-        public static float calcLove(ref AgentState state, float rate) { return 0f; }
-        public static float calcRegain(ref AgentState state, float rate) { return 0f; }
-        public static float calcDisease(ref AgentState state, float a, float b) { return 0f; }
-        public static void startLove(ref AgentState state) { }
-        public static void startRegain(ref AgentState state) { }
-        public static void startDisease(ref AgentState state) { }
-        public static void doEat(float rate, ref AgentState state, ref double gameTime) { }
-        public static void doSleep(float rate, ref AgentState state, ref double gameTime) { }
-        public static void doLove(float rate, ref AgentState state, ref double gameTime) { }
-        public static void doRegain(float rate, ref AgentState state, ref double gameTime) { }
-        public static void doExercise(ref AgentState state, float rate, ref double gameTime) { }
-        public static void doDisease(ref AgentState state, ref double gameTime) { }
+        /// <summary>
+        /// Room temperature (0 cold, 1 hot) for each variant of the air conditioner in slot 4.
+        /// </summary>
+        static readonly float[] Temperature = { 0.5f, 0.4f, 0.5f, 1f, 0f, 0.5f };
+
+        public static float checkTemperature(ref AgentState state)
+        {
+            return Temperature[Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100];
+        }
+
+        static float Tired(AgentState state)
+        {
+            return 1f - state.hitpoint / state.hitpoint_max;
+        }
+
+        /// <summary>
+        /// Hungry at meal times (6-9, 11-14, 18-21), the more so when tired.
+        /// </summary>
+        public static float calcEat(ref AgentState state)
+        {
+            int hour = TimeData.Hour;
+            return hour >= 6 && hour < 9 || hour >= 11 && hour < 14 || hour >= 18 && hour < 21 ? 300f + 300f * Tired(state) : 0f;
+        }
+
+        /// <summary>
+        /// Sleepy at night (22-6), by day only when worn out.
+        /// </summary>
+        public static float calcSleep(ref AgentState state)
+        {
+            return TimeData.Hour >= 22 || TimeData.Hour < 6 ? 500f + 1000f * Tired(state) : Tired(state) > 0.5f ? 1000f * Tired(state) : 0f;
+        }
+
+        /// <summary>
+        /// Wants its lover, at home and in the room, by its desire plus the furniture's bonus.
+        /// </summary>
+        public static float calcLove(ref AgentState state, float bonus)
+        {
+            AgentState lover = AgentControl.getStateFromSerial(state.lover);
+            return !state.isChild && lover != null && lover.field == AgentField.In && lover.roomNum == state.roomNum ? 300f * (state.atr_desire + bonus) : 0f;
+        }
+
+        /// <summary>
+        /// Below half its hit points, the more the weaker it is and the more the item gives back.
+        /// </summary>
+        public static float calcRegain(ref AgentState state, float amount)
+        {
+            return Tired(state) > 0.5f ? amount * Tired(state) * 5f : 0f;
+        }
+
+        /// <summary>
+        /// How far the tenant's Atr_Hot is from the room temperature, beyond what it can bear.
+        /// </summary>
+        public static float calcDisease(ref AgentState state, float temperature, float bear)
+        {
+            return Math.Max(0f, Math.Abs(AgentDatas.MonsterData[state.id].Atr_Hot - temperature) - bear);
+        }
+
+        public static void startLove(ref AgentState state)
+        {
+            AnimationUpdate.ChangeState(ref state.stateAnim, AnimationState.Love);
+        }
+
+        public static void startRegain(ref AgentState state)
+        {
+            state.inRoomDoing.power = Tired(state);
+        }
+
+        public static void startDisease(ref AgentState state)
+        {
+            EventControl.AddScreen(Language.Mes_eventIll.Replace("#", state.personalName), 1);
+        }
+
+        /// <summary>
+        /// Wins back rate x 1% of the hit points per game ms; done after half an hour.
+        /// </summary>
+        public static void doEat(float rate, ref AgentState state, ref double gameTime)
+        {
+            state.hitpoint = Math.Min(state.hitpoint_max, state.hitpoint + rate * (float)gameTime * state.hitpoint_max * 0.01f);
+            AgentControl.finishInRoom(ref state, Setting.TimeHour / 2.0);
+        }
+
+        /// <summary>
+        /// Wins back rate x 1% of the hit points per game ms; gets up by day once rested, at 9 at
+        /// the latest.
+        /// </summary>
+        public static void doSleep(float rate, ref AgentState state, ref double gameTime)
+        {
+            state.hitpoint = Math.Min(state.hitpoint_max, state.hitpoint + rate * (float)gameTime * state.hitpoint_max * 0.01f);
+            if (TimeData.Hour >= 6 && TimeData.Hour < 22 && (state.hitpoint >= state.hitpoint_max || TimeData.Hour >= 9))
+                AgentControl.finishInRoom(ref state, 0);
+        }
+
+        /// <summary>
+        /// After an hour together a child may come, more likely in a happy room.
+        /// </summary>
+        public static void doLove(float rate, ref AgentState state, ref double gameTime)
+        {
+            AgentControl.finishInRoom(ref state, Setting.TimeHour);
+            if (state.inRoomDoing.id >= 0)
+                return;
+            AnimationUpdate.ChangeState(ref state.stateAnim, AnimationState.None);
+            Room room = Maison.MyGameData.mansion.rooms[state.roomNum];
+            if (Setting.rand.NextDouble() >= rate * 200f * room.mood)
+                return;
+            if (room.families.Count >= Setting.MaxFamilyPerRoom)
+            {
+                EventControl.AddScreen(Language.Mes_eventChildBornMiss.Replace("#", state.personalName), 1);
+                return;
+            }
+            MonsterAgent child = new MonsterAgent(state.id);
+            child.State.isChild = true;
+            child.State.parent = new int[] { state.serial, state.lover };
+            child.State.roomNum = state.roomNum;
+            child.State.field = AgentField.In;
+            child.State.move = AgentMove.Wait;
+            child.State.target = AgentTarget.None;
+            child.State.position = state.position;
+            room.SetSerial(child.State.serial, true);
+            Maison.MyGameData.addAgents.Add(child);
+            Maison.MyGameData.maouData.MonsterBornNum++;
+            EventControl.AddScreen(Language.Mes_eventChildBorn.Replace("#", state.personalName), 1);
+        }
+
+        /// <summary>
+        /// Wins back amount hit points an hour; done after half an hour.
+        /// </summary>
+        public static void doRegain(float amount, ref AgentState state, ref double gameTime)
+        {
+            state.hitpoint = Math.Min(state.hitpoint_max, state.hitpoint + amount * (float)(gameTime / Setting.TimeHour));
+            AgentControl.finishInRoom(ref state, Setting.TimeHour / 2.0);
+        }
+
+        /// <summary>
+        /// Spends rate x 1% of the hit points per game ms; done after half an hour.
+        /// </summary>
+        public static void doExercise(ref AgentState state, float rate, ref double gameTime)
+        {
+            state.hitpoint = Math.Max(1f, state.hitpoint - rate * (float)gameTime * state.hitpoint_max * 0.01f);
+            AgentControl.finishInRoom(ref state, Setting.TimeHour / 2.0);
+        }
+
+        /// <summary>
+        /// Illness costs 5% of the hit points an hour for two hours, and kills at zero.
+        /// </summary>
+        public static void doDisease(ref AgentState state, ref double gameTime)
+        {
+            state.hitpoint -= state.hitpoint_max * 0.05f * (float)(gameTime / Setting.TimeHour);
+            AgentControl.finishInRoom(ref state, Setting.TimeHour * 2.0);
+            if (state.hitpoint > 0f)
+                return;
+            EventControl.AddScreen(Language.Mes_eventDead.Replace("#", state.personalName), 1);
+            AgentControl.DeleteRoomAgent(ref state, false);
+            state.roomNum = -1;
+            state.inRoomDoing.id = -1;
+            state.move = AgentMove.Dead;
+            state.tick = 0;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Xna.Framework;
 
 namespace Maison
@@ -96,14 +97,26 @@ namespace Maison
     public class Room
     {
         public List<int> families = new List<int>();
+        /// <summary>
+        /// One slot per furniture type: type * 100 + variant, variant 0 while the slot is empty.
+        /// </summary>
         public int[] furnitures = new int[Setting.FurnitureCanBuy];
+        /// <summary>
+        /// The family's purse: wages come in, outings and rent go out.
+        /// </summary>
         public int money;
         public int money_tainou;
+        /// <summary>
+        /// Days the rent has been owed.
+        /// </summary>
         public int tainouTime;
         public bool kinbaku;
         public string roomName = "";
         public float yatin = 0.5f;
         public float mood = 0.5f;
+        /// <summary>
+        /// The room's value, a tenth of its furniture's prices.
+        /// </summary>
         public float kati;
 
         public Room()
@@ -113,6 +126,8 @@ namespace Maison
         public Room(int num)
         {
             roomName = Language.Heya.Replace("#", (num / Setting.MaxRoomPerFloor + 1).ToString() + (num % Setting.MaxRoomPerFloor + 1).ToString("00"));
+            for (int i = 0; i < furnitures.Length; i++)
+                furnitures[i] = (i + 1) * 100;
         }
 
         public void calkManzoku(float delta)
@@ -120,19 +135,27 @@ namespace Maison
             mood = MathHelper.Clamp(mood + delta, 0f, 1f);
         }
 
+        /// <summary>
+        /// Furniture pleases each race by its manzokuLine.
+        /// </summary>
         public void calkKaguManzoku(float delta, ref AgentState state)
         {
-            calkManzoku(delta);
+            calkManzoku(delta * AgentDatas.MonsterData[state.id].manzokuLine);
         }
 
         public void calkKati()
         {
+            kati = furnitures.Where(f => f % 100 > 0).Sum(f => Language.furniture[Maison.TempData.furnitureDict[f]].Nedan) * 0.1f;
         }
 
-        public void SetSerial(int serial, bool flag)
+        /// <summary>
+        /// Adds a tenant; a new household (not joining a family) starts at a middling mood.
+        /// </summary>
+        public void SetSerial(int serial, bool joinFamily)
         {
-            if (!families.Contains(serial))
-                families.Add(serial);
+            families.Add(serial);
+            if (!joinFamily)
+                mood = 0.5f;
         }
     }
 
