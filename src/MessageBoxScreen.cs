@@ -55,7 +55,8 @@ namespace Maison
             string hint = (AcceptEnable ? "A " + Language.Mes_controlOK + "   " : "") + (CancelEnable ? "B " + Language.Mes_controlNG : "");
             Vector2 size = font.MeasureString(message);
             Vector2 position = (new Vector2(Setting.ScreenWidth, Setting.ScreenHeight) - size) / 2;
-            Rectangle back = new Rectangle((int)position.X - 32, (int)position.Y - 16, (int)size.X + 64, (int)(size.Y + font.LineSpacing) + 48);
+            float width = System.Math.Max(size.X, font.MeasureString(hint).X * 0.65f);
+            Rectangle back = new Rectangle((int)position.X - 32, (int)position.Y - 16, (int)width + 64, (int)(size.Y + font.LineSpacing) + 48);
             Color color = Color.White * (TransitionAlpha / 255f);
 
             spriteBatch.Begin();
