@@ -41,7 +41,7 @@ namespace Maison
         public static int ContainerNum = 8;
         public static string ContainerName = "Maison";
         public static string PropertyDataName = "Property.xml";
-        public static string SaveDataName = ".sav";
+        public static string SaveDataName = "_maison.sav";
         /// <summary>
         /// Key and IV of the save files: changing either makes older saves unreadable.
         /// </summary>

@@ -9,8 +9,7 @@ namespace Maison.Tests
 {
     /// <summary>
     /// One game for all tests, run frame by frame in this process under the X display that
-    /// .ci/run starts. Saves go to a fresh folder, which starts with the settings file that a
-    /// player left: screen mode 1 and lower volumes.
+    /// .ci/run starts. Saves go to a fresh folder.
     /// </summary>
     static class GameFixture
     {
@@ -24,9 +23,6 @@ namespace Maison.Tests
                 if (game == null)
                 {
                     Environment.SetEnvironmentVariable("MAISON_SAVE_DIR", SaveDir);
-                    Directory.CreateDirectory(Path.Combine(SaveDir, Setting.ContainerName));
-                    File.WriteAllText(Path.Combine(SaveDir, Setting.ContainerName, Setting.PropertyDataName),
-                        "<PropertyData><BGMVolume>0.3</BGMVolume><SEVolume>0.6</SEVolume><ScreenType>1</ScreenType><TutorialPlay>true</TutorialPlay></PropertyData>");
                     game = new global::Maison.Maison();
                     Frames(30);
                 }
@@ -64,14 +60,37 @@ namespace Maison.Tests
         }
 
         /// <summary>
-        /// Back to the title menu from wherever a test left the game.
+        /// Runs one update of the screen with ms of elapsed game time.
         /// </summary>
-        public static MainMenuScreen Title()
+        public static void Advance(GameScreen screen, double ms)
+        {
+            screen.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(ms)), false, false);
+        }
+
+        /// <summary>
+        /// A new game from the title's Start entry, run until play is on top.
+        /// </summary>
+        public static GameplayScreen NewGame()
+        {
+            MainMenuScreen menu = Title();
+            Maison.MyProperty.StopAtAllEvent = false;
+            menu.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
+            for (int i = 0; i < 200 && !(Top is GameplayScreen); i++)
+                Frames(1);
+            Frames(20);
+            return (GameplayScreen)Top;
+        }
+
+        /// <summary>
+        /// Back to the title menu from wherever a test left the game; a cold one chooses storage
+        /// and reads the settings as at the program's start.
+        /// </summary>
+        public static MainMenuScreen Title(bool cold = false)
         {
             foreach (GameScreen screen in Screens.GetScreens())
                 Screens.RemoveScreen(screen);
             Screens.AddScreen(new BackgroundScreen(), PlayerIndex.One);
-            Screens.AddScreen(new MainMenuScreen(true), PlayerIndex.One);
+            Screens.AddScreen(new MainMenuScreen(!cold), PlayerIndex.One);
             Frames(30);
             return (MainMenuScreen)Top;
         }

@@ -16,8 +16,9 @@ namespace Maison.Tests
         public void StartReadsAndAppliesTheSettingsAndShowsTheMenu()
         {
             var game = GameFixture.Game;
-            GameFixture.Frames(5);
-            var menu = GameFixture.Screens.GetScreens().OfType<MainMenuScreen>().Single();
+            File.WriteAllText(Path.Combine(GameFixture.SaveDir, Setting.ContainerName, Setting.PropertyDataName),
+                "<PropertyData><BGMVolume>0.3</BGMVolume><SEVolume>0.6</SEVolume><ScreenType>1</ScreenType></PropertyData>");
+            var menu = GameFixture.Title(cold: true);
             Assert.Equal(5, menu.MenuEntries.Count);
             Assert.True(Maison.MyStorageControl.storageFlag);
             Assert.Equal(0.3f, Maison.MyProperty.BGMVolume);
@@ -46,6 +47,8 @@ namespace Maison.Tests
         [Fact]
         public void LoadOnTheTitleListsEmptySlotsAndCancelReturns()
         {
+            foreach (string file in Directory.GetFiles(Path.Combine(GameFixture.SaveDir, Setting.ContainerName), "S*"))
+                File.Delete(file);
             var menu = GameFixture.Title();
             menu.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
             GameFixture.Frames(20);
@@ -73,7 +76,7 @@ namespace Maison.Tests
                 for (int i = 0; i < 60 && window == ""; i++)
                 {
                     Thread.Sleep(500);
-                    window = XDoTool("search --name ^Maison$").Split('\n')[0].Trim();
+                    window = XDoTool("search --pid " + program.Id).Split('\n')[0].Trim();
                 }
                 Assert.NotEqual("", window);
                 Thread.Sleep(2000);
