@@ -129,10 +129,9 @@ namespace Maison
                         Away(s);
                     else if (s.tick > Setting.TimeHour / 4.0)
                     {
-                        // A newcomer thinks at the door, then looks for a room that suits it.
+                        // A newcomer thinks at the door, then looks over a room that suits it.
                         s.targetNum = AgentControl.FindRoom(s);
-                        s.target = AgentTarget.Search;
-                        s.move = s.targetNum < 0 ? AgentMove.Look : AgentMove.Walk;
+                        s.move = AgentMove.Look;
                         s.tick = 0;
                     }
                     break;
@@ -144,19 +143,17 @@ namespace Maison
         }
 
         /// <summary>
-        /// Walks to the street (target Out), to the room targetNum, or else to the door; then goes
-        /// on with what it came for.
+        /// Walks to the street (target Out), to its room (target Room) or to the door; then goes on
+        /// with what it came for.
         /// </summary>
         static void Walk(AgentState s, double gameTime)
         {
-            Vector2 to = s.target == AgentTarget.Out ? AgentControl.StreetPos : s.targetNum >= 0 ? AgentControl.RoomPos(s.targetNum) : AgentControl.DoorPos;
+            Vector2 to = s.target == AgentTarget.Out ? AgentControl.StreetPos : s.target == AgentTarget.Room ? AgentControl.RoomPos(s.targetNum) : AgentControl.DoorPos;
             if (!AgentControl.WalkTo(s, to, gameTime))
                 return;
             s.tick = 0;
             if (s.target == AgentTarget.Room)
                 s.move = AgentMove.DoorIn;
-            else if (s.target == AgentTarget.Search && s.targetNum >= 0)
-                s.move = AgentMove.Look;
             else if (s.target == AgentTarget.Search)
             {
                 s.target = AgentTarget.None;
@@ -173,16 +170,17 @@ namespace Maison
         }
 
         /// <summary>
-        /// After looking at room targetNum, a newcomer moves in if it still suits, or goes home.
+        /// After looking room targetNum over, a newcomer takes it if it still suits and walks
+        /// there, or goes home.
         /// </summary>
         static void Decide(AgentState s)
         {
             s.tick = 0;
             s.doOut = AgentOutDoing.Back;
+            s.move = AgentMove.Walk;
             if (s.targetNum < 0 || !AgentControl.Fits(s, s.targetNum))
             {
                 s.target = AgentTarget.Out;
-                s.move = AgentMove.Walk;
                 return;
             }
             Room room = Maison.MyGameData.mansion.rooms[s.targetNum];
@@ -193,7 +191,6 @@ namespace Maison
             Maison.MyGameData.maouData.MonsterJoinNum++;
             EventControl.AddScreen(Language.Mes_eventNewMonster.Replace("#", s.personalName), 1);
             s.target = AgentTarget.Room;
-            s.move = AgentMove.DoorIn;
         }
 
         /// <summary>

@@ -23,16 +23,16 @@ namespace Maison
     public static class AgentControl
     {
         /// <summary>
-        /// The street at the left of the ground floor, where agents come from and go to.
+        /// The street at the left of the ground line (y 640), where agents come from and go to.
         /// </summary>
-        public static readonly Vector2 StreetPos = new Vector2(-60f, 600f);
+        public static readonly Vector2 StreetPos = new Vector2(-60f, 640f);
         /// <summary>
         /// The mansion's door, at the foot of the stairs on the left of the ground floor.
         /// </summary>
-        public static readonly Vector2 DoorPos = new Vector2(Setting.FloorPosX + 40f, 600f);
+        public static readonly Vector2 DoorPos = new Vector2(Setting.FloorPosX + 40f, 640f);
 
         /// <summary>
-        /// The door of room roomNum: floors rise FloorHeiY from y 600, rooms stand 85 px apart
+        /// The door of room roomNum: floors rise FloorHeiY from the ground line, rooms stand 85 px apart
         /// right of the stairs.
         /// </summary>
         public static Vector2 RoomPos(int roomNum)
@@ -49,9 +49,8 @@ namespace Maison
         }
 
         /// <summary>
-        /// Once a frame, after the play screen has moved mansion.now on by gameTime (and rolled
-        /// the day over): rent when a day has begun; moods, weather and newcomers each hour;
-        /// clouds, sunrise and sunset; and agents that are gone leave MyGameData.agents.
+        /// Once a frame, right after the play screen has moved mansion.now on by gameTime (and
+        /// rolled the day over): rent when a day has begun; moods and newcomers each hour.
         /// </summary>
         public static void Update(double gameTime)
         {
@@ -60,11 +59,6 @@ namespace Maison
                 NewDay(mansion);
             if (Math.Floor(mansion.now / Setting.TimeHour) != Math.Floor((mansion.now - gameTime) / Setting.TimeHour))
                 NewHour(mansion);
-            float cloud = mansion.weather == Weather.Kumori ? 0.6f : mansion.weather >= Weather.Ame ? 1f : 0f;
-            mansion.kumori += (cloud - mansion.kumori) * (float)Math.Min(1.0, gameTime / Setting.TimeHour);
-            Maison.TempData.sunrise = mansion.now >= Setting.TimeHour * 6.0;
-            Maison.TempData.sunset = mansion.now >= Setting.TimeHour * 18.0;
-            Maison.MyGameData.agents.RemoveAll(a => a.State.move == AgentMove.Remove);
         }
 
         /// <summary>
@@ -104,17 +98,14 @@ namespace Maison
                 if (!state.isChild && state.wantKagu < 0)
                     ChooseWant(state);
             }
-            mansion.harePower *= 0.5f;
         }
 
         /// <summary>
-        /// The weather turns, every tenant moves its room's mood by calcMood, and a newcomer may
-        /// come by while a room is free.
+        /// Every tenant moves its room's mood by calcMood, and a newcomer may come by while a room
+        /// is free.
         /// </summary>
         static void NewHour(Mansion mansion)
         {
-            if (!mansion.weatherLock)
-                ChangeWeather(mansion);
             for (int i = 0; i < MansionDatas.Data[mansion.mansionType].Floor * Setting.MaxRoomPerFloor; i++)
                 foreach (int serial in mansion.rooms[i].families)
                 {
@@ -123,23 +114,6 @@ namespace Maison
                 }
             if (Rooms(mansion).Any(r => r.families.Count == 0) && !Maison.MyGameData.agents.Concat(Maison.MyGameData.addAgents).Any(a => a is MonsterAgent && a.State.roomNum < 0) && Setting.rand.NextDouble() < 0.5)
                 Spawn();
-        }
-
-        /// <summary>
-        /// Sun turns to clouds by KumoriRate; clouds to sun by HareRate or to rain (now and then
-        /// thunder) by AmeRate; rain clears by HareRate. Prayers for sun (harePower) bring fine
-        /// weather (Tenki), rain dances the other way.
-        /// </summary>
-        static void ChangeWeather(Mansion mansion)
-        {
-            TempGameData temp = Maison.TempData;
-            double r = Setting.rand.NextDouble(), hare = temp.HareRate + mansion.harePower;
-            if (mansion.weather <= Weather.Hare)
-                mansion.weather = r < temp.KumoriRate - mansion.harePower ? Weather.Kumori : r > 1.0 - mansion.harePower ? Weather.Tenki : mansion.weather;
-            else if (mansion.weather == Weather.Kumori)
-                mansion.weather = r < hare ? Weather.Hare : r < hare + temp.AmeRate ? (Setting.rand.Next(5) == 0 ? Weather.Kaminari : Weather.Ame) : Weather.Kumori;
-            else if (r < hare)
-                mansion.weather = Weather.Kumori;
         }
 
         /// <summary>

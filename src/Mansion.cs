@@ -98,7 +98,8 @@ namespace Maison
     {
         public List<int> families = new List<int>();
         /// <summary>
-        /// One slot per furniture type: type * 100 + variant, variant 0 while the slot is empty.
+        /// type * 100 + variant, variant 0 while the slot is empty. A slot holds one ordinary type;
+        /// slots past those take anything from the category list (type FurnitureShurui).
         /// </summary>
         public int[] furnitures = new int[Setting.FurnitureCanBuy];
         /// <summary>
@@ -127,7 +128,7 @@ namespace Maison
         {
             roomName = Language.Heya.Replace("#", (num / Setting.MaxRoomPerFloor + 1).ToString() + (num % Setting.MaxRoomPerFloor + 1).ToString("00"));
             for (int i = 0; i < furnitures.Length; i++)
-                furnitures[i] = (i + 1) * 100;
+                furnitures[i] = (i < Setting.FurnitureChoiceNum ? i + 1 : Setting.FurnitureShurui) * 100;
         }
 
         public void calkManzoku(float delta)
