@@ -5,8 +5,8 @@ namespace Maison
 {
     /// <summary>
     /// One piece of furniture, id = type * 100 + variant. Each use u has a name (UseMes[u]), a
-    /// score (SelectUse[u]), a start (StartUse[u]), a per-tick update (UpdateUse[u]) and a weight
-    /// (UseWeight[u]).
+    /// score (SelectUse[u]), a start (StartUse[u]) and a per-tick update (UpdateUse[u]); Weight is
+    /// how much a tenant wants the piece as a whole, and some pieces have a weight and no use.
     /// </summary>
     public class Furniture
     {
@@ -21,7 +21,7 @@ namespace Maison
         public Func<AgentState, float>[] SelectUse = new Func<AgentState, float>[0];
         public Action<AgentState>[] StartUse = new Action<AgentState>[0];
         public Action<AgentState, double>[] UpdateUse = new Action<AgentState, double>[0];
-        public Func<AgentState, float>[] UseWeight = new Func<AgentState, float>[0];
+        public Func<AgentState, float> Weight = (AgentState state) => 0f;
     }
 
     /// <summary>

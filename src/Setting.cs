@@ -29,7 +29,7 @@ namespace Maison
         public static double DefaultTick = 1000.0;
 
         public static int FurnitureShurui = 31;
-        public static int FurnitureChoiceNum = 16;
+        public static int FurnitureChoiceNum = 9;
         public static int FurnitureCanBuy = 16;
 
         public static int MaxRoomPerFloor = 7;
