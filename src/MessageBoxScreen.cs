@@ -6,11 +6,12 @@ namespace Maison
 {
     /// <summary>
     /// A popup message: select raises Accepted, cancel raises Cancelled, each only while enabled,
-    /// and the box closes. Drawed is raised after each frame the box has drawn.
+    /// and the box closes. Drawed is raised in the update after each frame the box has drawn.
     /// </summary>
     public class MessageBoxScreen : GameScreen
     {
         private string message;
+        private bool drawn;
 
         public event EventHandler<PlayerIndexEventArgs> Accepted;
         public event EventHandler<PlayerIndexEventArgs> Cancelled;
@@ -25,6 +26,13 @@ namespace Maison
             IsPopup = true;
             TransitionOnTime = TimeSpan.FromSeconds(0.2);
             TransitionOffTime = TimeSpan.FromSeconds(0.2);
+        }
+
+        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
+        {
+            base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+            if (drawn && Drawed != null)
+                Drawed(this, EventArgs.Empty);
         }
 
         public override void HandleInput(InputState input)
@@ -64,9 +72,7 @@ namespace Maison
             spriteBatch.DrawString(font, message, position, WindowDrawPos.fColor * (TransitionAlpha / 255f));
             spriteBatch.DrawString(font, hint, new Vector2(position.X, position.Y + size.Y + 16), WindowDrawPos.fColor * (TransitionAlpha / 255f), 0, Vector2.Zero, 0.65f, SpriteEffects.None, 0);
             spriteBatch.End();
-
-            if (Drawed != null)
-                Drawed(this, EventArgs.Empty);
+            drawn = true;
         }
     }
 
