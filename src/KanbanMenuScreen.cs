@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -59,7 +60,39 @@ namespace Maison
                 }
             }
 
+            // Open quests follow the strengths; each is taken by its own entry.
+            for (int i = 1; i < Language.kanbanEvent.Length; i++)
+            {
+                if (Maison.MyGameData.maouData.EventFlag[i] == 0)
+                {
+                    MenuEntry quest = new MenuEntry(Language.kanbanEvent[i].Name);
+                    int num = i;
+                    quest.Selected += (sender, e) => TakeQuest(num, e.PlayerIndex);
+                    quest.MenuColor = Color.White;
+                    quests.Add(quest, num);
+                    MenuEntries.Insert(MenuEntries.Count - 1, quest);
+                }
+            }
+
             MenuEntries.Add(backMenuEntry);
+        }
+
+        private Dictionary<MenuEntry, int> quests = new Dictionary<MenuEntry, int>();
+
+        /// <summary>
+        /// Taking a quest in place of a running one asks first.
+        /// </summary>
+        void TakeQuest(int num, PlayerIndex playerIndex)
+        {
+            if (Maison.MyGameData.mansion.kanbanTarget == 0 || Maison.MyGameData.mansion.kanbanTarget == num)
+            {
+                Maison.MyGameData.mansion.kanbanTarget = num;
+                ExitScreen(false);
+                return;
+            }
+            MessageBoxScreen box = new MessageBoxScreen(Language.ChangeEventDialogue);
+            box.Accepted += (sender, e) => { Maison.MyGameData.mansion.kanbanTarget = num; ExitScreen(false); };
+            ScreenManager.AddScreen(box, playerIndex);
         }
 
         public override void LoadContent()
@@ -74,10 +107,21 @@ namespace Maison
 
 
         /// <summary>
-        /// All difficulty entries share one handler; which entry was chosen is not read here.
+        /// All difficulty entries share one handler. Entries come in pairs of one strength, the
+        /// second of each at the higher rate; Boss takes the boss quest of this mansion type.
         /// </summary>
         void KanbanMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
+            int num = Array.IndexOf(Menus, sender);
+            if (num == 6)
+            {
+                Maison.MyGameData.mansion.kanbanTarget = Array.FindIndex(Language.kanbanEvent, p => p.BossType == Maison.MyGameData.mansion.mansionType);
+            }
+            else
+            {
+                Maison.MyGameData.mansion.kanbanStrong = num / 2;
+                Maison.MyGameData.mansion.kanbanHighRate = num % 2 == 1;
+            }
             Maison.TempData.CalkEnemySpawn();
             // Closes the popup and goes back to the room screen under it.
             ExitScreen(false);
@@ -111,6 +155,15 @@ namespace Maison
             spriteBatch.DrawString(ScreenManager.ButtonFont, "B", pos, Color.White);
             spriteBatch.DrawString(ScreenManager.Font, Language.Mes_controlInRoomBack,
                     new Vector2(pos.X + ScreenManager.ButtonFont.MeasureString("B").X, pos.Y + 3), Color.White, 0, Vector2.Zero, 0.65f, SpriteEffects.None, 0);
+
+            // The quest under the cursor: its description, difficulty and reward.
+            int quest;
+            if (SelectedEntry < MenuEntries.Count && quests.TryGetValue(MenuEntries[SelectedEntry], out quest))
+            {
+                KanbanEvent k = Language.kanbanEvent[quest];
+                spriteBatch.DrawString(ScreenManager.Font, k.Description + "\n" + Language.Win_Gold + " " + k.GetMoney + "G  " + new string('*', k.Difficulty),
+                    new Vector2(640f, 180f), Color.White * (1f - TransitionPosition), 0, Vector2.Zero, 0.65f, SpriteEffects.None, 0);
+            }
 
             spriteBatch.End();
 

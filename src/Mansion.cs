@@ -43,6 +43,7 @@ namespace Maison
         public int mansionType;
         public int kanbanTarget;
         public int kanbanStrong;
+        public bool kanbanHighRate;
         public int money;
         public float[] shuzokuMood = new float[7];
         public Weather weather;
@@ -59,6 +60,7 @@ namespace Maison
             mansionType = 0;
             kanbanTarget = 0;
             kanbanStrong = 0;
+            kanbanHighRate = false;
             money = Setting.StartMoney;
             shuzokuMood = new float[7];
             for (int i = 0; i < shuzokuMood.Length; i++)
