@@ -189,7 +189,7 @@ namespace Maison
             room.money += AgentDatas.MonsterData[s.id].moneyLine * 10;
             Maison.MyGameData.maouData.MonsterJoin[s.id]++;
             Maison.MyGameData.maouData.MonsterJoinNum++;
-            EventControl.AddScreen(Language.Mes_eventNewMonster.Replace("#", s.personalName), 1);
+            EventControl.AddScreen(s.personalName + Language.Mes_eventNewMonster.Replace("#", room.roomName), 1);
             s.target = AgentTarget.Room;
         }
 

@@ -63,11 +63,13 @@ namespace Maison
 
         /// <summary>
         /// Each room pays kati x yatin and its arrears from its money, or owes the rest; the
-        /// races' moods follow their rooms; children may grow up and tenants want furniture.
+        /// races' moods follow their rooms; children may grow up (and look for work) and tenants
+        /// want furniture.
         /// </summary>
         static void NewDay(Mansion mansion)
         {
             MaouData maouData = Maison.MyGameData.maouData;
+            int income = 0;
             foreach (Room room in Rooms(mansion).Where(r => r.families.Count > 0))
             {
                 int due = (int)(room.kati * room.yatin) + room.money_tainou;
@@ -79,8 +81,11 @@ namespace Maison
                 if (room.money_tainou == 0)
                     room.tainouTime = 0;
                 else if (room.tainouTime++ == 0)
-                    EventControl.AddScreen(Language.Mes_eventTainou.Replace("#", room.roomName), 1);
+                    EventControl.AddScreen(room.roomName + Language.Mes_eventTainou, 1);
+                income += paid;
             }
+            if (income > 0)
+                EventControl.AddScreen(Language.Mes_eventEndDay.Replace("#", income + Language.Win_Gold), 1);
             for (int i = 0; i < mansion.shuzokuMood.Length; i++)
             {
                 float[] moods = Rooms(mansion).Where(r => r.families.Count > 0 && AgentDatas.MonsterData[getStateFromSerial(r.families[0]).id].Shuzoku == i).Select(r => r.mood).ToArray();
@@ -93,7 +98,8 @@ namespace Maison
                 if (state.isChild && Setting.rand.NextDouble() < 0.2)
                 {
                     state.isChild = false;
-                    EventControl.AddScreen(Language.Mes_eventGrow.Replace("#", state.personalName), 1);
+                    state.vocation = 0;
+                    EventControl.AddScreen(state.personalName + Language.Mes_eventGrow, 1);
                 }
                 if (!state.isChild && state.wantKagu < 0)
                     ChooseWant(state);
@@ -207,9 +213,9 @@ namespace Maison
             for (int i = 0; i < Language.furniture.Length; i++)
             {
                 Furniture f = Language.furniture[i];
-                if (f.UseWeight.Length == 0 || !f.CanSelect() || Maison.MyGameData.maouData.CannotBuyFurniture.Contains(f.id) || room.furnitures.Contains(f.id))
+                if (!f.CanSelect() || Maison.MyGameData.maouData.CannotBuyFurniture.Contains(f.id) || room.furnitures.Contains(f.id))
                     continue;
-                float weight = f.UseWeight[0](state) * (1f - Math.Abs(f.Nedan - data.kaguCenter) / data.kaguLength);
+                float weight = f.Weight(state) * (1f - Math.Abs(f.Nedan - data.kaguCenter) / data.kaguLength);
                 if (weight > state.wantKaguLine)
                 {
                     state.wantKagu = i;
@@ -288,8 +294,8 @@ namespace Maison
 
         /// <summary>
         /// How much the tenant moves its room's mood an hour: cheap rent pleases; missing Needs or
-        /// work furniture, a race it cannot stand, a room worth less than minKati, arrears, an
-        /// unmet wish and a bad temperature displease; so does weather it dislikes.
+        /// work furniture, a race it cannot stand, a room worth less than minKati, an unmet wish
+        /// and a bad temperature displease; so does weather it dislikes.
         /// </summary>
         public static float calcMood(ref AgentState state, int roomNum)
         {
@@ -303,10 +309,9 @@ namespace Maison
                 - (needObject != 0 && !checkFurnitureExist(roomNum, needObject) ? 0.005f : 0f)
                 - (versus != -1 && Maison.MyGameData.mansion.ShuzokuSearch(versus) > 0 ? 0.01f : 0f)
                 - (room.kati < data.minKati ? 0.01f : 0f)
-                - (room.money_tainou > 0 ? 0.005f : 0f)
                 - (state.wantKagu >= 0 ? 0.003f : 0f)
                 - (Language.furniture[Maison.TempData.furnitureDict[3001]].SelectUse[5](s) > 0f ? 0.005f : 0f)
-                + (calcWeatherStatus(state.id) - 1f) * 0.05f;
+                + (calcWeatherStatus(state.id) - 1f) * 0.01f;
             return mood * data.manzokuLine;
         }
 
@@ -413,13 +418,13 @@ namespace Maison
         }
 
         /// <summary>
-        /// A vocation of a type in the race's VocationList, ranked VocMinRank to VocMaxRank; 0
-        /// when there is none.
+        /// A vocation of a type in the race's VocationList, ranked VocMinRank to VocMaxRank, other
+        /// than school (27); 0, no work, when there is none.
         /// </summary>
         public static int PickVocation(int id)
         {
             AgentData data = AgentDatas.MonsterData[id];
-            List<int> list = Enumerable.Range(0, Language.MonsterVocation.Length).Where(v => data.VocationList.Contains(Language.MonsterVocation[v].Type)
+            List<int> list = Enumerable.Range(0, Language.MonsterVocation.Length).Where(v => v != 27 && data.VocationList.Contains(Language.MonsterVocation[v].Type)
                 && Language.MonsterVocation[v].Rank >= data.VocMinRank && Language.MonsterVocation[v].Rank <= data.VocMaxRank).ToList();
             return list.Count > 0 ? list[Setting.rand.Next(list.Count)] : 0;
         }

@@ -87,11 +87,11 @@ namespace Maison
         }
 
         /// <summary>
-        /// Sleepy at night (22-6), by day only when worn out.
+        /// Sleepy at night (22-6), and the more worn out the sleepier.
         /// </summary>
         public static float calcSleep(ref AgentState state)
         {
-            return TimeData.Hour >= 22 || TimeData.Hour < 6 ? 500f + 1000f * Tired(state) : Tired(state) > 0.5f ? 1000f * Tired(state) : 0f;
+            return (TimeData.Hour >= 22 || TimeData.Hour < 6 ? 500f : 0f) + 1500f * Tired(state) * Tired(state);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Maison
 
         public static void startDisease(ref AgentState state)
         {
-            EventControl.AddScreen(Language.Mes_eventIll.Replace("#", state.personalName), 1);
+            EventControl.AddScreen(state.personalName + Language.Mes_eventIll, 1);
         }
 
         /// <summary>
@@ -144,18 +144,18 @@ namespace Maison
         }
 
         /// <summary>
-        /// Wins back rate x 1% of the hit points per game ms; gets up by day once rested, at 9 at
-        /// the latest.
+        /// Wins back rate x 1% of the hit points per game ms; gets up by day once rested.
         /// </summary>
         public static void doSleep(float rate, ref AgentState state, ref double gameTime)
         {
             state.hitpoint = Math.Min(state.hitpoint_max, state.hitpoint + rate * (float)gameTime * state.hitpoint_max * 0.01f);
-            if (TimeData.Hour >= 6 && TimeData.Hour < 22 && (state.hitpoint >= state.hitpoint_max || TimeData.Hour >= 9))
+            if (TimeData.Hour >= 6 && TimeData.Hour < 22 && state.hitpoint >= state.hitpoint_max * 0.9f)
                 AgentControl.finishInRoom(ref state, 0);
         }
 
         /// <summary>
-        /// After an hour together a child may come, more likely in a happy room.
+        /// After an hour together a child may come, more likely in a happy room; it goes to school
+        /// (vocation 27).
         /// </summary>
         public static void doLove(float rate, ref AgentState state, ref double gameTime)
         {
@@ -168,11 +168,12 @@ namespace Maison
                 return;
             if (room.families.Count >= Setting.MaxFamilyPerRoom)
             {
-                EventControl.AddScreen(Language.Mes_eventChildBornMiss.Replace("#", state.personalName), 1);
+                EventControl.AddScreen(state.personalName + Language.Mes_eventChildBornMiss, 1);
                 return;
             }
             MonsterAgent child = new MonsterAgent(state.id);
             child.State.isChild = true;
+            child.State.vocation = 27;
             child.State.parent = new int[] { state.serial, state.lover };
             child.State.roomNum = state.roomNum;
             child.State.field = AgentField.In;
@@ -182,7 +183,7 @@ namespace Maison
             room.SetSerial(child.State.serial, true);
             Maison.MyGameData.addAgents.Add(child);
             Maison.MyGameData.maouData.MonsterBornNum++;
-            EventControl.AddScreen(Language.Mes_eventChildBorn.Replace("#", state.personalName), 1);
+            EventControl.AddScreen(state.personalName + Language.Mes_eventChildBorn.Replace("#", child.State.personalName), 1);
         }
 
         /// <summary>
@@ -212,7 +213,7 @@ namespace Maison
             AgentControl.finishInRoom(ref state, Setting.TimeHour * 2.0);
             if (state.hitpoint > 0f)
                 return;
-            EventControl.AddScreen(Language.Mes_eventDead.Replace("#", state.personalName), 1);
+            EventControl.AddScreen(state.personalName + Language.Mes_eventDead, 1);
             AgentControl.DeleteRoomAgent(ref state, false);
             state.roomNum = -1;
             state.inRoomDoing.id = -1;

@@ -118,7 +118,7 @@ namespace Maison
         public float yatin = 0.5f;
         public float mood = 0.5f;
         /// <summary>
-        /// The room's value, a tenth of its furniture's prices.
+        /// The room's value, a hundredth of its furniture's prices.
         /// </summary>
         public float kati;
 
@@ -148,7 +148,7 @@ namespace Maison
 
         public void calkKati()
         {
-            kati = furnitures.Where(f => f % 100 > 0).Sum(f => Language.furniture[Maison.TempData.furnitureDict[f]].Nedan) * 0.1f;
+            kati = furnitures.Where(f => f % 100 > 0).Sum(f => Language.furniture[Maison.TempData.furnitureDict[f]].Nedan) * 0.01f;
         }
 
         /// <summary>

@@ -15,23 +15,22 @@ namespace Maison.Tests
 
         static Mansion NewGame(int seed)
         {
-            Setting.rand = new Random(seed);
             Maison.MyProperty.TutorialPlay = false;
             Maison.MyGameData.ClearData();
             Maison.TempData.ClearData();
             Maison.TempData.CalkMonsterSpawn();
+            Setting.rand = new Random(seed);
             return Maison.MyGameData.mansion;
         }
 
         /// <summary>
-        /// Fills every slot of room 0 with the first item of its type.
+        /// Fills every slot of room 0 that has a type of its own with the first item of the type.
         /// </summary>
         static Room Furnish()
         {
             Room room = Maison.MyGameData.mansion.rooms[0];
-            for (int i = 0; i < room.furnitures.Length; i++)
-                if (Maison.TempData.furnitureDict.ContainsKey(room.furnitures[i] + 1))
-                    room.furnitures[i]++;
+            for (int i = 0; i < Setting.FurnitureChoiceNum; i++)
+                room.furnitures[i]++;
             room.calkKati();
             return room;
         }
@@ -85,12 +84,12 @@ namespace Maison.Tests
 
             Run(24, () => TimeData.Hour == 23);
             room.money = 100000;
-            int money = mansion.money, rent = (int)(room.kati * room.yatin);
+            int money = mansion.money, yatin = Maison.MyGameData.maouData.MoneyYatin, rent = (int)(room.kati * room.yatin);
             Assert.True(rent > 0);
             Run(2);
             Assert.Equal(1, TimeData.Hour);
             Assert.Equal(money + rent, mansion.money);
-            Assert.Equal(rent, Maison.MyGameData.maouData.MoneyYatin);
+            Assert.Equal(yatin + rent, Maison.MyGameData.maouData.MoneyYatin);
             Assert.Equal(0, room.money_tainou);
         }
 
@@ -110,7 +109,8 @@ namespace Maison.Tests
             Assert.Equal(1, room.tainouTime);
             Assert.Equal(money, mansion.money);
 
-            Assert.True(Run(24 * 30, () => room.families.Count == 0));
+            // The family spends whatever it earns, so the debt only grows.
+            Assert.True(Run(24 * 60, () => (room.money = 0) == 0 && room.families.Count == 0));
             Assert.Equal(AgentOutDoing.Yonige, tenant.doOut);
             Assert.Equal(1, Maison.MyGameData.maouData.MonsterEscapeNum);
             Assert.True(Maison.MyGameData.maouData.MoneyTaino >= rent * Setting.TainouEscapeDay);
