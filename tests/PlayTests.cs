@@ -47,6 +47,8 @@ namespace Maison.Tests
             var play = GameFixture.NewGame();
             var mansion = Maison.MyGameData.mansion;
             Maison.MyGameData.maouData.BossKilled[0] = true;
+            Maison.MyGameData.maouData.TutorialScreenFlag[4] = true;
+            Maison.TempData.mouseUse = 0;
             mansion.money = Setting.ZoutikuMoney[0] + 100;
             GameFixture.Press(Keys.Enter);
             Assert.IsType<MaouRoomScreen>(GameFixture.Top);
