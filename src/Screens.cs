@@ -1,4 +1,0 @@
-namespace Maison
-{
-    public class GameplayScreen : GameScreen { }
-}
