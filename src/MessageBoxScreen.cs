@@ -90,6 +90,10 @@ namespace Maison
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             base.Update(gameTime, otherScreenHasFocus, false);
+            // Put under a menu, it goes once the menu above it has gone.
+            GameScreen[] screens = ScreenManager.GetScreens();
+            if (screens.Length > 0 && screens[screens.Length - 1] == this)
+                ExitScreen(false);
         }
 
         public override void Draw(GameTime gameTime)
