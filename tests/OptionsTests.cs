@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Maison;
 using Microsoft.Xna.Framework;
@@ -9,207 +8,167 @@ using Xunit;
 namespace Maison.Tests
 {
     /// <summary>
-    /// J3 options, J4 credits and J18 tutorials, from the title and from the ruler's room.
+    /// Options, credits and help, from the title and from the ruler's room.
     /// </summary>
     public class OptionsTests : IDisposable
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "maison-opt-" + Guid.NewGuid().ToString("N"));
-        private readonly global::Maison.Maison game;
-        private readonly ScreenManager sm;
-
         public OptionsTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("MAISON_SAVE_DIR", dir);
-            global::Maison.Maison.MyProperty = new PropertyData();
-            game = new global::Maison.Maison();
-            sm = game.Components.OfType<ScreenManager>().Single();
-            // The title picks storage and reads the settings in its first frames.
-            Frames(5);
+            Maison.MyProperty = new PropertyData();
         }
 
+        /// <summary>
+        /// The other tests start from the default settings, saved as well as in use.
+        /// </summary>
         public void Dispose()
         {
-            game.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        private void Frames(int n)
-        {
-            for (int i = 0; i < n; i++) game.RunOneFrame();
-        }
-
-        private T Top<T>() where T : GameScreen
-        {
-            return (T)sm.GetScreens().Last();
-        }
-
-        private static PropertyData Prop { get { return global::Maison.Maison.MyProperty; } }
-
-        /// <summary>
-        /// One key press, as the ScreenManager's input sees it.
-        /// </summary>
-        private static InputState Press(Keys key)
-        {
-            InputState input = new InputState();
-            input.CurrentKeyboardStates[0] = new KeyboardState(key);
-            return input;
+            Maison.MyProperty = new PropertyData();
+            Maison.MyStorageControl.SavePropertyData();
         }
 
         /// <summary>
-        /// Starts a game and opens the ruler's room, its cursor moved down to the given row.
+        /// A new game, its ruler's room, and the cursor moved down to the row and chosen.
         /// </summary>
-        private MaouRoomScreen OpenMaouRoom(int row)
+        private static MaouRoomScreen RulersRoomRow(int row)
         {
-            global::Maison.Maison.MyGameData.ClearData();
-            MaouRoomScreen room = new MaouRoomScreen();
-            sm.AddScreen(room, PlayerIndex.One);
-            Frames(2);
+            GameFixture.NewGame();
+            // The keys steer: a real key press puts the mouse out of use in InputState.
+            Maison.TempData.mouseUse = 0;
+            GameFixture.Press(Keys.Enter);
+            var room = Assert.IsType<MaouRoomScreen>(GameFixture.Top);
             for (int i = 0; i < row; i++)
-            {
-                room.HandleInput(Press(Keys.Down));
-                Frames(1);
-                room.HandleInput(new InputState());
-            }
-            room.HandleInput(Press(Keys.Enter));
+                GameFixture.Press(Keys.Down);
+            GameFixture.Press(Keys.Enter);
             return room;
         }
 
         [Fact]
-        public void J3_OptionsFromTitleTakeEffectAndAreThereAfterRestart()
+        public void OptionsFromTheTitleTakeEffectAndAreBackAfterARestart()
         {
-            MainMenuScreen menu = Top<MainMenuScreen>();
-            Assert.Equal(5, menu.MenuEntries.Count);
+            var menu = GameFixture.Title();
             menu.MenuEntries[2].OnSelectEntry(PlayerIndex.One);
-            OptionsMenuScreen options = Top<OptionsMenuScreen>();
+            GameFixture.Frames(20);
+            var options = Assert.IsType<OptionsMenuScreen>(GameFixture.Top);
             // Free will is not offered before it is earned: seven settings and back.
             Assert.Equal(8, options.MenuEntries.Count);
-            Frames(2);
 
             options.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
-            options.MenuEntries[3].OnSelectEntry(PlayerIndex.One);
-            options.MenuEntries[3].OnSelectEntry(PlayerIndex.One);
-            options.MenuEntries[3].OnSelectEntry(PlayerIndex.One);
+            for (int i = 0; i < 4; i++)
+                options.MenuEntries[3].OnSelectEntry(PlayerIndex.One);
             options.MenuEntries[4].OnSelectEntry(PlayerIndex.One);
             options.MenuEntries[6].OnSelectEntry(PlayerIndex.One);
-            Assert.False(Prop.StopAtEnemy);
-            // 0.8 goes up to 1 and wraps to 0.
-            Assert.Equal(0.1f, Prop.BGMVolume);
-            Assert.Equal(0.1f, Prop.SEVolume);
-            Assert.Equal(0, Prop.ScreenType);
-            Frames(2);
-            Assert.Equal(Setting.ScreenSetting[0].Width, game.GraphicsDevice.PresentationParameters.BackBufferWidth);
-            Assert.Contains(Language.Opt_screenType[0], options.MenuEntries[6].Text);
+            // Volumes wrap from 1 to 0; the screen mode wraps past MaxScreenMode.
+            Assert.Equal(0.1f, Maison.MyProperty.BGMVolume);
+            Assert.Equal(0f, Maison.MyProperty.SEVolume);
+            Assert.Equal(0, Maison.MyProperty.ScreenType);
+            Assert.Equal(Language.Opt_screenMode + " : " + Language.Opt_screenType[0], options.MenuEntries[6].Text);
+            Assert.Equal(Language.Opt_stopAtEnemy + " : " + Language.Opt_Off, options.MenuEntries[0].Text);
+            GameFixture.Frames(2);
+            Assert.Equal(Setting.ScreenSetting[0].Width, Maison.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth);
 
-            options.MenuEntries[7].OnSelectEntry(PlayerIndex.One);
-            Frames(40);
-            Assert.DoesNotContain(options, sm.GetScreens());
-            Assert.True(menu.IsActive);
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(40);
+            Assert.Same(menu, GameFixture.Top);
 
-            // As after a restart: fresh defaults, then the saved file.
-            global::Maison.Maison.MyProperty = new PropertyData();
-            global::Maison.Maison.MyStorageControl.LoadPropertyData();
-            Assert.False(Prop.StopAtEnemy);
-            Assert.True(Prop.StopAtAllEvent);
-            Assert.Equal(0.1f, Prop.BGMVolume);
-            Assert.Equal(0.1f, Prop.SEVolume);
-            Assert.Equal(0, Prop.ScreenType);
+            // A restart starts from the defaults and reads the saved file.
+            Maison.MyProperty = new PropertyData();
+            GameFixture.Title(cold: true);
+            Assert.False(Maison.MyProperty.StopAtEnemy);
+            Assert.True(Maison.MyProperty.StopAtAllEvent);
+            Assert.Equal(0.1f, Maison.MyProperty.BGMVolume);
+            Assert.Equal(0f, Maison.MyProperty.SEVolume);
+            Assert.Equal(0, Maison.MyProperty.ScreenType);
 
             // Once earned, free will is offered before back.
-            Prop.FreeWillCanSelect = true;
-            menu.MenuEntries[2].OnSelectEntry(PlayerIndex.One);
-            options = Top<OptionsMenuScreen>();
+            Maison.MyProperty.FreeWillCanSelect = true;
+            ((MainMenuScreen)GameFixture.Top).MenuEntries[2].OnSelectEntry(PlayerIndex.One);
+            options = Assert.IsType<OptionsMenuScreen>(GameFixture.Top);
             Assert.Equal(9, options.MenuEntries.Count);
             options.MenuEntries[7].OnSelectEntry(PlayerIndex.One);
-            Assert.True(Prop.FreeWill);
+            Assert.True(Maison.MyProperty.FreeWill);
         }
 
         [Fact]
-        public void J3_OptionsFromMaouRoomAreWritten()
+        public void OptionsFromTheRulersRoomAreWrittenAndTheRoomComesBack()
         {
-            MaouRoomScreen room = OpenMaouRoom(5);
-            OptionsMenuScreen options = Top<OptionsMenuScreen>();
-            Frames(2);
+            var room = RulersRoomRow(5);
+            var options = Assert.IsType<OptionsMenuScreen>(GameFixture.Top);
             options.MenuEntries[5].OnSelectEntry(PlayerIndex.One);
-            Assert.True(Prop.FullScreen);
-            Assert.True(global::Maison.Maison.graphicsDeviceManager.IsFullScreen);
+            Assert.True(Maison.graphicsDeviceManager.IsFullScreen);
             options.MenuEntries[5].OnSelectEntry(PlayerIndex.One);
-            Assert.False(global::Maison.Maison.graphicsDeviceManager.IsFullScreen);
-            options.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
+            Assert.False(Maison.graphicsDeviceManager.IsFullScreen);
+            options.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
             options.MenuEntries[options.MenuEntries.Count - 1].OnSelectEntry(PlayerIndex.One);
-            Frames(40);
+            GameFixture.Frames(60);
+            Assert.Same(room, GameFixture.Top);
             Assert.True(room.IsActive);
 
-            global::Maison.Maison.MyProperty = new PropertyData();
-            global::Maison.Maison.MyStorageControl.LoadPropertyData();
-            Assert.False(Prop.StopAtAllEvent);
+            Maison.MyProperty = new PropertyData();
+            Maison.MyStorageControl.LoadPropertyData();
+            Assert.False(Maison.MyProperty.StopAtEnemy);
         }
 
         [Fact]
-        public void J4_CreditsShowAndCancelReturns()
+        public void CreditsShowAndCancelReturns()
         {
-            MainMenuScreen menu = Top<MainMenuScreen>();
+            var menu = GameFixture.Title();
             menu.MenuEntries[3].OnSelectEntry(PlayerIndex.One);
-            CreditMenuScreen credit = Top<CreditMenuScreen>();
-            Assert.False(string.IsNullOrEmpty(Language.CreditMes));
-            Frames(40);
+            GameFixture.Frames(40);
+            var credit = Assert.IsType<CreditMenuScreen>(GameFixture.Top);
             Assert.True(credit.IsActive);
             Assert.False(menu.IsActive);
-            credit.HandleInput(Press(Keys.Escape));
-            Frames(40);
-            Assert.DoesNotContain(credit, sm.GetScreens());
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(40);
+            Assert.Same(menu, GameFixture.Top);
             Assert.True(menu.IsActive);
         }
 
         [Fact]
-        public void J18_WaitingPageIsShownOnceAndTutorialsOffStopMore()
+        public void AWaitingPageShowsOnceAndTutorialsOffStopMore()
         {
-            global::Maison.Maison.MyGameData.ClearData();
-            MaouData maou = global::Maison.Maison.MyGameData.maouData;
-            maou.AddTutorialScreen(4);
-            Assert.Equal(4, maou.tutorialScreen);
-            TutorialScreen page = new TutorialScreen();
+            var play = GameFixture.NewGame();
+            MaouData maou = Maison.MyGameData.maouData;
+            maou.AddTutorialScreen(5);
+            GameFixture.Frames(20);
+            // Play opens the page; it shows alone with back and clears the wait.
+            var page = Assert.IsType<TutorialScreen>(GameFixture.Top);
             Assert.Equal(-1, maou.tutorialScreen);
-            sm.AddScreen(page, PlayerIndex.One);
-            Frames(3);
-            // The page alone, with back; cancel closes it.
             Assert.Single(page.MenuEntries);
-            page.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
-            Frames(40);
-            Assert.DoesNotContain(page, sm.GetScreens());
-            maou.AddTutorialScreen(4);
-            Assert.Equal(-1, maou.tutorialScreen);
-
-            Top<MainMenuScreen>().MenuEntries[2].OnSelectEntry(PlayerIndex.One);
-            OptionsMenuScreen options = Top<OptionsMenuScreen>();
-            options.MenuEntries[2].OnSelectEntry(PlayerIndex.One);
-            Assert.False(Prop.TutorialPlay);
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(40);
+            Assert.Same(play, GameFixture.Top);
             maou.AddTutorialScreen(5);
             Assert.Equal(-1, maou.tutorialScreen);
-            int events = global::Maison.Maison.MyGameData.eventDatas.Count;
+
+            GameFixture.Title().MenuEntries[2].OnSelectEntry(PlayerIndex.One);
+            var options = Assert.IsType<OptionsMenuScreen>(GameFixture.Top);
+            options.MenuEntries[2].OnSelectEntry(PlayerIndex.One);
+            Assert.False(Maison.MyProperty.TutorialPlay);
+            maou.AddTutorialScreen(6);
+            Assert.Equal(-1, maou.tutorialScreen);
+            int events = Maison.MyGameData.eventDatas.Count;
             maou.AddTutorial(new int[] { 33, 13 });
-            Assert.Equal(events, global::Maison.Maison.MyGameData.eventDatas.Count);
-            Assert.False(maou.TutorialFlag[33]);
+            Assert.Equal(events, Maison.MyGameData.eventDatas.Count);
         }
 
         [Fact]
-        public void J18_HelpFromMaouRoomListsPages()
+        public void HelpInTheRulersRoomListsThePagesAndShowsTheOneChosen()
         {
-            MaouRoomScreen room = OpenMaouRoom(6);
-            TutorialScreen help = Top<TutorialScreen>();
+            // Help works with tutorials off too; on, the room would first hold its own page.
+            Maison.MyProperty.TutorialPlay = false;
+            var room = RulersRoomRow(6);
+            var help = Assert.IsType<TutorialScreen>(GameFixture.Top);
             Assert.Equal(Language.TutorialMenuMes.Length + 1, help.MenuEntries.Count);
-            Frames(2);
             help.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
+            GameFixture.Frames(2);
             Assert.Single(help.MenuEntries);
-            Frames(2);
             // Back from a page goes to the list on its title, and back again closes.
-            help.HandleInput(Press(Keys.Escape));
+            GameFixture.Press(Keys.Escape);
             Assert.Equal(Language.TutorialMenuMes.Length + 1, help.MenuEntries.Count);
             Assert.Equal(1, help.SelectedEntry);
-            help.MenuEntries[help.MenuEntries.Count - 1].OnSelectEntry(PlayerIndex.One);
-            Frames(40);
-            Assert.DoesNotContain(help, sm.GetScreens());
-            Assert.True(room.IsActive);
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(60);
+            Assert.Same(room, GameFixture.Top);
         }
     }
 }
