@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Maison;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
