@@ -38,8 +38,6 @@ namespace Maison
         double popupTick;
         double koujiTick;
         int lastHour = -1;
-        bool paused;
-        int eventCount;
 
         public GameplayScreen()
         {
@@ -63,7 +61,6 @@ namespace Maison
             effectTex = content.Load<Texture2D>("effect\\effect");
             koujiTex = content.Load<Texture2D>("const\\const_piyomaster");
             monsterSeen = (bool[])MyGameData.maouData.MonsterSpawn.Clone();
-            eventCount = MyGameData.eventDatas.Count;
             Sound.PlayBGM(BGMType.Main);
             ScreenManager.Game.ResetElapsedTime();
         }
@@ -109,18 +106,16 @@ namespace Maison
             cursorControl.pointList.AddRange(positions);
             cursorControl.Update(elapsed);
 
-            // New events hold the clock when the player asked to stop at them.
-            if (MyGameData.eventDatas.Count > eventCount && Maison.MyProperty.StopAtAllEvent)
-                paused = true;
-            eventCount = MyGameData.eventDatas.Count;
             if (MyGameData.eventDatas.Count > 0 && (popupTick += elapsed) >= Maison.MyProperty.ErasePopupTime)
             {
                 popupTick = 0;
                 MyGameData.eventDatas.RemoveAt(0);
-                eventCount--;
             }
 
-            if (!paused)
+            // The clock holds while a message is up or heroes come in, if the player asked so.
+            bool stop = (Maison.MyProperty.StopAtAllEvent && MyGameData.eventDatas.Count > 0)
+                || (Maison.MyProperty.StopAtEnemy && MyGameData.mansion.mansionState == MansionState.EnemySpawn);
+            if (!stop)
                 UpdateTime(elapsed * (1 << TempData.gameSpeed));
             UpdateKouji(elapsed);
             TempData.Update(ref MyGameData.mansion.money);
@@ -277,9 +272,7 @@ namespace Maison
 
             if (input.IsMenuSelect(ControllingPlayer, out player) || clicked)
             {
-                if (paused)
-                    paused = false;
-                else if (TempData.koujiState != KoujiState.None)
+                if (TempData.koujiState != KoujiState.None)
                     Sound.PlaySE("SelectMiss");
                 else if (cursorControl.Target == MaouRoomSerial)
                     ScreenManager.AddScreen(new MaouRoomScreen(), ControllingPlayer);
@@ -352,8 +345,8 @@ namespace Maison
             if (target != null)
                 sb.Draw(ScreenManager.cursorTex, cursorControl.position - Setting.CursorCenter, Color.White);
 
-            sb.DrawString(font, Language.Win_MyGold + " " + TempData.viewMoney + "G", new Vector2(24, 16), Color.White);
-            sb.DrawString(font, Language.Win_Time.Replace("#", (mansion.day + 1).ToString()).Replace("%", TimeData.Hour.ToString("00")) + (TempData.gameSpeed > 0 ? " x" + (1 << TempData.gameSpeed) : ""), new Vector2(24, 44), Color.White);
+            sb.DrawString(font, Language.Win_MyGold + " " + TempData.viewMoney + Language.Win_Gold, new Vector2(24, 16), Color.White);
+            sb.DrawString(font, Language.TimeHyouji.Replace("#", (mansion.day + 1).ToString()).Replace("%", TimeData.Hour.ToString("00")) + (TempData.gameSpeed > 0 ? " x" + (1 << TempData.gameSpeed) : ""), new Vector2(24, 44), Color.White);
             for (int i = 0; i < MyGameData.eventDatas.Count && i < 4; i++)
                 sb.DrawString(font, MyGameData.eventDatas[i].msg, new Vector2(320, 16 + 28 * i), Color.White, 0, Vector2.Zero, 0.8f, SpriteEffects.None, 0);
             sb.End();
