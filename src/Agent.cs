@@ -165,7 +165,6 @@ namespace Maison
             {
                 s.field = AgentField.Out;
                 s.move = AgentMove.Wait;
-                s.finished = false;
             }
         }
 
@@ -242,9 +241,9 @@ namespace Maison
         /// </summary>
         static void Away(AgentState s)
         {
-            if (s.doOut == AgentOutDoing.Work ? AgentControl.shouldWork(s.vocation) : s.tick < Setting.TimeHour * 2.0)
+            s.finished = s.doOut == AgentOutDoing.Work ? !AgentControl.shouldWork(s.vocation) : s.tick >= Setting.TimeHour * 2.0;
+            if (!s.finished)
                 return;
-            s.finished = true;
             s.field = AgentField.Mansion;
             s.move = AgentMove.Walk;
             s.target = AgentTarget.Room;

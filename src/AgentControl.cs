@@ -14,7 +14,6 @@ namespace Maison
         public const int Muscle = 1;
         public const int Defense = 2;
         public const int Reason = 3;
-        public const int Life = 5;
     }
 
     /// <summary>
@@ -32,8 +31,8 @@ namespace Maison
         public static readonly Vector2 DoorPos = new Vector2(Setting.FloorPosX + 40f, 640f);
 
         /// <summary>
-        /// The door of room roomNum: floors rise FloorHeiY from the ground line, rooms stand 85 px apart
-        /// right of the stairs.
+        /// The door of room roomNum: floors rise FloorHeiY from the ground line, rooms stand 85 px
+        /// apart right of the stairs.
         /// </summary>
         public static Vector2 RoomPos(int roomNum)
         {
@@ -270,8 +269,8 @@ namespace Maison
         }
 
         /// <summary>
-        /// Raises a stat: Fatigue (stamina) and Life the maximum hit points, Muscle the attack,
-        /// Defense and Reason the defences by amount hundredths. With heal the hit points rise too.
+        /// Raises a stat: Muscle the attack, Defense and Reason the defences by amount hundredths,
+        /// Fatigue (stamina) and slot 5 the maximum hit points. With heal the hit points rise too.
         /// </summary>
         public static void addStatus(ref AgentState state, int status, float amount, bool heal)
         {
