@@ -15,7 +15,6 @@ namespace Maison.Tests
 
         static Mansion NewGame(int seed)
         {
-            Maison.MyProperty.TutorialPlay = false;
             Maison.MyGameData.ClearData();
             Maison.TempData.ClearData();
             Maison.TempData.CalkMonsterSpawn();
@@ -82,6 +81,16 @@ namespace Maison.Tests
             Assert.True(Run(48, () => used.Contains(tenant.inRoomDoing.id)));
             Assert.NotEqual("", Language.getDoingMes(ref tenant));
 
+            // Off to work in its vocation's hours, home with the pay when they end.
+            tenant.vocation = Array.FindIndex(Language.MonsterVocation, v => v.IsOut && v.GetMoney > 0);
+            Vocation vocation = Language.MonsterVocation[tenant.vocation];
+            Assert.True(Run(48, () => tenant.field == AgentField.Out && tenant.doOut == AgentOutDoing.Work));
+            Assert.True(AgentControl.shouldWork(tenant.vocation));
+            int purse = room.money;
+            Assert.True(Run(24, () => tenant.field == AgentField.In));
+            Assert.False(AgentControl.shouldWork(tenant.vocation));
+            Assert.Equal(purse + vocation.GetMoney, room.money);
+
             Run(24, () => TimeData.Hour == 23);
             room.money = 100000;
             int money = mansion.money, yatin = Maison.MyGameData.maouData.MoneyYatin, rent = (int)(room.kati * room.yatin);
@@ -116,6 +125,22 @@ namespace Maison.Tests
             Assert.True(Maison.MyGameData.maouData.MoneyTaino >= rent * Setting.TainouEscapeDay);
             Assert.Equal(0, room.money_tainou);
             Assert.True(Run(24, () => AgentControl.getStateFromSerial(tenant.serial) == null));
+        }
+
+        [Fact]
+        public void NewcomersPassOverARoomWithoutTheFurnitureTheyNeed()
+        {
+            NewGame(4);
+            Room room = Furnish();
+            room.furnitures[1] = 200;
+            room.calkKati();
+            Run(48);
+            Assert.True(Maison.MyGameData.maouData.MonsterSpawn.Count(seen => seen) >= 2);
+            Assert.Empty(room.families);
+            Assert.Equal(0, Maison.MyGameData.maouData.MonsterJoinNum);
+            room.furnitures[1] = 201;
+            room.calkKati();
+            Assert.True(Run(48, () => room.families.Count > 0));
         }
 
         [Fact]
