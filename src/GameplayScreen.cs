@@ -152,6 +152,7 @@ namespace Maison
                 MyGameData.maouData.CheckEventCanPlay(true);
                 Maison.MyStorageControl.SaveGameData(Setting.ContainerNum, null);
             }
+            AgentControl.Update(gameTime);
             TempData.sunrise = mansion.now >= Setting.TimeHour * 6;
             TempData.sunset = mansion.now >= Setting.TimeHour * 18;
 
