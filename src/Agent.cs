@@ -119,8 +119,17 @@ namespace Maison
                     if (s.tick > Setting.TimeHour / 2.0)
                         Decide(s);
                     break;
+                case AgentMove.Attack:
                 case AgentMove.Walk:
-                    Walk(s, gameTime);
+                    if (s.target != AgentTarget.Agent)
+                        Walk(s, gameTime);
+                    else if (!AgentControl.Fight(s, gameTime))
+                    {
+                        // No hero left to fight: home again.
+                        s.target = AgentTarget.Room;
+                        s.targetNum = s.roomNum;
+                        s.move = AgentMove.Walk;
+                    }
                     break;
                 case AgentMove.Wait:
                     if (s.field == AgentField.In)
@@ -136,7 +145,7 @@ namespace Maison
                     }
                     break;
             }
-            if (s.move != AgentMove.Walk && s.anim.State != AnimationState.Wait_Forward)
+            if (s.move != AgentMove.Walk && s.move != AgentMove.Attack && s.anim.State != AnimationState.Wait_Forward)
                 AnimationUpdate.ChangeState(ref s.anim, AnimationState.Wait_Forward);
 
             base.Update(gameTime, ref cursorControl);
@@ -216,18 +225,22 @@ namespace Maison
         }
 
         /// <summary>
-        /// In its room: goes out when an activity asked for it, runs the activity it is doing, or
-        /// after a quarter of an hour idle chooses the next one.
+        /// In its room: goes out when an activity asked for it, or to fight heroes in the halls
+        /// (an adult not below half its hit points, the braver the sooner; the timid stay in),
+        /// runs the activity it is doing, or after a quarter of an hour idle chooses the next one.
         /// </summary>
         static void InRoom(AgentState s, double gameTime)
         {
-            if (s.doRoom == AgentRoomDoing.Goout)
+            bool fight = Maison.TempData.canFight && !s.isChild && s.atr_brave > 0.2f && s.hitpoint >= s.hitpoint_max * 0.5f
+                && Setting.rand.NextDouble() < s.atr_brave * gameTime / Setting.TimeHour;
+            if (s.doRoom == AgentRoomDoing.Goout || fight)
             {
                 s.inRoomDoing.id = -1;
                 s.doRoom = AgentRoomDoing.Other;
                 s.move = AgentMove.DoorOut;
-                s.target = s.doOut == AgentOutDoing.Back ? AgentTarget.Room : AgentTarget.Out;
-                s.targetNum = s.roomNum;
+                s.doOut = fight ? AgentOutDoing.Attack : s.doOut;
+                s.target = fight ? AgentTarget.Agent : s.doOut == AgentOutDoing.Back ? AgentTarget.Room : AgentTarget.Out;
+                s.targetNum = fight ? -1 : s.roomNum;
                 s.tick = 0;
             }
             else if (s.inRoomDoing.id >= 0)
@@ -249,29 +262,6 @@ namespace Maison
             s.target = AgentTarget.Room;
             s.targetNum = s.roomNum;
             s.tick = 0;
-        }
-    }
-
-    public class HeroAgent : Agent
-    {
-        public HeroAgent()
-        {
-        }
-
-        public HeroAgent(byte heroid, int level, bool autoLevel)
-        {
-            State = new AgentState();
-            State.type = 1;
-            State.id = heroid;
-            State.level = level;
-            State.serial = NewSerial();
-        }
-    }
-
-    public class EffectAgent : Agent
-    {
-        public EffectAgent()
-        {
         }
     }
 

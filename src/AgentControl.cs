@@ -19,7 +19,7 @@ namespace Maison
     /// <summary>
     /// The tenants' life.
     /// </summary>
-    public static class AgentControl
+    public static partial class AgentControl
     {
         /// <summary>
         /// The street at the left of the ground line (y 640), where agents come from and go to.
@@ -49,7 +49,8 @@ namespace Maison
 
         /// <summary>
         /// Once a frame, right after the play screen has moved mansion.now on by gameTime (and
-        /// rolled the day over): rent when a day has begun; moods and newcomers each hour.
+        /// rolled the day over): rent when a day has begun; moods and newcomers each hour; the
+        /// heroes' parties.
         /// </summary>
         public static void Update(double gameTime)
         {
@@ -58,6 +59,7 @@ namespace Maison
                 NewDay(mansion);
             if (Math.Floor(mansion.now / Setting.TimeHour) != Math.Floor((mansion.now - gameTime) / Setting.TimeHour))
                 NewHour(mansion);
+            UpdateParty(mansion, gameTime);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Maison
             new Rectangle(0, 300, 100, 100), new Rectangle(100, 300, 100, 100) };
         public int Shuzoku;
         public float HitPoint;
-        public float Speed;
+        public float Speed = 1f;
         public float AttackPower;
         public double AttackTick = 1000.0;
         public float Defence;

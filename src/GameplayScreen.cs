@@ -112,9 +112,10 @@ namespace Maison
                 MyGameData.eventDatas.RemoveAt(0);
             }
 
-            // The clock holds while a message is up or heroes come in, if the player asked so.
+            // The clock holds while a message is up or the heroes' coming is told, if the player
+            // asked so.
             bool stop = (Maison.MyProperty.StopAtAllEvent && MyGameData.eventDatas.Count > 0)
-                || (Maison.MyProperty.StopAtEnemy && MyGameData.mansion.mansionState == MansionState.EnemySpawn);
+                || (Maison.MyProperty.StopAtEnemy && MyGameData.mansion.mansionState == MansionState.EnemySpawn && MyGameData.eventDatas.Count > 0);
             if (!stop)
                 UpdateTime(elapsed * (1 << TempData.gameSpeed));
             UpdateKouji(elapsed);
