@@ -225,14 +225,13 @@ namespace Maison
         }
 
         /// <summary>
-        /// In its room: goes out when an activity asked for it, or to fight heroes in the halls
-        /// (an adult not below half its hit points, the braver the sooner; the timid stay in),
-        /// runs the activity it is doing, or after a quarter of an hour idle chooses the next one.
+        /// In its room: goes out when an activity asked for it, or to fight the heroes in the
+        /// halls (an adult not below half its hit points; children and the timid stay in), runs
+        /// the activity it is doing, or after a quarter of an hour idle chooses the next one.
         /// </summary>
         static void InRoom(AgentState s, double gameTime)
         {
-            bool fight = Maison.TempData.canFight && !s.isChild && s.atr_brave > 0.2f && s.hitpoint >= s.hitpoint_max * 0.5f
-                && Setting.rand.NextDouble() < s.atr_brave * gameTime / Setting.TimeHour;
+            bool fight = Maison.TempData.canFight && !s.isChild && s.atr_brave > 0.2f && s.hitpoint >= s.hitpoint_max * 0.5f;
             if (s.doRoom == AgentRoomDoing.Goout || fight)
             {
                 s.inRoomDoing.id = -1;

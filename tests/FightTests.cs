@@ -1,0 +1,152 @@
+using System;
+using System.Linq;
+using Maison;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace Maison.Tests
+{
+    /// <summary>
+    /// Heroes and quests over game time on the play screen, with the signboard chosen as the
+    /// player chooses it.
+    /// </summary>
+    public class FightTests
+    {
+        const double Step = 500.0;
+
+        static GameplayScreen Play(int seed)
+        {
+            Maison.MyProperty.TutorialPlay = false;
+            Maison.MyProperty.StopAtEnemy = true;
+            GameplayScreen play = GameFixture.NewGame();
+            Setting.rand = new Random(seed);
+            return play;
+        }
+
+        /// <summary>
+        /// Runs play for up to hours (held time included), stopping early once until holds.
+        /// </summary>
+        static bool Run(GameplayScreen play, double hours, Func<bool> until)
+        {
+            for (double t = 0; t < hours * Setting.TimeHour; t += Step)
+            {
+                if (until())
+                    return true;
+                GameFixture.Advance(play, Step);
+            }
+            return until();
+        }
+
+        /// <summary>
+        /// A brave tenant of race id with no work, at home in room 0, furnished so that it stays.
+        /// </summary>
+        static AgentState Tenant(int id, float power, float hitpoint)
+        {
+            MonsterAgent tenant = new MonsterAgent(id);
+            AgentState s = tenant.State;
+            s.roomNum = 0;
+            s.field = AgentField.In;
+            s.move = AgentMove.Wait;
+            s.target = AgentTarget.None;
+            s.position = AgentControl.RoomPos(0);
+            s.vocation = 0;
+            s.atr_brave = 1f;
+            s.attackpower = power;
+            s.hitpoint = s.hitpoint_max = hitpoint;
+            Room room = Maison.MyGameData.mansion.rooms[0];
+            for (int i = 0; i < Setting.FurnitureChoiceNum; i++)
+                room.furnitures[i]++;
+            room.SetSerial(s.serial, false);
+            Maison.MyGameData.agents.Add(tenant);
+            return s;
+        }
+
+        static void Signboard(string entry)
+        {
+            GameFixture.Screens.AddScreen(new KanbanMenuScreen(), PlayerIndex.One);
+            GameFixture.Frames(20);
+            ((KanbanMenuScreen)GameFixture.Top).MenuEntries.First(e => e.Text == entry).OnSelectEntry(PlayerIndex.One);
+            GameFixture.Frames(20);
+        }
+
+        [Fact]
+        public void BossQuestPartyComesAndFallsToATenantsShotsIntoEventComplete()
+        {
+            GameplayScreen play = Play(1);
+            Mansion mansion = Maison.MyGameData.mansion;
+            MaouData maou = Maison.MyGameData.maouData;
+            maou.EventFlag[18] = 2;
+            Tenant(1, 1000f, 10000f);
+            Signboard("Boss");
+            Assert.Equal(18, mansion.kanbanTarget);
+            int money = mansion.money;
+            Assert.True(Run(play, 12, () => mansion.mansionState == MansionState.Fighting));
+            AgentState boss = Maison.TempData.enemys.Single().State;
+            Assert.Equal("Don Key", boss.personalName);
+
+            bool shot = false;
+            Assert.True(Run(play, 6, () => (shot |= Maison.MyGameData.agents.Any(a => a is EffectAgent && a.State.targetNum == boss.serial)) && mansion.mansionState == MansionState.Normal));
+            Assert.Equal(AgentMove.Dead, boss.move);
+            Assert.Equal(AfterFightState.Win, Maison.TempData.fightResult);
+            Assert.True(maou.BossKilled[0]);
+            Assert.Contains(18, maou.ClearedQuest);
+            Assert.Equal(-1, maou.EventFlag[18]);
+            Assert.Equal(0, mansion.kanbanTarget);
+            Assert.Equal(Language.kanbanEvent[18].GetMoney, mansion.money - money);
+            Assert.Equal(Language.kanbanEvent[18].GetMoney, maou.MoneyFromHero);
+            Assert.Equal(1, maou.HeroKilled[16]);
+            Assert.Equal(1, maou.HeroKilledNum);
+            Assert.Equal(1, Maison.TempData.enemyDead);
+            Assert.True(Run(play, 1, () => Maison.TempData.enemys.Count == 0));
+        }
+
+        [Fact]
+        public void DefaultPartyComesAtTheSignboardsStrengthKillsATenantAndTakesTheBounty()
+        {
+            GameplayScreen play = Play(2);
+            Mansion mansion = Maison.MyGameData.mansion;
+            MaouData maou = Maison.MyGameData.maouData;
+            AgentState tenant = Tenant(0, 1f, 5f);
+            Signboard("VeryStrong");
+            Assert.Equal(2, mansion.kanbanStrong);
+            Assert.False(mansion.kanbanHighRate);
+            Assert.Equal(20, Maison.TempData.enemyLevel);
+
+            Assert.True(Run(play, 25, () => mansion.mansionState != MansionState.Normal));
+            Assert.Equal(MansionState.EnemySpawn, mansion.mansionState);
+            double now = mansion.now;
+            GameFixture.Advance(play, Step);
+            Assert.Equal(now, mansion.now);
+            Assert.Equal(Maison.TempData.enemys.Count, Maison.TempData.enemycount);
+            Assert.All(Maison.TempData.enemys, h => Assert.InRange(h.State.level, 20, 24));
+            int bounty = Maison.TempData.enemyMoney, money = mansion.money;
+            Assert.True(bounty > 0);
+
+            Assert.True(Run(play, 12, () => tenant.move == AgentMove.Dead));
+            Assert.Equal(1, maou.MonsterKilledNum);
+            Assert.Empty(mansion.rooms[0].families);
+            Assert.Contains(Maison.TempData.deadMonsters, a => a.State == tenant);
+            Assert.True(Run(play, 12, () => mansion.mansionState == MansionState.Normal));
+            Assert.Equal(AfterFightState.Lose, Maison.TempData.fightResult);
+            Assert.Equal(money - bounty, mansion.money);
+            Assert.Equal(bounty, maou.MoneyToHero);
+            Assert.True(Run(play, 4, () => Maison.TempData.enemys.Count == 0 && !Maison.MyGameData.agents.Any(a => a.State == tenant)));
+        }
+
+        [Fact]
+        public void TakenQuestLostToThePartyEndsInEventMiss()
+        {
+            GameplayScreen play = Play(3);
+            Mansion mansion = Maison.MyGameData.mansion;
+            MaouData maou = Maison.MyGameData.maouData;
+            Signboard(Language.kanbanEvent[2].Name);
+            Assert.Equal(2, mansion.kanbanTarget);
+            Assert.True(Run(play, 12, () => Maison.TempData.fightResult != AfterFightState.None));
+            Assert.Equal(AfterFightState.Lose, Maison.TempData.fightResult);
+            Assert.Equal(0, mansion.kanbanTarget);
+            Assert.Equal(0, maou.EventFlag[2]);
+            Assert.Equal(Setting.StartMoney - maou.MoneyToHero, mansion.money);
+            Assert.True(maou.MoneyToHero > 0);
+        }
+    }
+}
