@@ -44,6 +44,9 @@ namespace Maison
             new Rectangle(0, 300, 100, 100), new Rectangle(100, 300, 100, 100) };
         public int Shuzoku;
         public float HitPoint;
+        /// <summary>
+        /// Walking pace; entries that leave it out walk at 1.
+        /// </summary>
         public float Speed = 1f;
         public float AttackPower;
         public double AttackTick = 1000.0;
