@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using Maison;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace Maison.Tests
+{
+    public class RoomTests
+    {
+        /// <summary>
+        /// A new game whose room 0 has the first item of each type and a tenant that moved in by
+        /// itself, with its room screen open from the play screen's cursor.
+        /// </summary>
+        static RoomScreen OpenTenantRoom(out Room room)
+        {
+            var play = GameFixture.NewGame();
+            Setting.rand = new Random(1);
+            room = Maison.MyGameData.mansion.rooms[0];
+            for (int i = 0; i < Setting.FurnitureChoiceNum; i++)
+                room.furnitures[i]++;
+            room.calkKati();
+            for (int i = 0; i < 48 * 8 && room.families.Count == 0; i++)
+                GameFixture.Advance(play, Setting.TimeHour / 8);
+            Assert.NotEmpty(room.families);
+            Maison.MyGameData.maouData.TutorialScreenFlag[5] = true;
+            Maison.TempData.mouseUse = 0;
+            GameFixture.Screens.AddScreen(new RoomScreen(0), PlayerIndex.One);
+            GameFixture.Frames(20);
+            return Assert.IsType<RoomScreen>(GameFixture.Top);
+        }
+
+        [Fact]
+        public void RoomScreenSetsRentSellsAndBuysFurnitureAndEvicts()
+        {
+            var screen = OpenTenantRoom(out Room room);
+            float yatin = room.yatin;
+            GameFixture.Press(Keys.E);
+            Assert.Equal(yatin + 0.01f, room.yatin, 4);
+
+            // Down from the tenant to slot 0, which holds item 101: choosing it again sells it.
+            var mansion = Maison.MyGameData.mansion;
+            int money = mansion.money, nedan = Language.furniture[Maison.TempData.furnitureDict[101]].Nedan;
+            float kati = room.kati;
+            GameFixture.Press(Keys.Down);
+            GameFixture.Press(Keys.Enter);
+            GameFixture.Press(Keys.Enter);
+            Assert.Equal(100, room.furnitures[0]);
+            Assert.Equal(money + nedan / 2, mansion.money);
+            Assert.True(room.kati < kati);
+
+            // The list stays open on the item sold; choosing it again buys it back.
+            int bought = Maison.MyGameData.maouData.KaguBuyNum;
+            GameFixture.Press(Keys.Enter);
+            Assert.Equal(101, room.furnitures[0]);
+            Assert.Equal(money + nedan / 2 - nedan, mansion.money);
+            Assert.Equal(bought + 1, Maison.MyGameData.maouData.KaguBuyNum);
+
+            // Too little money buys nothing.
+            GameFixture.Press(Keys.Enter);
+            GameFixture.Press(Keys.Right);
+            mansion.money = 0;
+            GameFixture.Press(Keys.Enter);
+            Assert.Equal(101, room.furnitures[0]);
+            Assert.Equal(0, mansion.money);
+
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Press(Keys.Up);
+            int serial = room.families[0];
+            GameFixture.Press(Keys.Enter);
+            Assert.IsType<MessageBoxScreen>(GameFixture.Top);
+            GameFixture.Press(Keys.Enter);
+            Assert.Same(screen, GameFixture.Top);
+            Assert.DoesNotContain(serial, room.families);
+            Assert.Equal(1, Maison.MyGameData.maouData.MonsterSentNum);
+        }
+
+        [Fact]
+        public void RulersRoomShowsTheBookAndRecordsAndOpensSaveAndLoad()
+        {
+            GameFixture.NewGame();
+            Maison.MyGameData.maouData.TutorialScreenFlag[4] = true;
+            Maison.TempData.mouseUse = 0;
+            GameFixture.Press(Keys.Enter);
+            var room = Assert.IsType<MaouRoomScreen>(GameFixture.Top);
+            foreach (var row in new[] { 1, 2 })
+            {
+                GameFixture.Press(Keys.Down);
+                GameFixture.Press(Keys.Enter);
+                GameFixture.Frames(5);
+                Assert.Same(room, GameFixture.Top);
+                GameFixture.Press(Keys.Escape);
+            }
+            GameFixture.Press(Keys.Down);
+            GameFixture.Press(Keys.Enter);
+            var save = Assert.IsType<SaveLoadMenuScreen>(GameFixture.Top);
+            Assert.Equal(Language.Sel_save, save.MenuTitle);
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(40);
+            Assert.Same(room, GameFixture.Top);
+            GameFixture.Press(Keys.Down);
+            GameFixture.Press(Keys.Enter);
+            Assert.Equal(Language.Sel_load, Assert.IsType<SaveLoadMenuScreen>(GameFixture.Top).MenuTitle);
+        }
+    }
+}
