@@ -349,6 +349,12 @@ namespace Maison
 
             sb.DrawString(font, Language.Win_MyGold + " " + TempData.viewMoney + Language.Win_Gold, new Vector2(24, 16), Color.White);
             sb.DrawString(font, Language.TimeHyouji.Replace("#", (mansion.day + 1).ToString()).Replace("%", TimeData.Hour.ToString("00")) + (TempData.gameSpeed > 0 ? " x" + (1 << TempData.gameSpeed) : ""), new Vector2(24, 44), Color.White);
+            // The fight's result stays up while TempData.Update counts afterFightTick to 5.
+            if (TempData.fightResult != AfterFightState.None)
+            {
+                string result = TempData.fightResult == AfterFightState.Win ? Language.EnemyKilled : Language.EnemyRobbed;
+                sb.DrawString(font, result, new Vector2(Setting.ScreenWidth / 2, 240), Color.White * (1f - TempData.afterFightTick / 5f), 0, font.MeasureString(result) / 2, 1.5f, SpriteEffects.None, 0);
+            }
             for (int i = 0; i < MyGameData.eventDatas.Count && i < 4; i++)
                 sb.DrawString(font, MyGameData.eventDatas[i].msg, new Vector2(320, 16 + 28 * i), Color.White, 0, Vector2.Zero, 0.8f, SpriteEffects.None, 0);
             sb.End();
