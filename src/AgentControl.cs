@@ -50,7 +50,7 @@ namespace Maison
         /// <summary>
         /// Once a frame, right after the play screen has moved mansion.now on by gameTime (and
         /// rolled the day over): rent when a day has begun; moods and newcomers each hour; the
-        /// heroes' parties.
+        /// heroes' parties until the ending.
         /// </summary>
         public static void Update(double gameTime)
         {
@@ -59,7 +59,15 @@ namespace Maison
                 NewDay(mansion);
             if (Math.Floor(mansion.now / Setting.TimeHour) != Math.Floor((mansion.now - gameTime) / Setting.TimeHour))
                 NewHour(mansion);
-            UpdateParty(mansion, gameTime);
+            // With the last boss beaten the ruler sets out to conquer the world, and no more
+            // heroes come.
+            if (mansion.mansionState == MansionState.Normal && Maison.MyGameData.maouData.BossKilled[Setting.MaxFloor - 1])
+            {
+                mansion.mansionState = MansionState.Ending;
+                EventControl.AddScreen(Language.Ending_Start, 100);
+            }
+            if (mansion.mansionState != MansionState.Ending)
+                UpdateParty(mansion, gameTime);
         }
 
         /// <summary>
@@ -70,6 +78,8 @@ namespace Maison
         static void NewDay(Mansion mansion)
         {
             MaouData maouData = Maison.MyGameData.maouData;
+            if (mansion.mansionState == MansionState.Ending)
+                EventControl.AddScreen(Language.Ending_Last, 100);
             int income = 0;
             foreach (Room room in Rooms(mansion).Where(r => r.families.Count > 0))
             {

@@ -23,6 +23,7 @@ namespace Maison.Tests
                 if (game == null)
                 {
                     Environment.SetEnvironmentVariable("MAISON_SAVE_DIR", SaveDir);
+                    AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(SaveDir, true);
                     game = new global::Maison.Maison();
                     Frames(30);
                 }

@@ -89,5 +89,19 @@ namespace Maison.Tests
             Maison.TempData.Update(ref mansion.money);
             Assert.NotEmpty(Maison.TempData.rains);
         }
+
+        [Fact]
+        public void BeatingTheLastBossStartsTheEndingAndHeroesStopComing()
+        {
+            var play = GameFixture.NewGame();
+            Maison.MyGameData.maouData.BossKilled[Setting.MaxFloor - 1] = true;
+            GameFixture.Advance(play, 16);
+            Assert.Equal(MansionState.Ending, Maison.MyGameData.mansion.mansionState);
+            Assert.Contains(Maison.MyGameData.eventDatas, e => e.msg == Language.Ending_Start);
+            for (int i = 0; i < 24 * 3; i++)
+                GameFixture.Advance(play, Setting.TimeHour);
+            Assert.Empty(Maison.TempData.enemys);
+            Assert.Contains(Maison.MyGameData.eventLog, e => e.msg == Language.Ending_Last);
+        }
     }
 }
