@@ -16,10 +16,6 @@ namespace Maison
     {
         const int MaouRoomSerial = 100;
         const int KanbanSerial = 101;
-        /// <summary>
-        /// Y of the ground line; floor f stands FloorHeiY * f above it.
-        /// </summary>
-        const float GroundY = 640f;
 
         ContentManager content;
         Texture2D blankTex;
@@ -75,21 +71,7 @@ namespace Maison
             get { return MansionDatas.Data[MyGameData.mansion.mansionType].Floor * Setting.MaxRoomPerFloor; }
         }
 
-        /// <summary>
-        /// Centre of room num's floor line: columns 85 px apart from FloorPosX + 125, as the
-        /// construction workers stand.
-        /// </summary>
-        static Vector2 RoomPosition(int num)
-        {
-            return new Vector2(Setting.FloorPosX + 125 + 85 * (num % Setting.MaxRoomPerFloor), GroundY - Setting.FloorHeiY * (num / Setting.MaxRoomPerFloor));
-        }
-
-        Vector2 MaouRoomPosition
-        {
-            get { return new Vector2(Setting.FloorPosX + 380, GroundY - Setting.FloorHeiY * MansionDatas.Data[MyGameData.mansion.mansionType].Floor); }
-        }
-
-        static readonly Vector2 KanbanPosition = new Vector2(Setting.FloorPosX - 120, GroundY);
+        static readonly Vector2 KanbanPosition = new Vector2(Setting.FloorPosX - 120, AgentControl.DoorPos.Y);
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
@@ -100,8 +82,8 @@ namespace Maison
 
             positions.Clear();
             for (int i = 0; i < RoomCount; i++)
-                positions.Add(new PointList(RoomPosition(i) - new Vector2(0, Setting.FloorHeiY / 2), i));
-            positions.Add(new PointList(MaouRoomPosition - new Vector2(0, Setting.FloorHeiY / 2), MaouRoomSerial));
+                positions.Add(new PointList(AgentControl.RoomPos(i) - new Vector2(0, Setting.FloorHeiY / 2), i));
+            positions.Add(new PointList(AgentControl.MaouRoomPos - new Vector2(0, Setting.FloorHeiY / 2), MaouRoomSerial));
             positions.Add(new PointList(KanbanPosition - new Vector2(0, 64), KanbanSerial));
             cursorControl.pointList.AddRange(positions);
             cursorControl.Update(elapsed);
@@ -213,7 +195,7 @@ namespace Maison
             CursorControl cursor = cursorControl;
             if (TempData.koujiState == KoujiState.Init)
             {
-                TempData.koujiPosY = GroundY - Setting.FloorHeiY * MansionDatas.Data[TempData.targetMansionType].Floor;
+                TempData.koujiPosY = AgentControl.DoorPos.Y - Setting.FloorHeiY * MansionDatas.Data[TempData.targetMansionType].Floor;
                 TempData.cranePosY = -100f;
                 TempData.koujiVectorY = 0.05f;
                 TempData.sagyoin.Clear();
@@ -319,11 +301,11 @@ namespace Maison
             for (int i = 0; i < TempData.KumoTo.Length; i++)
                 sb.Draw(kumoTex, Vector2.Lerp(TempData.KumoFrom[i], TempData.KumoTo[i], mansion.kumori), Color.White * mansion.kumori);
 
-            sb.Draw(roomTex, new Rectangle((int)MaouRoomPosition.X - 120, (int)(MaouRoomPosition.Y - Setting.FloorHeiY + 8), 240, (int)Setting.FloorHeiY - 8), Color.DarkRed);
-            sb.DrawString(font, Language.MaouBeya, MaouRoomPosition - new Vector2(110, Setting.FloorHeiY - 12), Color.White);
+            sb.Draw(roomTex, new Rectangle((int)AgentControl.MaouRoomPos.X - 120, (int)(AgentControl.MaouRoomPos.Y - Setting.FloorHeiY + 8), 240, (int)Setting.FloorHeiY - 8), Color.DarkRed);
+            sb.DrawString(font, Language.MaouBeya, AgentControl.MaouRoomPos - new Vector2(110, Setting.FloorHeiY - 12), Color.White);
             for (int i = 0; i < RoomCount; i++)
             {
-                Vector2 p = RoomPosition(i);
+                Vector2 p = AgentControl.RoomPos(i);
                 sb.Draw(roomTex, new Rectangle((int)p.X - 40, (int)(p.Y - Setting.FloorHeiY + 8), 80, (int)Setting.FloorHeiY - 8), mansion.rooms[i].families.Count > 0 ? Color.White : Color.Gray);
                 sb.DrawString(font, mansion.rooms[i].roomName, p - new Vector2(36, Setting.FloorHeiY - 12), Color.White, 0, Vector2.Zero, 0.6f, SpriteEffects.None, 0);
             }
