@@ -33,6 +33,7 @@ namespace Maison
 
     /// <summary>
     /// A monster tenant: it comes by, looks at a room, moves in, lives there and one day leaves.
+    /// The ruler is one too, with no room but his own.
     /// </summary>
     public class MonsterAgent : Agent
     {
@@ -98,7 +99,9 @@ namespace Maison
             s.Defence = s.defence * rate;
             s.DefenceFar = s.defenceFar * rate;
 
-            switch (s.move)
+            if (s.vocation == 108)
+                Maou(s, gameTime);
+            else switch (s.move)
             {
                 case AgentMove.Dead:
                     if (s.tick > Setting.TimeHour)
@@ -149,6 +152,41 @@ namespace Maison
                 AnimationUpdate.ChangeState(ref s.anim, AnimationState.Wait_Forward);
 
             base.Update(gameTime, ref cursorControl);
+        }
+
+        /// <summary>
+        /// The ruler (vocation 108) in his room, where his hit points come back while no fight is
+        /// on. With FreeWill he goes out to fight the heroes unless he fell back below a fifth of
+        /// his hit points, and walks home when none is left to fight.
+        /// </summary>
+        static void Maou(AgentState s, double gameTime)
+        {
+            if (s.field == AgentField.In)
+            {
+                s.position = AgentControl.MaouRoomPos;
+                if (!Maison.TempData.canFight)
+                    s.hitpoint = s.hitpoint_max;
+                else if (Maison.MyProperty.FreeWill && s.hitpoint >= s.hitpoint_max * 0.2f)
+                {
+                    s.field = AgentField.Mansion;
+                    s.move = AgentMove.Walk;
+                    s.target = AgentTarget.Agent;
+                    s.targetNum = -1;
+                    s.doOut = AgentOutDoing.Attack;
+                }
+            }
+            else if (s.target != AgentTarget.Agent || !AgentControl.Fight(s, gameTime))
+            {
+                s.target = AgentTarget.MaouRoom;
+                s.move = AgentMove.Walk;
+                if (AgentControl.WalkTo(s, AgentControl.MaouRoomPos, gameTime))
+                {
+                    s.field = AgentField.In;
+                    s.move = AgentMove.Wait;
+                    s.target = AgentTarget.None;
+                    s.doOut = AgentOutDoing.None;
+                }
+            }
         }
 
         /// <summary>

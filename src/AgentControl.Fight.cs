@@ -107,12 +107,13 @@ namespace Maison
         }
 
         /// <summary>
-        /// On foot in the halls and in the fight: not fleeing, leaving or newly come.
+        /// On foot in the halls and in the fight: not fleeing, leaving or newly come (the ruler
+        /// has no room).
         /// </summary>
         public static bool CanFight(AgentState state)
         {
             return state.field == AgentField.Mansion && (state.move == AgentMove.Walk || state.move == AgentMove.Attack) && state.target != AgentTarget.Out
-                && state.doOut != AgentOutDoing.Escape && (state.type == 1 || state.roomNum >= 0);
+                && state.doOut != AgentOutDoing.Escape && (state.type == 1 || state.roomNum >= 0 || state.vocation == 108);
         }
 
         /// <summary>
@@ -161,19 +162,19 @@ namespace Maison
 
         /// <summary>
         /// power less the foe's Defence (DefenceFar against a far attack) as a share. At no hit
-        /// points the foe dies; below a fifth it flees, a hero to the street, a tenant to its
-        /// room; a tenant struck on its way fights back.
+        /// points the foe dies, but the ruler falls back; below a fifth it flees, a hero to the
+        /// street, a tenant to its room, the ruler to his; a tenant struck on its way fights back.
         /// </summary>
         public static void Hit(AgentState foe, float power, bool far)
         {
             foe.hitpoint -= power * (1f - (far ? foe.DefenceFar : foe.Defence));
-            if (foe.hitpoint <= 0f)
+            if (foe.hitpoint <= 0f && foe.vocation != 108)
                 Die(foe);
             else if (foe.hitpoint < foe.hitpoint_max * 0.2f)
             {
                 if (foe.type == 1)
                     Maison.MyGameData.maouData.HeroEscapeNum++;
-                foe.target = foe.type == 1 ? AgentTarget.Out : AgentTarget.Room;
+                foe.target = foe.type == 1 ? AgentTarget.Out : foe.vocation == 108 ? AgentTarget.MaouRoom : AgentTarget.Room;
                 foe.targetNum = foe.roomNum;
                 foe.doOut = AgentOutDoing.Escape;
                 foe.move = AgentMove.Walk;

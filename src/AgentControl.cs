@@ -129,7 +129,7 @@ namespace Maison
                     AgentState state = getStateFromSerial(serial);
                     mansion.rooms[i].calkManzoku(calcMood(ref state, i));
                 }
-            if (Rooms(mansion).Any(r => r.families.Count == 0) && !Maison.MyGameData.agents.Concat(Maison.MyGameData.addAgents).Any(a => a is MonsterAgent && a.State.roomNum < 0) && Setting.rand.NextDouble() < 0.5)
+            if (Rooms(mansion).Any(r => r.families.Count == 0) && !Maison.MyGameData.agents.Concat(Maison.MyGameData.addAgents).Any(a => a is MonsterAgent && a.State.roomNum < 0 && a.State.vocation != 108) && Setting.rand.NextDouble() < 0.5)
                 Spawn();
         }
 

@@ -6,7 +6,7 @@ namespace Maison
 
     /// <summary>
     /// Session state kept together for XML serialization. ClearData empties every collection but
-    /// keeps the same instances.
+    /// keeps the same instances, and puts the ruler back among the agents.
     /// </summary>
     public class GameData
     {
@@ -23,6 +23,15 @@ namespace Maison
             this.eventLog.Clear();
             this.eventDatas.Clear();
             this.InGameErasedMonster.Clear();
+            // The ruler, in his room; saves keep him among the agents.
+            MonsterAgent maou = new MonsterAgent(AgentDatas.MonsterData.Length - 1);
+            maou.State.vocation = 108;
+            maou.State.personalName = Language.Erase_Maou;
+            maou.State.field = AgentField.In;
+            maou.State.move = AgentMove.Wait;
+            maou.State.target = AgentTarget.None;
+            maou.State.position = AgentControl.MaouRoomPos;
+            this.agents.Add(maou);
         }
 
         /// <summary>

@@ -344,7 +344,8 @@ namespace Maison
 
         void DrawAgent(SpriteBatch sb, AgentState state)
         {
-            if (state.move == AgentMove.Remove || state.field == AgentField.In)
+            // The ruler shows in his room.
+            if (state.move == AgentMove.Remove || (state.field == AgentField.In && state.vocation != 108))
                 return;
             AgentData data = AgentDatas.getData(state.id, state.type);
             Texture2D tex = state.type == 0 ? ScreenManager.monsterTex[state.id, state.sex] ?? ScreenManager.monsterTex[state.id, 0] : state.type == 1 ? ScreenManager.heroTex[state.id] : effectTex;

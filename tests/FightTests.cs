@@ -148,5 +148,56 @@ namespace Maison.Tests
             Assert.Equal(Setting.StartMoney - maou.MoneyToHero, mansion.money);
             Assert.True(maou.MoneyToHero > 0);
         }
+    
+
+        static AgentState Maou()
+        {
+            return Maison.MyGameData.agents.Single(a => a.State.vocation == 108).State;
+        }
+
+        [Fact]
+        public void NewGameHasOneRulerInHisRoomOutsideRentAndNewcomersAndASaveKeepsHimOnce()
+        {
+            GameplayScreen play = Play(4);
+            AgentState maou = Maou();
+            Assert.Equal(AgentDatas.MonsterData.Length - 1, maou.id);
+            Assert.Equal(Language.Erase_Maou, maou.personalName);
+            Assert.Equal(AgentControl.MaouRoomPos, maou.position);
+            Maison.MyProperty.FreeWill = false;
+            Assert.True(Run(play, 25, () => Maison.MyGameData.mansion.day == 1));
+            Assert.Contains(Maison.MyGameData.agents.Concat(Maison.MyGameData.addAgents), a => a is MonsterAgent && a.State.vocation != 108);
+            Assert.Equal(-1, maou.roomNum);
+            Assert.DoesNotContain(Maison.MyGameData.mansion.rooms, r => r.families.Contains(maou.serial));
+            Assert.Equal(AgentField.In, maou.field);
+            Maison.MyStorageControl.LoadGameData(Setting.ContainerNum);
+            Assert.Equal(maou.serial, Maou().serial);
+        }
+
+        [Fact]
+        public void RulerStaysInHisRoomThroughAFightUnlessFreeWillSendsHimAtTheHeroesAndHome()
+        {
+            foreach (bool freeWill in new[] { false, true })
+            {
+                GameplayScreen play = Play(5);
+                Maison.MyProperty.FreeWill = freeWill;
+                Mansion mansion = Maison.MyGameData.mansion;
+                AgentState maou = Maou();
+                bool went = false, hurt = false;
+                Assert.True(Run(play, 30, () => mansion.mansionState == MansionState.Fighting));
+                Assert.Equal(freeWill ? "on a quest for revenge" : "trembling with anger", Language.getDoingMes(ref maou));
+                Assert.True(Run(play, 12, () =>
+                {
+                    went |= maou.field != AgentField.In;
+                    hurt |= Maison.TempData.enemys.Any(e => e.State.hitpoint < e.State.hitpoint_max);
+                    return mansion.mansionState == MansionState.Normal && maou.field == AgentField.In;
+                }));
+                Assert.Equal(freeWill, went);
+                Assert.Equal(freeWill, hurt);
+                GameFixture.Advance(play, Step);
+                Assert.Equal(AgentControl.MaouRoomPos, maou.position);
+                Assert.Equal(maou.hitpoint_max, maou.hitpoint);
+                Assert.Equal(AgentMove.Wait, maou.move);
+            }
+        }
     }
 }
