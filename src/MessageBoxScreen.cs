@@ -6,7 +6,8 @@ namespace Maison
 {
     /// <summary>
     /// A popup message: select raises Accepted, cancel raises Cancelled, each only while enabled,
-    /// and the box closes. Drawed is raised in the update after each frame the box has drawn.
+    /// and the box closes. Drawed is raised in the update after each frame the box has drawn,
+    /// until it begins to close.
     /// </summary>
     public class MessageBoxScreen : GameScreen
     {
@@ -31,7 +32,7 @@ namespace Maison
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
-            if (drawn && Drawed != null)
+            if (drawn && !IsExiting && Drawed != null)
                 Drawed(this, EventArgs.Empty);
         }
 

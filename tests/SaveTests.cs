@@ -34,8 +34,8 @@ namespace Maison.Tests
             var slots = Assert.IsType<SaveLoadMenuScreen>(GameFixture.Top);
             slots.SelectedEntry = 1;
             slots.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
-            GameFixture.Frames(10);
-            Assert.IsType<MessageBoxScreen>(GameFixture.Top);
+            GameFixture.Frames(30);
+            Assert.Single(GameFixture.Screens.GetScreens().OfType<MessageBoxScreen>());
             Assert.NotEqual("----/--/-- --:--:--", slots.MenuEntries[1].Text);
             Assert.True(Maison.MyStorageControl.fileDate[1] > DateTime.Now.AddMinutes(-1));
             var shot = Maison.MyStorageControl.GetScreenShot(1, GameFixture.Screens.GraphicsDevice);
