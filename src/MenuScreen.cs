@@ -25,7 +25,7 @@ namespace Maison
 
         public string MenuTitle { get; private set; }
         public Color TitleColor { get; set; }
-        public Vector2 Position { get; set; }
+        public Vector2 Position { get; set; } = new Vector2(200f, 120f);
         public int SelectedEntry { get; set; }
         public IList<MenuEntry> MenuEntries { get { return menuEntries; } }
         public ContentManager Content { get { return content; } }
