@@ -281,21 +281,21 @@ namespace Maison
             {
                 RenderTarget2D target = (RenderTarget2D)ScreenManager.GraphicsDevice.GetRenderTargets()[0].RenderTarget;
                 ScreenManager.GraphicsDevice.SetRenderTarget(ScreenManager.RenderTarget);
-                DrawMansion();
+                DrawMansion(Matrix.CreateScale((float)ScreenManager.RenderTarget.Width / Setting.ScreenWidth));
                 ScreenManager.GraphicsDevice.SetRenderTarget(target);
                 ScreenManager.IsCapture = true;
             }
-            DrawMansion();
+            DrawMansion(Matrix.Identity);
             if (TransitionPosition > 0)
                 ScreenManager.FadeBackBufferToBlack(255 - TransitionAlpha);
         }
 
-        void DrawMansion()
+        void DrawMansion(Matrix transform)
         {
             SpriteBatch sb = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
             Mansion mansion = MyGameData.mansion;
-            sb.Begin();
+            sb.Begin(SpriteSortMode.Deferred, null, null, null, null, null, transform);
             // Night darkens the sky from 18:00 to 6:00.
             sb.Draw(backTex, new Rectangle(0, 0, Setting.ScreenWidth, Setting.ScreenHeight), TempData.sunrise && !TempData.sunset ? Color.White : Color.Gray);
             for (int i = 0; i < TempData.KumoTo.Length; i++)

@@ -85,7 +85,9 @@ namespace Maison
             base.Initialize();
             this.isInitialized = true;
             this.renderTarget = new RenderTarget2D(base.GraphicsDevice, Setting.ScreenWidth, Setting.ScreenHeight);
-            this.captureTarget = new RenderTarget2D(base.GraphicsDevice, Setting.ScreenWidth, Setting.ScreenHeight);
+            // MonoGame's SaveAsPng does not scale, so the capture is made at the thumbnail's own
+            // size, the one StorageControl.SaveGameData writes.
+            this.captureTarget = new RenderTarget2D(base.GraphicsDevice, (int)(Setting.ScreenWidth * 0.4414), (int)(Setting.ScreenHeight * 0.4414));
             // The display width caps the selectable screen mode: 1280 (0x500) or wider allows 2,
             // 1024 (0x400) or wider allows 1, anything narrower 0.
             if (base.GraphicsDevice.DisplayMode.Width >= 0x500)
