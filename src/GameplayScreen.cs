@@ -239,7 +239,7 @@ namespace Maison
 
             // With MouseTuibi the cursor follows the pointer; otherwise only a click moves it.
             bool clicked = input.IsNewLeftClick();
-            if (TempData.mouseUse >= Setting.MouseUseDelay && (Maison.MyProperty.MouseTuibi || clicked))
+            if (clicked || (TempData.mouseUse >= Setting.MouseUseDelay && Maison.MyProperty.MouseTuibi))
             {
                 CMouseState mouse = Setting.GetMouseState();
                 PointList near = positions.Find(p => Math.Abs(mouse.X - p.point.X) < 42 && Math.Abs(mouse.Y - p.point.Y) < Setting.FloorHeiY / 2);

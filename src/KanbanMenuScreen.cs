@@ -115,13 +115,16 @@ namespace Maison
             int num = Array.IndexOf(Menus, sender);
             if (num == 6)
             {
-                Maison.MyGameData.mansion.kanbanTarget = Array.FindIndex(Language.kanbanEvent, p => p.BossType == Maison.MyGameData.mansion.mansionType);
+                // The boss quest is taken like any other, once it is open.
+                int boss = Array.FindIndex(Language.kanbanEvent, p => p.BossType == Maison.MyGameData.mansion.mansionType);
+                if (Maison.MyGameData.maouData.EventFlag[boss] >= 0)
+                    TakeQuest(boss, e.PlayerIndex);
+                else
+                    Maison.Sound.PlaySE("SelectMiss");
+                return;
             }
-            else
-            {
-                Maison.MyGameData.mansion.kanbanStrong = num / 2;
-                Maison.MyGameData.mansion.kanbanHighRate = num % 2 == 1;
-            }
+            Maison.MyGameData.mansion.kanbanStrong = num / 2;
+            Maison.MyGameData.mansion.kanbanHighRate = num % 2 == 1;
             Maison.TempData.CalkEnemySpawn();
             // Closes the popup and goes back to the room screen under it.
             ExitScreen(false);

@@ -75,6 +75,8 @@ namespace Maison.Tests
             GameplayScreen play = Play(1);
             Mansion mansion = Maison.MyGameData.mansion;
             MaouData maou = Maison.MyGameData.maouData;
+            Signboard("Boss");
+            Assert.Equal(0, mansion.kanbanTarget);
             maou.EventFlag[18] = 2;
             Tenant(1, 1000f, 10000f);
             Signboard("Boss");
