@@ -79,7 +79,7 @@ namespace Maison.Tests
                     window = XDoTool("search --pid " + program.Id).Split('\n')[0].Trim();
                 }
                 Assert.NotEqual("", window);
-                Thread.Sleep(2000);
+                Thread.Sleep(4000);
                 Key(window, "Escape");
                 Thread.Sleep(1000);
                 Assert.False(program.HasExited);
