@@ -254,7 +254,7 @@ namespace Maison
             if (input.IsNewKeyPress(Keys.Tab, ControllingPlayer, out player))
                 TempData.gameSpeed = (TempData.gameSpeed + 1) % 3;
 
-            if (input.IsMenuSelect(ControllingPlayer, out player) || clicked)
+            if (input.IsMenuKeySelect(ControllingPlayer, out player) || clicked)
             {
                 if (TempData.koujiState != KoujiState.None)
                     Sound.PlaySE("SelectMiss");

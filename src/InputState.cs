@@ -59,7 +59,18 @@ namespace Maison
             return CurrentMouseState.RightButton == ButtonState.Pressed && LastMouseState.RightButton == ButtonState.Released;
         }
 
+        /// <summary>
+        /// A select key or a new left click.
+        /// </summary>
         public bool IsMenuSelect(PlayerIndex? controllingPlayer, out PlayerIndex playerIndex)
+        {
+            return IsMenuKeySelect(controllingPlayer, out playerIndex) || IsNewLeftClick();
+        }
+
+        /// <summary>
+        /// A select key alone, for screens that count a click only over a target.
+        /// </summary>
+        public bool IsMenuKeySelect(PlayerIndex? controllingPlayer, out PlayerIndex playerIndex)
         {
             return IsNewKeyPress(Keys.Space, controllingPlayer, out playerIndex) ||
                    IsNewKeyPress(Keys.Enter, controllingPlayer, out playerIndex) ||

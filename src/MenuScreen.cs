@@ -73,7 +73,7 @@ namespace Maison
                 }
             }
 
-            if (input.IsMenuSelect(ControllingPlayer, out playerIndex) || clicked)
+            if (input.IsMenuKeySelect(ControllingPlayer, out playerIndex) || clicked)
             {
                 if (clicked)
                     playerIndex = ControllingPlayer ?? PlayerIndex.One;

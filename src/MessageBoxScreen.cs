@@ -39,7 +39,7 @@ namespace Maison
         public override void HandleInput(InputState input)
         {
             PlayerIndex playerIndex = ControllingPlayer ?? PlayerIndex.One;
-            if (AcceptEnable && (input.IsMenuSelect(ControllingPlayer, out playerIndex) || input.IsNewLeftClick()))
+            if (AcceptEnable && input.IsMenuSelect(ControllingPlayer, out playerIndex))
             {
                 Sound.PlaySE("Select");
                 if (Accepted != null)

@@ -61,6 +61,22 @@ namespace Maison.Tests
         }
 
         /// <summary>
+        /// Points the mouse at (x, y) of the 1280x720 view, lets the screens see it, gives the top
+        /// screen a new left click there, and gives the keyboard back the control.
+        /// </summary>
+        public static void Click(int x, int y)
+        {
+            Setting.SetMousePosition(x, y);
+            Maison.TempData.mouseUse = Setting.MouseUseDelay;
+            Frames(5);
+            InputState input = new InputState();
+            input.CurrentMouseState = new MouseState(x, y, 0, ButtonState.Pressed, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
+            Top.HandleInput(input);
+            Frames(20);
+            Maison.TempData.mouseUse = 0;
+        }
+
+        /// <summary>
         /// Runs one update of the screen with ms of elapsed game time.
         /// </summary>
         public static void Advance(GameScreen screen, double ms)

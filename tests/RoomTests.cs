@@ -74,6 +74,20 @@ namespace Maison.Tests
             Assert.Same(screen, GameFixture.Top);
             Assert.DoesNotContain(serial, room.families);
             Assert.Equal(1, Maison.MyGameData.maouData.MonsterSentNum);
+
+            // With the mouse alone: the next-room arrow, rent +, then slot 0 and the list's first piece.
+            Room next = mansion.rooms[1];
+            float nextYatin = next.yatin;
+            yatin = room.yatin;
+            mansion.money = nedan;
+            GameFixture.Click(335, 94);
+            GameFixture.Click(WindowDrawPos.inRoomYatinBarRect.Right + 18, WindowDrawPos.inRoomYatinBarRect.Y + 8);
+            Assert.Equal(nextYatin + 0.05f, next.yatin, 4);
+            Assert.Equal(yatin, room.yatin);
+            GameFixture.Click(278, 430);
+            GameFixture.Click(634, 240);
+            Assert.Equal(101, next.furnitures[0]);
+            Assert.Equal(0, mansion.money);
         }
 
         [Fact]
@@ -81,7 +95,8 @@ namespace Maison.Tests
         {
             GameFixture.NewGame();
             Maison.MyGameData.maouData.TutorialScreenFlag[4] = true;
-            Maison.TempData.mouseUse = 0;
+            GameFixture.Click(640, 200);
+            Assert.IsType<GameplayScreen>(GameFixture.Top);
             GameFixture.Press(Keys.Enter);
             var room = Assert.IsType<MaouRoomScreen>(GameFixture.Top);
             foreach (var row in new[] { 1, 2 })
@@ -102,6 +117,16 @@ namespace Maison.Tests
             GameFixture.Press(Keys.Down);
             GameFixture.Press(Keys.Enter);
             Assert.Equal(Language.Sel_load, Assert.IsType<SaveLoadMenuScreen>(GameFixture.Top).MenuTitle);
+
+            // A click on Options (row 5) or Help (row 6) opens it.
+            foreach (var row in new[] { 5, 6 })
+            {
+                GameFixture.Press(Keys.Escape);
+                GameFixture.Frames(40);
+                Assert.Same(room, GameFixture.Top);
+                GameFixture.Click((int)WindowDrawPos.maouRoomSelPos.X + 5, (int)(WindowDrawPos.maouRoomSelPos.Y + WindowDrawPos.maouRoomSelHeight * (row + 1)));
+                Assert.IsType(row == 5 ? typeof(OptionsMenuScreen) : typeof(TutorialScreen), GameFixture.Top);
+            }
         }
     }
 }
