@@ -33,6 +33,7 @@ namespace Maison
         bool[] monsterSeen;
         double popupTick;
         double koujiTick;
+        double playTick;
         int lastHour = -1;
 
         public GameplayScreen()
@@ -76,6 +77,11 @@ namespace Maison
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+            // Play time counts in whole ms, also while a room or menu is open; the rest of a ms
+            // waits for the next frame.
+            playTick += gameTime.ElapsedGameTime.TotalMilliseconds;
+            MyGameData.maouData.PlayTime += (long)playTick;
+            playTick -= (long)playTick;
             if (!IsActive)
                 return;
             double elapsed = gameTime.ElapsedGameTime.TotalMilliseconds;

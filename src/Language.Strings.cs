@@ -196,7 +196,7 @@ namespace Maison
             SavedDialogue = "Saved.";
             OnSaveDialogue = "Save here?";
 
-            Mes_InRoomMaouEnemy = new string[] { "Boss", "Hero", "Rare" };
+            Mes_InRoomMaouEnemy = new string[] { "Hero", "Rare", "Boss" };
             Mes_AttackKyori = new string[] { "Melee", "Short range", "Mid range", "Long range" };
             Mes_AttackType = new string[] { " / Physical", " / Magic" };
 

@@ -132,8 +132,8 @@ namespace Maison
         public static Rectangle inRoomMoodBarRect = new Rectangle(150, 360, 200, 16);
         public static Rectangle HPBarRect = new Rectangle(120, 130, 200, 12);
         public static float maouRoomSelHeight = 40f;
-        public static Vector2 windowPos = new Vector2(640f, 40f);
-        public static Vector2 inRoomWindowPos = new Vector2(0f, 0f);
+        public static Vector2 windowPos = new Vector2(0f, 0f);
+        public static Vector2 inRoomWindowPos = new Vector2(640f, 40f);
         public static Vector2 attackIconPos = new Vector2(20f, 160f);
         public static Vector2 attackSuchiPos = new Vector2(60f, 165f);
         public static Vector2 defenceIconPos = new Vector2(200f, 160f);
@@ -158,8 +158,8 @@ namespace Maison
         public static Vector2 inRoomFurnitureMesNamePos = new Vector2(660f, 450f);
         public static Vector2 inRoomFurnitureMesDescPos = new Vector2(660f, 490f);
         public static Vector2 inRoomFurnitureMesNedanPos = new Vector2(660f, 580f);
-        public static Vector2 inRoomDesPos = new Vector2(660f, 470f);
-        public static Vector2 inRoomHelpPos = new Vector2(660f, 560f);
+        public static Vector2 inRoomDesPos = new Vector2(660f, 250f);
+        public static Vector2 inRoomHelpPos = new Vector2(660f, 270f);
         public static Vector2 controlInRoomCtextPos = new Vector2(560f, 660f);
         public static Vector2 controlInRoomLtextPos = new Vector2(120f, 660f);
         public static Vector2 controlInRoomRtextPos = new Vector2(1000f, 660f);

@@ -20,8 +20,10 @@ namespace Maison.Tests
             Assert.Equal(Setting.StartMoney, Maison.TempData.viewMoney);
             double now = mansion.now;
             int day = mansion.day;
+            long played = Maison.MyGameData.maouData.PlayTime;
             GameFixture.Advance(play, Setting.TimeHour);
             Assert.True(mansion.now > now || mansion.day > day);
+            Assert.Equal(played + (long)Setting.TimeHour, Maison.MyGameData.maouData.PlayTime);
             GameFixture.Advance(play, Setting.TimeHour * 24);
             Assert.Equal(day + 1, mansion.day);
         }
