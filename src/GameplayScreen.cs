@@ -122,8 +122,10 @@ namespace Maison
                 ScreenManager.AddScreen(new TutorialScreen(), ControllingPlayer);
             else if (MyGameData.eventDatas.Count == 0 && MyGameData.maouData.StartTutorial >= 0 && MyGameData.maouData.StartTutorial < Language.Mes_Opening.Length)
             {
-                EventControl.AddScreen(Language.Mes_Opening[MyGameData.maouData.StartTutorial], 100);
-                MyGameData.maouData.CheckStartTutorial();
+                // Tutorials turned off end the opening before its next message.
+                int opening = MyGameData.maouData.StartTutorial;
+                if (MyGameData.maouData.CheckStartTutorial())
+                    EventControl.AddScreen(Language.Mes_Opening[opening], 100);
             }
         }
 
@@ -134,12 +136,12 @@ namespace Maison
         {
             Mansion mansion = MyGameData.mansion;
             mansion.now += gameTime;
-            if (mansion.now >= Setting.TimeHour * 24)
+            bool newDay = mansion.now >= Setting.TimeHour * 24;
+            if (newDay)
             {
                 mansion.now -= Setting.TimeHour * 24;
                 mansion.day++;
                 MyGameData.maouData.CheckEventCanPlay(true);
-                Maison.MyStorageControl.SaveGameData(Setting.ContainerNum, null);
             }
             AgentControl.Update(gameTime);
             TempData.sunrise = mansion.now >= Setting.TimeHour * 6;
@@ -163,6 +165,9 @@ namespace Maison
             MyGameData.addAgents.Clear();
             MyGameData.agents.RemoveAll(a => a.State.move == AgentMove.Remove);
             TempData.enemys.RemoveAll(a => a.State.move == AgentMove.Remove);
+            // The autosave holds the new day's rent and the rest of its update.
+            if (newDay)
+                Maison.MyStorageControl.SaveGameData(Setting.ContainerNum, null);
         }
 
         /// <summary>
@@ -343,8 +348,13 @@ namespace Maison
                 string result = TempData.fightResult == AfterFightState.Win ? Language.EnemyKilled : Language.EnemyRobbed;
                 sb.DrawString(font, result, new Vector2(Setting.ScreenWidth / 2, 240), Color.White * (1f - TempData.afterFightTick / 5f), 0, font.MeasureString(result) / 2, 1.5f, SpriteEffects.None, 0);
             }
+            // Each message starts a little below the last line of the one before.
+            float msgY = 16;
             for (int i = 0; i < MyGameData.eventDatas.Count && i < 4; i++)
-                sb.DrawString(font, MyGameData.eventDatas[i].msg, new Vector2(320, 16 + 28 * i), Color.White, 0, Vector2.Zero, 0.8f, SpriteEffects.None, 0);
+            {
+                sb.DrawString(font, MyGameData.eventDatas[i].msg, new Vector2(320, msgY), Color.White, 0, Vector2.Zero, 0.8f, SpriteEffects.None, 0);
+                msgY += font.MeasureString(MyGameData.eventDatas[i].msg).Y * 0.8f + 8;
+            }
             sb.End();
         }
 

@@ -299,6 +299,9 @@ namespace Maison
 
             if (IsActive)
             {
+                // A help page this screen queued on its first visit opens over it.
+                if (MyGameData.maouData.tutorialScreen != -1)
+                    ScreenManager.AddScreen(new TutorialScreen(), ControllingPlayer);
                 double elapsedTime = gameTime.ElapsedGameTime.TotalMilliseconds;
                 // The fade reaches 1 within 0.25 s of becoming active; it scales the pulse of the
                 // highlighted row.

@@ -216,6 +216,9 @@ namespace Maison
 
             if (IsActive)
             {
+                // A help page this screen queued on its first visit opens over it.
+                if (MyGameData.maouData.tutorialScreen != -1)
+                    ScreenManager.AddScreen(new TutorialScreen(), ControllingPlayer);
                 double elapsedMs = gameTime.ElapsedGameTime.TotalMilliseconds;
 
                 // Target before this frame's mouse handling. A sound plays only when the target

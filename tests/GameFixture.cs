@@ -99,6 +99,23 @@ namespace Maison.Tests
         }
 
         /// <summary>
+        /// Room 0 of the play given the first item of each type, run until a tenant moved in by
+        /// itself.
+        /// </summary>
+        public static Room TenantRoom(GameplayScreen play)
+        {
+            Setting.rand = new Random(1);
+            Room room = Maison.MyGameData.mansion.rooms[0];
+            for (int i = 0; i < Setting.FurnitureChoiceNum; i++)
+                room.furnitures[i]++;
+            room.calkKati();
+            for (int i = 0; i < 48 * 8 && room.families.Count == 0; i++)
+                Advance(play, Setting.TimeHour / 8);
+            Xunit.Assert.NotEmpty(room.families);
+            return room;
+        }
+
+        /// <summary>
         /// Back to the title menu from wherever a test left the game; a cold one chooses storage
         /// and reads the settings as at the program's start.
         /// </summary>

@@ -31,6 +31,7 @@ namespace Maison.Tests
         private static MaouRoomScreen RulersRoomRow(int row)
         {
             GameFixture.NewGame();
+            Maison.MyGameData.maouData.TutorialScreenFlag[4] = true;
             // The keys steer: a real key press puts the mouse out of use in InputState.
             Maison.TempData.mouseUse = 0;
             GameFixture.Press(Keys.Enter);

@@ -10,20 +10,11 @@ namespace Maison.Tests
     public class RoomTests
     {
         /// <summary>
-        /// A new game whose room 0 has the first item of each type and a tenant that moved in by
-        /// itself, with its room screen open from the play screen's cursor.
+        /// GameFixture.TenantRoom with its room screen open from the play screen's cursor.
         /// </summary>
         static RoomScreen OpenTenantRoom(out Room room)
         {
-            var play = GameFixture.NewGame();
-            Setting.rand = new Random(1);
-            room = Maison.MyGameData.mansion.rooms[0];
-            for (int i = 0; i < Setting.FurnitureChoiceNum; i++)
-                room.furnitures[i]++;
-            room.calkKati();
-            for (int i = 0; i < 48 * 8 && room.families.Count == 0; i++)
-                GameFixture.Advance(play, Setting.TimeHour / 8);
-            Assert.NotEmpty(room.families);
+            room = GameFixture.TenantRoom(GameFixture.NewGame());
             Maison.MyGameData.maouData.TutorialScreenFlag[5] = true;
             Maison.TempData.mouseUse = 0;
             GameFixture.Screens.AddScreen(new RoomScreen(0), PlayerIndex.One);
@@ -93,11 +84,15 @@ namespace Maison.Tests
         [Fact]
         public void RulersRoomShowsTheBookAndRecordsAndOpensSaveAndLoad()
         {
+            Maison.MyProperty.TutorialPlay = true;
             GameFixture.NewGame();
-            Maison.MyGameData.maouData.TutorialScreenFlag[4] = true;
             GameFixture.Click(640, 200);
             Assert.IsType<GameplayScreen>(GameFixture.Top);
+            // The first visit shows its help page over the room.
             GameFixture.Press(Keys.Enter);
+            Assert.IsType<TutorialScreen>(GameFixture.Top);
+            GameFixture.Press(Keys.Escape);
+            GameFixture.Frames(20);
             var room = Assert.IsType<MaouRoomScreen>(GameFixture.Top);
             foreach (var row in new[] { 1, 2 })
             {

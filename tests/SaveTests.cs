@@ -70,9 +70,15 @@ namespace Maison.Tests
         public void DayEndWritesTheAutosaveSlotThatTheLoadListShows()
         {
             var play = GameFixture.NewGame();
-            Maison.MyGameData.mansion.money = 777;
-            GameFixture.Advance(play, Setting.TimeHour * 24);
-            Maison.MyGameData.mansion.money = 0;
+            var mansion = Maison.MyGameData.mansion;
+            // The new day's rent is in the autosave.
+            Room room = GameFixture.TenantRoom(play);
+            room.money = 10000;
+            mansion.money = 777;
+            GameFixture.Advance(play, Setting.TimeHour * 24 - mansion.now + 1);
+            int paid = mansion.money;
+            Assert.True(paid > 777);
+            mansion.money = 0;
             var menu = GameFixture.Title();
             menu.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
             GameFixture.Frames(20);
@@ -80,7 +86,7 @@ namespace Maison.Tests
             Assert.True(Maison.MyStorageControl.fileDate[Setting.ContainerNum] > DateTime.Now.AddMinutes(-1));
             Assert.EndsWith(Language.Sel_autosave, load.MenuEntries[Setting.ContainerNum].Text);
             Maison.MyStorageControl.LoadGameData(Setting.ContainerNum);
-            Assert.Equal(777, Maison.MyGameData.mansion.money);
+            Assert.Equal(paid, Maison.MyGameData.mansion.money);
         }
     }
 }
