@@ -127,7 +127,7 @@ namespace Maison
     /// </summary>
     public static class WindowDrawPos
     {
-        public static Color fColor = new Color(60, 40, 30);
+        public static Color fColor = new Color(235, 225, 210);
         public static Rectangle inRoomYatinBarRect = new Rectangle(150, 300, 200, 16);
         public static Rectangle inRoomMoodBarRect = new Rectangle(150, 360, 200, 16);
         public static Rectangle HPBarRect = new Rectangle(120, 130, 200, 12);
