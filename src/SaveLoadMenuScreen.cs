@@ -153,13 +153,17 @@ namespace Maison
             {
                 Maison.MyStorageControl.LoadGameData(SelectedEntry);
                 // storageFlag is checked after the load so a failed storage step does not start
-                // gameplay.
+                // gameplay; storage is then chosen again, which sets it back.
                 if (Maison.MyStorageControl.storageFlag)
                 {
                     Maison.Sound.StopBGM();
                     this.SetEntryName();
                     LoadingScreen.Load(this.ScreenManager, true, e.PlayerIndex,
                                        new GameplayScreen());
+                }
+                else
+                {
+                    Maison.MyStorageControl.SelectStorage(e.PlayerIndex);
                 }
             }
         }
@@ -183,8 +187,8 @@ namespace Maison
         private void OnSaveMessageBoxDrawed(object sender, EventArgs e)
         {
                 Maison.MyStorageControl.SaveGameData(SelectedEntry, this.ScreenManager.RenderTarget);
-                // Only when storage still reports ready does the dialog close and the saved
-                // message appear; otherwise music stays paused and the dialog stays open.
+                // Only when storage still reports ready does the saved message appear; otherwise
+                // the dialog closes and the music resumes, and the list chooses storage again.
                 if (Maison.MyStorageControl.storageFlag)
                 {
                     Maison.Sound.PlaySE("Save");
@@ -194,6 +198,11 @@ namespace Maison
                     message.CancelEnable = false;
                     onSaveMessageBox.ExitScreen(false);
                     this.ScreenManager.AddScreen(message, this.ControllingPlayer);
+                    Maison.Sound.ResumeBGM();
+                }
+                else
+                {
+                    onSaveMessageBox.ExitScreen(false);
                     Maison.Sound.ResumeBGM();
                 }
         }

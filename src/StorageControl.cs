@@ -165,10 +165,17 @@ namespace Maison
 
                     Stream file = container.OpenFile(Setting.PropertyDataName,
                                                      FileMode.OpenOrCreate,FileAccess.Read);
-                    data = (PropertyData)serializer.Deserialize(file);
+                    try
+                    {
+                        data = (PropertyData)serializer.Deserialize(file);
 
-                    // The whole settings object is replaced; nothing from the old one is kept.
-                    Maison.MyProperty = data;
+                        // The whole settings object is replaced; nothing from the old one is kept.
+                        Maison.MyProperty = data;
+                    }
+                    catch (Exception)
+                    {
+                        // A settings file that does not read leaves the settings as they are.
+                    }
 
                     file.Close();
                 }
@@ -257,7 +264,14 @@ namespace Maison
                             Maison.TempData.viewMoney = data.mansion.money;
                         }
                     }
-                    
+                    catch (Exception)
+                    {
+                        // A save that does not decrypt or read is left as it is, and storageFlag
+                        // stays false so the game does not start.
+                        file.Close();
+                        container.Dispose();
+                        return;
+                    }
                     finally
                     {
                         if (myRijndael != null)

@@ -43,6 +43,8 @@ namespace Maison.Tests
 
             mansion.money = 1;
             mansion.rooms[2].families.Clear();
+            string bad = Path.Combine(GameFixture.SaveDir, Setting.ContainerName, "S02_" + DateTime.Now.Ticks + Setting.SaveDataName);
+            File.WriteAllText(bad, "not a save");
             var menu = GameFixture.Title();
             menu.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
             GameFixture.Frames(20);
@@ -51,6 +53,13 @@ namespace Maison.Tests
             load.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
             GameFixture.Frames(5);
             Assert.Same(load, GameFixture.Top);
+            // A slot that does not read does nothing either.
+            load.SelectedEntry = 2;
+            load.MenuEntries[2].OnSelectEntry(PlayerIndex.One);
+            GameFixture.Frames(5);
+            Assert.Same(load, GameFixture.Top);
+            Assert.True(Maison.MyStorageControl.storageFlag);
+            File.Delete(bad);
             load.SelectedEntry = 1;
             load.MenuEntries[1].OnSelectEntry(PlayerIndex.One);
             for (int i = 0; i < 200 && !(GameFixture.Top is GameplayScreen); i++)
@@ -64,6 +73,26 @@ namespace Maison.Tests
             Assert.Equal(2, Maison.MyGameData.maouData.EventFlag[5]);
             Assert.Equal("Piyo", AgentControl.getStateFromSerial(99).personalName);
             Assert.IsType<MonsterAgent>(Maison.MyGameData.agents.Single(a => a.State.serial == 99));
+        }
+
+        /// <summary>
+        /// With the storage gone when a slot is chosen, the save box closes and the list chooses
+        /// storage again.
+        /// </summary>
+        [Fact]
+        public void SaveWithTheStorageGoneClosesItsBoxAndTheListChoosesStorageAgain()
+        {
+            GameFixture.NewGame();
+            GameFixture.Screens.AddScreen(new SaveLoadMenuScreen(Language.Sel_save), PlayerIndex.One);
+            GameFixture.Frames(30);
+            var slots = Assert.IsType<SaveLoadMenuScreen>(GameFixture.Top);
+            Directory.Delete(GameFixture.SaveDir, true);
+            slots.MenuEntries[0].OnSelectEntry(PlayerIndex.One);
+            GameFixture.Frames(60);
+            Assert.Same(slots, GameFixture.Top);
+            Assert.Empty(GameFixture.Screens.GetScreens().OfType<MessageBoxScreen>());
+            Assert.True(Maison.MyStorageControl.storageFlag);
+            Assert.Equal(Setting.ContainerNum + 1, slots.MenuEntries.Count);
         }
 
         [Fact]

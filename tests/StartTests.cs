@@ -16,8 +16,8 @@ namespace Maison.Tests
         public void StartReadsAndAppliesTheSettingsAndShowsTheMenu()
         {
             var game = GameFixture.Game;
-            File.WriteAllText(Path.Combine(GameFixture.SaveDir, Setting.ContainerName, Setting.PropertyDataName),
-                "<PropertyData><BGMVolume>0.3</BGMVolume><SEVolume>0.6</SEVolume><ScreenType>1</ScreenType></PropertyData>");
+            string settings = Path.Combine(GameFixture.SaveDir, Setting.ContainerName, Setting.PropertyDataName);
+            File.WriteAllText(settings, "<PropertyData><BGMVolume>0.3</BGMVolume><SEVolume>0.6</SEVolume><ScreenType>1</ScreenType></PropertyData>");
             var menu = GameFixture.Title(cold: true);
             Assert.Equal(5, menu.MenuEntries.Count);
             Assert.True(Maison.MyStorageControl.storageFlag);
@@ -25,6 +25,13 @@ namespace Maison.Tests
             Assert.Equal(0.6f, Maison.MyProperty.SEVolume);
             Assert.Equal(Setting.ScreenSetting[1].Width, Maison.graphics.PreferredBackBufferWidth);
             Assert.Equal(BGMType.Title, Maison.Sound.Playing);
+
+            // A settings file cut short leaves the settings as they were.
+            File.WriteAllText(settings, "<PropertyData><BGMVol");
+            menu = GameFixture.Title(cold: true);
+            Assert.Equal(5, menu.MenuEntries.Count);
+            Assert.Equal(0.3f, Maison.MyProperty.BGMVolume);
+            File.Delete(settings);
         }
 
         [Fact]
