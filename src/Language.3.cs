@@ -51,9 +51,9 @@ namespace Maison
             int hero11Count = 0;
             int hero10Count = 0;
             int totalFar = 0;
-            // Draws 1 to mansionType + 1 waves. The bound is redrawn from Setting.rand each time
-            // the condition is checked, so the number of passes is not fixed when the loop starts.
-            for (int i = 0; i < Setting.rand.Next(Maison.MyGameData.mansion.mansionType + 1) + 1; i++)
+            // Draws 1 to mansionType + 1 waves, once before the first.
+            int waves = Setting.rand.Next(Maison.MyGameData.mansion.mansionType + 1) + 1;
+            for (int i = 0; i < waves; i++)
             {
                 // The candidate list is rebuilt for each wave, but the limits on ranged heroes and
                 // on types 10, 11 and 12 carry over from earlier waves.

@@ -350,8 +350,8 @@ namespace Maison
 
         private static void RandomWave1Spawn()
         {
-            // These counters are not reset inside the outer loop, so limits reached while building
-            // one pick's list still apply to the next two picks.
+            // These counters hold the heroes already placed, so their limits hold across the
+            // three picks.
             int hero12Count = 0;
             int hero11Count = 0;
             int hero10Count = 0;
@@ -359,15 +359,13 @@ namespace Maison
             for (int i = 0; i < 3; i++)
             {
                 List<int> selecter = new List<int>();
-                for (int j = 3; j < 11; j++)
+                for (int j = 3; j < 13; j++)
                 {
                     // A hero index joins the list only when both its own Spawn() test and the
                     // saved HeroSpawn entry allow it.
                     if (AgentDatas.HeroData[j].Spawn() && MyGameData.maouData.HeroSpawn[j])
                     {
-                        // At most two far-attacking candidates are ever listed across all three
-                        // rounds: farCount rises for every candidate added, not only for the one
-                        // picked.
+                        // At most two of the three heroes attack from afar.
                         if (farCount > 1 && AgentDatas.HeroData[j].AttackFar)
                         {
                             continue;
@@ -384,25 +382,7 @@ namespace Maison
                         {
                             continue;
                         }
-                        // The counters below track every candidate added to the list, not just the
-                        // hero actually placed.
                         selecter.Add(j);
-                        if (AgentDatas.HeroData[j].AttackFar)
-                        {
-                            farCount++;
-                        }
-                        if (j == 12)
-                        {
-                            hero12Count++;
-                        }
-                        else if (j == 11)
-                        {
-                            hero11Count++;
-                        }
-                        else if (j == 10)
-                        {
-                            hero10Count++;
-                        }
                     }
                 }
                 // Falling back to index 0 keeps the list non-empty, so the random index below
@@ -412,6 +392,22 @@ namespace Maison
                     selecter.Add(0);
                 }
                 int pick = Setting.rand.Next(selecter.Count);
+                if (AgentDatas.HeroData[selecter[pick]].AttackFar)
+                {
+                    farCount++;
+                }
+                if (selecter[pick] == 12)
+                {
+                    hero12Count++;
+                }
+                else if (selecter[pick] == 11)
+                {
+                    hero11Count++;
+                }
+                else if (selecter[pick] == 10)
+                {
+                    hero10Count++;
+                }
                 // The byte cast needs every listed index to stay below 256.
                 TempData.SetHero((byte)selecter[pick], 15, true);
             }

@@ -152,6 +152,33 @@ namespace Maison.Tests
         }
     
 
+        /// <summary>
+        /// Hero hunt III's drifters come three at a time from heroes 3 to 12: at most two of them
+        /// attack from afar, and 10, 11 and 12 come once each at most.
+        /// </summary>
+        [Fact]
+        public void HeroHuntDriftersComeFromEveryHeroUpTo12WithinTheirLimits()
+        {
+            Maison.MyGameData.ClearData();
+            Maison.TempData.ClearData();
+            Maison.MyGameData.mansion.mansionType = 2;
+            Setting.rand = new Random(6);
+            EnemyParty drifters = Language.kanbanEvent.Single(k => k.Name == "Hero hunt III").Partys[0];
+            var seen = new System.Collections.Generic.HashSet<int>();
+            for (int n = 0; n < 200; n++)
+            {
+                Array.Fill(Maison.MyGameData.maouData.HeroSpawn, true);
+                Maison.TempData.enemys.Clear();
+                drifters.SelectMember();
+                int[] ids = Maison.TempData.enemys.Select(e => e.State.id).ToArray();
+                Assert.Equal(3, ids.Length);
+                Assert.InRange(ids.Count(i => AgentDatas.HeroData[i].AttackFar), 0, 2);
+                Assert.Equal(ids.Count(i => i >= 10), ids.Where(i => i >= 10).Distinct().Count());
+                seen.UnionWith(ids);
+            }
+            Assert.Equal(Enumerable.Range(3, 10), seen.OrderBy(i => i));
+        }
+
         static AgentState Maou()
         {
             return Maison.MyGameData.agents.Single(a => a.State.vocation == 108).State;
