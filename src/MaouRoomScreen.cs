@@ -291,6 +291,7 @@ namespace Maison
         public override void UnloadContent()
         {
             content.Unload();
+            tempTex.Dispose();
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)

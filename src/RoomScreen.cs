@@ -185,7 +185,10 @@ namespace Maison
             fukidashiTex = content.Load<Texture2D>(@"inroom\room_fukidashi");
             
 
-            // A 1x1 white texture used for all bars and frames, tinted by each draw call.
+            // A 1x1 white texture used for all bars and frames, tinted by each draw call. A room
+            // switch makes it again, so the one before is let go.
+            if (tempTex != null)
+                tempTex.Dispose();
             tempTex = new Texture2D(ScreenManager.GraphicsDevice, 1, 1);
             tempTex.SetData(new Color[] { Color.White });
 
@@ -207,6 +210,7 @@ namespace Maison
         public override void UnloadContent()
         {
             content.Unload();
+            tempTex.Dispose();
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus,
@@ -832,7 +836,7 @@ namespace Maison
                         if (TempData.mouseUse < Setting.MouseUseDelay || (selectMenu >= 0 && selectMenu < 10))
                         {
                             sb.DrawString(ScreenManager.ButtonFont, "A", WindowDrawPos.controlInRoomCtextPos, Color.White);
-                            sb.DrawString(ScreenManager.Font, Language.Mes_controlInRoomGoOut, new Vector2(WindowDrawPos.controlInRoomCtextPos.X + ScreenManager.ButtonFont.MeasureString("C").X, WindowDrawPos.controlInRoomCtextPos.Y + 3), WindowDrawPos.fColor, 0f, Vector2.Zero, 0.65f, 0, 0);
+                            sb.DrawString(ScreenManager.Font, Language.Mes_controlInRoomGoOut, new Vector2(WindowDrawPos.controlInRoomCtextPos.X + ScreenManager.ButtonFont.MeasureString("A").X, WindowDrawPos.controlInRoomCtextPos.Y + 3), WindowDrawPos.fColor, 0f, Vector2.Zero, 0.65f, 0, 0);
                             sb.Draw(charaOutTex, agentPositions[cursorControl.Target].point - new Vector2(-10, 75), Color.White);
                         }
                     }
@@ -870,7 +874,7 @@ namespace Maison
                         {
                             //売る
                             sb.DrawString(ScreenManager.ButtonFont, "A", WindowDrawPos.controlInRoomCtextPos, Color.White);
-                            sb.DrawString(ScreenManager.Font, Language.Mes_controlInRoomSell, new Vector2(WindowDrawPos.controlInRoomCtextPos.X + ScreenManager.ButtonFont.MeasureString("C").X, WindowDrawPos.controlInRoomCtextPos.Y + 3), WindowDrawPos.fColor, 0f, Vector2.Zero, 0.65f, 0, 0);
+                            sb.DrawString(ScreenManager.Font, Language.Mes_controlInRoomSell, new Vector2(WindowDrawPos.controlInRoomCtextPos.X + ScreenManager.ButtonFont.MeasureString("A").X, WindowDrawPos.controlInRoomCtextPos.Y + 3), WindowDrawPos.fColor, 0f, Vector2.Zero, 0.65f, 0, 0);
                         }
                         else
                         {

@@ -326,7 +326,7 @@ namespace Maison
                 this.rains[i] = new Vector2(this.rains[i].X, this.rains[i].Y + 20f);
                 if (this.rains[i].Y > 960f)
                 {
-                    this.rains.RemoveAt(i);
+                    this.rains.RemoveAt(i--);
                 }
             }
             // Above 0.8 kumori, adds one drop per call up to 250. Drops start 300 above the top at
