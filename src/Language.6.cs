@@ -391,25 +391,25 @@ namespace Maison
                 {
                     selecter.Add(0);
                 }
-                int pick = Setting.rand.Next(selecter.Count);
-                if (AgentDatas.HeroData[selecter[pick]].AttackFar)
+                int pick = selecter[Setting.rand.Next(selecter.Count)];
+                if (AgentDatas.HeroData[pick].AttackFar)
                 {
                     farCount++;
                 }
-                if (selecter[pick] == 12)
+                if (pick == 12)
                 {
                     hero12Count++;
                 }
-                else if (selecter[pick] == 11)
+                else if (pick == 11)
                 {
                     hero11Count++;
                 }
-                else if (selecter[pick] == 10)
+                else if (pick == 10)
                 {
                     hero10Count++;
                 }
                 // The byte cast needs every listed index to stay below 256.
-                TempData.SetHero((byte)selecter[pick], 15, true);
+                TempData.SetHero((byte)pick, 15, true);
             }
         }
 

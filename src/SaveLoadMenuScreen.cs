@@ -187,8 +187,9 @@ namespace Maison
         private void OnSaveMessageBoxDrawed(object sender, EventArgs e)
         {
                 Maison.MyStorageControl.SaveGameData(SelectedEntry, this.ScreenManager.RenderTarget);
-                // Only when storage still reports ready does the saved message appear; otherwise
-                // the dialog closes and the music resumes, and the list chooses storage again.
+                // Only when storage still reports ready does the saved message appear; either way
+                // the dialog closes and the music resumes, and otherwise the list chooses storage
+                // again.
                 if (Maison.MyStorageControl.storageFlag)
                 {
                     Maison.Sound.PlaySE("Save");
@@ -196,15 +197,10 @@ namespace Maison
                     MessageBoxScreen message = new MessageBoxScreen(Language.SavedDialogue);
                     message.Accepted += SavedMessageBoxAccepted;
                     message.CancelEnable = false;
-                    onSaveMessageBox.ExitScreen(false);
                     this.ScreenManager.AddScreen(message, this.ControllingPlayer);
-                    Maison.Sound.ResumeBGM();
                 }
-                else
-                {
-                    onSaveMessageBox.ExitScreen(false);
-                    Maison.Sound.ResumeBGM();
-                }
+                onSaveMessageBox.ExitScreen(false);
+                Maison.Sound.ResumeBGM();
         }
 
         void SavedMessageBoxAccepted(object sender, PlayerIndexEventArgs e)
