@@ -18,10 +18,10 @@ namespace Maison
         //      0123456789+123456789+123456789+一段目はここまで
 
         // ハンバーガー
-        private static double f00000()
+        private static double spawnTimeMamo()
         { return Setting.spawnTime(1.0f, 1.0f); }
 
-        private static void f00001()
+        private static void MamoWave2Spawn()
         {
             // The first argument is the hero type, the second the level, and the optional third a
             // display name.
@@ -29,17 +29,17 @@ namespace Maison
             Maison.TempData.SetHero((byte)5, 0);
         }
 
-        private static void f00002()
+        private static void MamoWave2Clear()
         { Language.eventCountUp(); }
 
-        private static void f00003()
+        private static void MamoWave2Miss()
         { Language.eventMiss(); }
 
         // カエル
-        private static double f00004()
+        private static double MamoWave2Time()
         { return Setting.spawnTime(4.0f, 2.0f); }
 
-        private static void f00005()
+        private static void MamoWave3Spawn()
         {
             Maison.TempData.SetHero((byte)5, 0);
             Maison.TempData.SetHero((byte)3, 0);
@@ -49,56 +49,56 @@ namespace Maison
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        private static void f00006()
+        private static void MamoWave3Clear()
         {
             Language.eventComplete();
         }
 
-        private static void f00007()
+        private static void MamoWave3Miss()
         { Language.eventMiss(); }
 
 
 
         // 命のマンション専用
-        private static double f00008()
+        private static double MamoWave3Time()
         { return Setting.spawnTime(5.0f, 4.0f); }
-        private static int f00009(int num)
+        private static int MansionOfLifeCondition(int num)
         {
             // Returns 0 (unavailable) for mansionType below 1 or when eventConditionCheck fails.
             // Otherwise returns 1.
             if (Maison.MyGameData.mansion.mansionType < 1 || !eventConditionCheck(num)) return 0;
             return 1;
         }
-        private static void f00010()
+        private static void MansionOfLifeWave1Spawn()
         {
             // Levels fall in 20 to 29, since Random.Next(10) yields 0 through 9.
             Maison.TempData.SetHero((byte)1, 20 + Setting.rand.Next(10));
             Maison.TempData.SetHero((byte)2, 20 + Setting.rand.Next(10));
         }
-        private static void f00011()
+        private static void MansionOfLifeWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00012()
+        private static void MansionOfLifeWave1Miss()
         { Language.eventMiss(); }
 
         // 悪霊
-        private static double f00013()
+        private static double MansionOfLifeWave1Time()
         { return Setting.spawnTime(1.0f, 4.0f); }
-        private static void f00014()
+        private static void MansionOfLifeWave2Spawn()
         {
             // Levels 10 to 14. The third hero below gets 0 to 9.
             Maison.TempData.SetHero((byte)1, 10 + Setting.rand.Next(5));
             Maison.TempData.SetHero((byte)2, 10 + Setting.rand.Next(5));
             Maison.TempData.SetHero((byte)6, Setting.rand.Next(10));
         }
-        private static void f00015()
+        private static void MansionOfLifeWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00016()
+        private static void MansionOfLifeWave2Miss()
         { Language.eventMiss(); }
 
         // レアでない人間
-        private static double f00017()
+        private static double MansionOfLifeWave2Time()
         { return Setting.spawnTime(5.0f, 4.0f); }
-        private static void f00018()
+        private static void MansionOfLifeWave3Spawn()
         {
             // Random levels give John 0 to 4, the second hero 10 to 19, and Jeff 40 to 49.
             Maison.TempData.SetHero((byte)3, Setting.rand.Next(5), "John");
@@ -106,50 +106,50 @@ namespace Maison
             Maison.TempData.SetHero((byte)0, 40 + Setting.rand.Next(10), "Jeff");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00019()
+        private static void MansionOfLifeWave3Clear()
         {
             Language.eventComplete();
         }
-        private static void f00020()
+        private static void MansionOfLifeWave3Miss()
         { Language.eventMiss(); }
 
         // キモい魚
-        private static double f00021()
+        private static double MansionOfLifeWave3Time()
         { return Setting.spawnTime(6.0f, 7.0f); }
-        private static int f00022(int num)
+        private static int CreepyFishCondition(int num)
         {
             if (Maison.MyGameData.mansion.mansionType < 1 || !eventConditionCheck(num)) return 0;
             return 1;
         }
-        private static void f00023()
+        private static void CreepyFishWave1Spawn()
         {
             Maison.TempData.SetHero((byte)3, 5);
             Maison.TempData.SetHero((byte)4, 1);
             Maison.TempData.SetHero((byte)2, 32);
         }
-        private static void f00024()
+        private static void CreepyFishWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00025()
+        private static void CreepyFishWave1Miss()
         { Language.eventMiss(); }
 
         // ワーム
-        private static double f00026()
+        private static double CreepyFishWave1Time()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static void f00027()
+        private static void CreepyFishWave2Spawn()
         {
             Maison.TempData.SetHero((byte)4, 10);
             Maison.TempData.SetHero((byte)5, 10);
             Maison.TempData.SetHero((byte)4, 25);
         }
-        private static void f00028()
+        private static void CreepyFishWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00029()
+        private static void CreepyFishWave2Miss()
         { Language.eventMiss(); }
 
         // しもべ
-        private static double f00030()
+        private static double CreepyFishWave2Time()
         { return Setting.spawnTime(4.0f, 6.0f); }
-        private static void f00031()
+        private static void CreepyFishWave3Spawn()
         {
             Maison.TempData.SetHero((byte)3, 12);
             Maison.TempData.SetHero((byte)5, 8);
@@ -157,18 +157,18 @@ namespace Maison
             Maison.TempData.SetHero((byte)1, 15);
              Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
        }
-        private static void f00032()
+        private static void CreepyFishWave3Clear()
         {
             Language.eventComplete();
         }
-        private static void f00033()
+        private static void CreepyFishWave3Miss()
         { Language.eventMiss(); }
 
 
         // 犬ムカデ
-        private static double f00034()
+        private static double CreepyFishWave3Time()
         { return Setting.spawnTime(8.0f, 4.0f); }
-        private static int f00035(int num)
+        private static int DogCentipedeCondition(int num)
         {
             // Also needs EventFlag[20] to still be -1. The ordering of the three tests does not
             // change the result, because each failing test alone returns 0.
@@ -176,117 +176,117 @@ namespace Maison
                 Maison.MyGameData.mansion.mansionType < 1) return 0;
             return 1;
         }
-        private static void f00036()
+        private static void DogCentipedeWave1Spawn()
         {
             Maison.TempData.SetHero((byte)1, 55);
             Maison.TempData.SetHero((byte)0, 72);
             Maison.TempData.SetHero((byte)1, 70);
         }
-        private static void f00037()
+        private static void DogCentipedeWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00038()
+        private static void DogCentipedeWave1Miss()
         { Language.eventMiss(); }
 
         // オタク
-        private static double f00039()
+        private static double DogCentipedeWave1Time()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static void f00040()
+        private static void DogCentipedeWave2Spawn()
         {
             // Each of the three draws is independent, giving levels 0 to 19.
             Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
             Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
             Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
         }
-        private static void f00041()
+        private static void DogCentipedeWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00042()
+        private static void DogCentipedeWave2Miss()
         { Language.eventMiss(); }
 
         // インキュバス
-        private static double f00043()
+        private static double DogCentipedeWave2Time()
         { return Setting.spawnTime(3.0f, 3.0f); }
-        private static void f00044()
+        private static void DogCentipedeWave3Spawn()
         {
             Maison.TempData.SetHero((byte)3, 25);
             Maison.TempData.SetHero((byte)6, 35);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00045()
+        private static void DogCentipedeWave3Clear()
         {
             Language.eventComplete();
         }
-        private static void f00046()
+        private static void DogCentipedeWave3Miss()
         { Language.eventMiss(); }
 
         // レア以下
-        private static double f00047()
+        private static double DogCentipedeWave3Time()
         { return Setting.spawnTime(3.0f, 5.0f); }
-        private static int f00048(int num)
+        private static int LandSharkCondition(int num)
         {
             if (Maison.MyGameData.mansion.mansionType < 1 || Maison.MyGameData.maouData.EventFlag[20] != -1 ||
                 !eventConditionCheck(num)) return 0;
             return 1;
         }
-        private static void f00049()
+        private static void LandSharkWave1Spawn()
         {
             Maison.TempData.SetHero((byte)1, 45);
             Maison.TempData.SetHero((byte)2, 50);
             Maison.TempData.SetHero((byte)1, 62);
         }
-        private static void f00050()
+        private static void LandSharkWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00051()
+        private static void LandSharkWave1Miss()
         { Language.eventMiss(); }
 
         // マギ
-        private static double f00052()
+        private static double LandSharkWave1Time()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static void f00053()
+        private static void LandSharkWave2Spawn()
         {
             Maison.TempData.SetHero((byte)7, 0);
             Maison.TempData.SetHero((byte)7, 0);
         }
-        private static void f00054()
+        private static void LandSharkWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00055()
+        private static void LandSharkWave2Miss()
         { Language.eventMiss(); }
 
         // スケルトン
-        private static double f00056()
+        private static double LandSharkWave2Time()
         { return Setting.spawnTime(2.0f, 4.0f); }
-        private static void f00057()
+        private static void LandSharkWave3Spawn()
         {
             Maison.TempData.SetHero((byte)2, 30, "Lana");
             Maison.TempData.SetHero((byte)4, 42);
             Maison.TempData.SetHero((byte)2, 30, "Lina");
         }
-        private static void f00058()
+        private static void LandSharkWave3Clear()
         { Language.eventCountUp(); }
-        private static void f00059()
+        private static void LandSharkWave3Miss()
         { Language.eventMiss(); }
 
         // 人狼
-        private static double f00060()
+        private static double LandSharkWave3Time()
         { return Setting.spawnTime(5.0f, 3.0f); }
-        private static void f00061()
+        private static void LandSharkWave4Spawn()
         {
             Maison.TempData.SetHero((byte)5, 5, "Luna");
             Maison.TempData.SetHero((byte)6, 35, "Bloody Land Shark");
             Maison.TempData.SetHero((byte)5, 12, "Lena");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00062()
+        private static void LandSharkWave4Clear()
         {
             Language.eventComplete();
         }
-        private static void f00063()
+        private static void LandSharkWave4Miss()
         { Language.eventMiss(); }
 
         // 悪霊２
-        private static double f00064()
+        private static double LandSharkWave4Time()
         { return Setting.spawnTime(4.0f, 6.0f); }
 
-        private static int f00065(int num)
+        private static int SpiritLeadersCondition(int num)
         {
             // The event is blocked when quest 18 is among the last two cleared entries. With Count
             // 6, index 4 or 5 blocks it. An uncleared quest gives IndexOf -1, which never blocks.
@@ -299,80 +299,80 @@ namespace Maison
             return 1;
         }
 
-        private static void f00066()
+        private static void SpiritLeadersWave1Spawn()
         {
             Maison.TempData.SetHero((byte)3, 0);
             Maison.TempData.SetHero((byte)3, 5);
             Maison.TempData.SetHero((byte)3, 21, "Leader-Tar");
         }
-        private static void f00067()
+        private static void SpiritLeadersWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00068()
+        private static void SpiritLeadersWave1Miss()
         { Language.eventMiss(); }
 
         // 悪霊３
-        private static double f00069()
+        private static double SpiritLeadersWave1Time()
         { return Setting.spawnTime(1.0f, 3.0f); }
-        private static void f00070()
+        private static void SpiritLeadersWave2Spawn()
         {
             Maison.TempData.SetHero((byte)3, 0);
             Maison.TempData.SetHero((byte)5, 5);
             Maison.TempData.SetHero((byte)5, 5);
             Maison.TempData.SetHero((byte)5, 21, "Leader-Tail");
         }
-        private static void f00071()
+        private static void SpiritLeadersWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00072()
+        private static void SpiritLeadersWave2Miss()
         { Language.eventMiss(); }
 
         // 悪霊４
-        private static double f00073()
+        private static double SpiritLeadersWave2Time()
         { return Setting.spawnTime(1.0f, 0.0f); }
-        private static void f00074()
+        private static void SpiritLeadersWave3Spawn()
         {
             Maison.TempData.SetHero((byte)6, 21);
             Maison.TempData.SetHero((byte)10, 0, "Leader-Merle");
             Maison.TempData.SetHero((byte)6, 21);
         }
-        private static void f00075()
+        private static void SpiritLeadersWave3Clear()
         { Language.eventCountUp(); }
-        private static void f00076()
+        private static void SpiritLeadersWave3Miss()
         { Language.eventMiss(); }
 
         // 悪霊５
-        private static double f00077()
+        private static double SpiritLeadersWave3Time()
         { return Setting.spawnTime(1.0f, 0.0f); }
-        private static void f00078()
+        private static void SpiritLeadersWave4Spawn()
         {
             Maison.TempData.SetHero((byte)3, 21);
             Maison.TempData.SetHero((byte)8, 0, "Leader-Doll");
             Maison.TempData.SetHero((byte)3, 21);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00079()
+        private static void SpiritLeadersWave4Clear()
         {
             Language.eventComplete();
         }
-        private static void f00080()
+        private static void SpiritLeadersWave4Miss()
         { Language.eventMiss(); }
 
         // 悪霊6
-        private static double f00081()
+        private static double SpiritLeadersWave4Time()
         { return Setting.spawnTime(2.0f, 0.0f); }
-        private static int f00082(int num)
+        private static int EliseCondition(int num)
         {
             if (!eventConditionCheck(num) || Maison.MyGameData.maouData.EventFlag[25] != -1 ||
                 Maison.MyGameData.mansion.mansionType != 1) return 0;
             return 1;
         }
-        private static void f00083()
+        private static void EliseWave1Spawn()
         {
             Maison.TempData.SetHero((byte)2, 0, "Elise");
             // This is the only SetHero call here with a fourth argument, 12.
             Maison.TempData.SetHero((byte)4, 70, "Xiaolong", 12);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00084()
+        private static void EliseWave1Clear()
         {
             // Unlike the other completion handlers, this one passes -99 to eventComplete.
             Language.eventComplete(-99);
@@ -381,7 +381,7 @@ namespace Maison
         /// The outcome depends on enemyDead. With zero deaths, a miss counts as progress through
         /// eventCountUp. Any death takes the normal eventMiss path.
         /// </summary>
-        private static void f00085()
+        private static void EliseWave1Miss()
         {
             if (Maison.TempData.enemyDead == 0)
                 Language.eventCountUp();
@@ -389,9 +389,9 @@ namespace Maison
         }
 
         // 悪霊7
-        private static double f00086()
+        private static double EliseWave1Time()
         { return Setting.spawnTime(1.0f, 3.0f); }
-        private static void f00087()
+        private static void EliseWave2Spawn()
         {
             Maison.TempData.SetHero((byte)3, 21);
             Maison.TempData.SetHero((byte)3, 12);
@@ -401,17 +401,17 @@ namespace Maison
             // kanbanTarget.
             Maison.TempData.enemyMoney = 5000;
         }
-        private static void f00088()
+        private static void EliseWave2Clear()
         {
             Language.eventComplete();
         }
-        private static void f00089()
+        private static void EliseWave2Miss()
         { Language.eventMiss(); }
 
         // 時間外リオン
-        private static double f00090()
+        private static double EliseWave2Time()
         { return Setting.spawnTime(0.0f, 0.0f); }
-        private static int f00091(int num)
+        private static int TwentySevenCondition(int num)
         {
             // Needs both EventFlag[2] and EventFlag[25] still at -1, plus mansionType of 1 or
             // more.
@@ -425,24 +425,24 @@ namespace Maison
         /// Spawns 27 type-0 heroes with levels 0, 3, 6 … 78, since the level is i * 3 and i runs
         /// from 0 to 26.
         /// </summary>
-        private static void f00092()
+        private static void TwentySevenSpawn()
         {
             // The count of 27 sets both the group size and the top level, which is 3 * 26 = 78.
             for (int i = 0; i < 27; i++ )
                 Maison.TempData.SetHero((byte)0, i * 3);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00093()
+        private static void TwentySevenClear()
         {
             Language.eventComplete();
         }
-        private static void f00094()
+        private static void TwentySevenMiss()
         { Language.eventMiss(); }
 
         // ボンゴレ
-        private static double f00095()
+        private static double TwentySevenTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00096(int num)
+        private static int VongoleReturnsCondition(int num)
         {
             if (eventConditionCheck(num) && Maison.MyGameData.maouData.EventFlag[6] == -1 &&
                 Maison.MyGameData.mansion.mansionType >= 1)
@@ -457,22 +457,22 @@ namespace Maison
             }
             return 0;
         }
-        private static void f00097()
+        private static void VongoleReturnsSpawn()
         {
             Maison.TempData.SetHero((byte)3, 41, "Vongole");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00098()
+        private static void VongoleReturnsClear()
         {
             Language.eventComplete();
         }
-        private static void f00099()
+        private static void VongoleReturnsMiss()
         { Language.eventMiss(); }
 
         // ボンゴレ2
-        private static double f00100()
+        private static double VongoleReturnsTime()
         { return Setting.spawnTime(1.0f, 9.0f); }
-        private static int f00101(int num)
+        private static int FullMoonCondition(int num)
         {
             // Needs at least two monsters counted across MonsterNum slots 0, 1, 2, 3, 10 and 15.
             // Other slots do not count toward this threshold.
@@ -486,12 +486,12 @@ namespace Maison
         /// True for hours 6 through 14 inclusive. The upper bound is exclusive, so the event is off
         /// from hour 15 onward.
         /// </summary>
-        private static bool f00102()
+        private static bool FullMoonTimeCheck()
         {
             if (TimeData.Hour >= 6 && TimeData.Hour < 15) return true;
             return false;
         }
-        private static void f00103()
+        private static void FullMoonWave1Spawn()
         {
             Maison.TempData.SetHero((byte)0, 75);
 
@@ -506,36 +506,36 @@ namespace Maison
         /// Locks the weather before setting it, so the lock holds the Hare weather that is set
         /// next.
         /// </summary>
-        private static void f00104()
+        private static void FullMoonWave1PreFight()
         {
             MyGameData.mansion.weatherLock = true;
             MyGameData.mansion.weather = Weather.Hare;
         }
-        private static void f00105()
+        private static void FullMoonWave1Clear()
         {
             Language.eventCountUp();
         }
-        private static void f00106()
+        private static void FullMoonWave1Miss()
         { Language.eventMiss(); }
 
         // Hello Kitty
-        private static double f00107()
+        private static double FullMoonWave1Time()
         { return Setting.spawnTime(1.0f, 4.0f); }
-        private static void f00108()
+        private static void FullMoonWave2Spawn()
         {
             Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Sunny");
             Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Shiny");
             Maison.TempData.SetHero((byte)6, 45, "Passion");
         }
-        private static void f00109()
+        private static void FullMoonWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00110()
+        private static void FullMoonWave2Miss()
         { Language.eventMiss(); }
 
         // 満月
-        private static double f00111()
+        private static double FullMoonWave2Time()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static void f00112()
+        private static void FullMoonWave3Spawn()
         {
             Maison.TempData.SetHero((byte)9, 25, "Full Moon");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
@@ -544,18 +544,18 @@ namespace Maison
         /// eventComplete runs first, then the weather is reset to Hare. This is the only completion
         /// handler here that also changes weather.
         /// </summary>
-        private static void f00113()
+        private static void FullMoonWave3Clear()
         {
             Language.eventComplete();
             Maison.MyGameData.mansion.weather = Weather.Hare;
         }
-        private static void f00114()
+        private static void FullMoonWave3Miss()
         { Language.eventMiss(); }
 
         // 信者
-        private static double f00115()
+        private static double FullMoonWave3Time()
         { return Setting.spawnTime(8.0f, 6.0f); }
-        private static int f00116(int num)
+        private static int FaithfulReturnCondition(int num)
         {
             if (eventConditionCheck(num) && Maison.MyGameData.maouData.EventFlag[8] == -1 &&
                 Maison.MyGameData.mansion.mansionType >= 1)
@@ -570,37 +570,37 @@ namespace Maison
             return 0;
         }
 
-        private static void f00117()
+        private static void FaithfulReturnWave1Spawn()
         {
             // The levels are 0 to 9, 10 to 19, and 30 to 39.
             Maison.TempData.SetHero((byte)3, Setting.rand.Next(10), "Faithful Cabin");
             Maison.TempData.SetHero((byte)5, 10 + Setting.rand.Next(10), "Faithful Peace");
             Maison.TempData.SetHero((byte)2, 30 + Setting.rand.Next(10), "Faithful Hope");
         }
-        private static void f00118()
+        private static void FaithfulReturnWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00119()
+        private static void FaithfulReturnWave1Miss()
         { Language.eventMiss(); }
 
         // シリーズ信者
-        private static double f00120()
+        private static double FaithfulReturnWave1Time()
         { return Setting.spawnTime(1.0f, 4.0f); }
-        private static void f00121()
+        private static void FaithfulReturnWave2Spawn()
         {
             Maison.TempData.SetHero((byte)3, 10 + Setting.rand.Next(10), "Faithful Philip");
             Maison.TempData.SetHero((byte)3, 10 + Setting.rand.Next(10), "Faithful Morris");
             Maison.TempData.SetHero((byte)2, 30 + Setting.rand.Next(10), "Faithful Lucky");
             Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Faithful Aura");
         }
-        private static void f00122()
+        private static void FaithfulReturnWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00123()
+        private static void FaithfulReturnWave2Miss()
         { Language.eventMiss(); }
 
         // 信者最終
-        private static double f00124()
+        private static double FaithfulReturnWave2Time()
         { return Setting.spawnTime(0.0f, 0.0f); }
-        private static void f00125()
+        private static void FaithfulReturnWave3Spawn()
         {
             // Each of the three gets a level in 20 to 29, drawn separately.
             Maison.TempData.SetHero((byte)3, 20 + Setting.rand.Next(10), "Faithful Camel");
@@ -608,122 +608,122 @@ namespace Maison
             Maison.TempData.SetHero((byte)11, 20 + Setting.rand.Next(10), "Faithful Capri");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00126()
+        private static void FaithfulReturnWave3Clear()
         {
             Language.eventComplete();
         }
-        private static void f00127()
+        private static void FaithfulReturnWave3Miss()
         { Language.eventMiss(); }
 
         // 洋館風あっしー
-        private static double f00128()
+        private static double FaithfulReturnWave3Time()
         { return Setting.spawnTime(1.0f, 1.0f); }
         /// <summary>
         /// Always returns 0, so this event never passes its availability check here.
         /// </summary>
-        private static int f00129(int num)
+        private static int MansionErrandCondition(int num)
         { return 0; }
-        private static void f00130()
+        private static void MansionErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00131()
+        private static void MansionErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00132()
+        private static void MansionErrandMiss()
         { Language.eventMiss(); }
 
         // 吸血鬼あっしー
-        private static double f00133()
+        private static double MansionErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00134(int num)
+        private static int VampireErrandCondition(int num)
         { return 0; }
-        private static void f00135()
+        private static void VampireErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00136()
+        private static void VampireErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00137()
+        private static void VampireErrandMiss()
         { Language.eventMiss(); }
 
         // 人狼風あっしー
-        private static double f00138()
+        private static double VampireErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00139(int num)
+        private static int WerewolfErrandCondition(int num)
         { return 0; }
-        private static void f00140()
+        private static void WerewolfErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00141()
+        private static void WerewolfErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00142()
+        private static void WerewolfErrandMiss()
         { Language.eventMiss(); }
 
         // 廃船風あっしー
-        private static double f00143()
+        private static double WerewolfErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00144(int num)
+        private static int ShipwreckErrandCondition(int num)
         { return 0; }
-        private static void f00145()
+        private static void ShipwreckErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00146()
+        private static void ShipwreckErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00147()
+        private static void ShipwreckErrandMiss()
         { Language.eventMiss(); }
 
         // デーモン風あっしー
-        private static double f00148()
+        private static double ShipwreckErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00149(int num)
+        private static int DemonErrandCondition(int num)
         { return 0; }
-        private static void f00150()
+        private static void DemonErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00151()
+        private static void DemonErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00152()
+        private static void DemonErrandMiss()
         { Language.eventMiss(); }
 
         // 戦艦風あっしー
-        private static double f00153()
+        private static double DemonErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00154(int num)
+        private static int BattleshipErrandCondition(int num)
         { return 0; }
-        private static void f00155()
+        private static void BattleshipErrandSpawn()
         {
             Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        private static void f00156()
+        private static void BattleshipErrandClear()
         {
             Language.eventComplete();
         }
-        private static void f00157()
+        private static void BattleshipErrandMiss()
         { Language.eventMiss(); }
 
         // ミミック＠ニッキー
-        private static double f00158()
+        private static double BattleshipErrandTime()
         { return Setting.spawnTime(1.0f, 1.0f); }
-        private static int f00159(int num)
+        private static int RockCondition(int num)
         {
             // Blocked once BossKilled[1] is true, when mansionType is not exactly 1, or when
             // EventFlag[25] is not -1.
@@ -734,30 +734,30 @@ namespace Maison
                 return 0;
             return 1;
         }
-        private static void f00160()
+        private static void RockWave1Spawn()
         {
             // Level 20 to 24.
             Maison.TempData.SetHero((byte)7, 20 + Setting.rand.Next(5), "Mick");
         }
-        private static void f00161()
+        private static void RockWave1Clear()
         { Language.eventCountUp(); }
-        private static void f00162()
+        private static void RockWave1Miss()
         { Language.eventMiss(); }
 
         // ニッキー
-        private static double f00163()
+        private static double RockWave1Time()
         { return Setting.spawnTime(2.0f, 4.0f); }
-        private static void f00164()
+        private static void RockWave2Spawn()
         {
             Maison.TempData.SetHero((byte)8, 21, "Nicky");
         }
-        private static void f00165()
+        private static void RockWave2Clear()
         { Language.eventCountUp(); }
-        private static void f00166()
+        private static void RockWave2Miss()
         { Language.eventMiss(); }
 
         // シオン
-        private static double f00167()
+        private static double RockWave2Time()
         { return Setting.spawnTime(2.0f, 4.0f); }
 
         //      0123456789+123456789+123456789+123456789+123456789+123456789+123456789+123456789+123456789

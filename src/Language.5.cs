@@ -5,28 +5,28 @@ namespace Maison
 {
     public static partial class Language
     {
-        static void bww()
+        static void RockWave3Spawn()
         {
             TempData.SetHero(3, 41, "Bill");
             TempData.SetHero(3, 41, "Steve");
         }
 
-        static void bwx()
+        static void RockWave3Clear()
         {
             eventCountUp();
         }
 
-        static void bwy()
+        static void RockWave3Miss()
         {
             eventMiss();
         }
 
-        static double bwz()
+        static double RockWave3Time()
         {
             return Setting.spawnTime(2,4);
         }
 
-        static void bxa()
+        static void RockWave4Spawn()
         {
             TempData.SetHero(17, 60, "Rock");
             // The reward comes from the kanbanEvent entry selected by the mansion's current
@@ -35,24 +35,24 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bxb()
+        static void RockWave4Clear()
         {
             // The argument passed to eventComplete differs between handlers. It is -1 here, while
-            // bxk passes 0.
+            // HeroHunt2Wave2Clear passes 0.
             eventComplete(-1);
         }
 
-        static void bxc()
+        static void RockWave4Miss()
         {
             eventMiss();
         }
 
-        static double bxd()
+        static double RockWave4Time()
         {
             return Setting.spawnTime(8,8);
         }
 
-        static int bxe(int num)
+        static int HeroHunt2Condition(int num)
         {
             // This check runs before the flag lookup. For mansionType 2 and above, the result is
             // -1 even when the raid's flag is still unset.
@@ -70,7 +70,7 @@ namespace Maison
             return 1;
         }
 
-        static void bxf()
+        static void HeroHunt2Wave1Spawn()
         {
             // Each of the three passes rebuilds the candidate list and draws on its own, so the
             // same hero type can be picked more than once.
@@ -99,26 +99,26 @@ namespace Maison
             }
         }
 
-        static void bxg()
+        static void HeroHunt2Wave1Clear()
         {
             eventCountUp();
         }
 
-        static void bxh()
+        static void HeroHunt2Wave1Miss()
         {
             eventMiss();
         }
 
-        static double bxi()
+        static double HeroHunt2Wave1Time()
         {
             return Setting.spawnTime(1,4);
         }
 
-        static void bxj()
+        static void HeroHunt2Wave2Spawn()
         {
             List<int> spawnAgent = new List<int>();
             // This scans from index 3 to the end of HeroData, which is the complement of the 0 to
-            // 6 range in bxf except for the overlap at 3 to 6.
+            // 6 range in HeroHunt2Wave1Spawn except for the overlap at 3 to 6.
             for (int i = 3; i < AgentDatas.HeroData.Length; i++)
             {
                 if (AgentDatas.HeroData[i].Spawn() && MyGameData.maouData.HeroSpawn[i])
@@ -126,7 +126,7 @@ namespace Maison
                     spawnAgent.Add(i);
                 }
             }
-            // This is the same fallback to type 0 as in bxf, so the draw below always has at least
+            // This is the same fallback to type 0 as in HeroHunt2Wave1Spawn, so the draw below always has at least
             // one entry.
             if (spawnAgent.Count == 0)
             {
@@ -137,22 +137,22 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bxk()
+        static void HeroHunt2Wave2Clear()
         {
             eventComplete(0);
         }
 
-        static void bxl()
+        static void HeroHunt2Wave2Miss()
         {
             eventMiss();
         }
 
-        static double bxm()
+        static double HeroHunt2Wave2Time()
         {
             return Setting.spawnTime(5,8);
         }
 
-        static int bxn(int num)
+        static int TomeoJulietCondition(int num)
         {
             // Only mansionType exactly 2 qualifies. Types 0, 1 and 3 or higher all return 0.
             if (MyGameData.mansion.mansionType != 2)
@@ -166,7 +166,7 @@ namespace Maison
             return 1;
         }
 
-        static void bxo()
+        static void TomeoJulietWave1Spawn()
         {
             // Each rand.Next(10) adds 0 to 9. Example: 20 + Next(10) gives a value from 20 to 29,
             // with the upper bound exclusive.
@@ -178,22 +178,22 @@ namespace Maison
             TempData.SetHero(6, 30 + Setting.rand.Next(10), "Juliet");
         }
 
-        static void bxp()
+        static void TomeoJulietWave1Clear()
         {
             eventCountUp();
         }
 
-        static void bxq()
+        static void TomeoJulietWave1Miss()
         {
             eventMiss();
         }
 
-        static double bxr()
+        static double TomeoJulietWave1Time()
         {
             return Setting.spawnTime(1,2);
         }
 
-        static void bxs()
+        static void TomeoJulietWave2Spawn()
         {
             TempData.SetHero(1, 60 + Setting.rand.Next(10), "Member No.9");
             TempData.SetHero(4, 40 + Setting.rand.Next(10), "Member No.6");
@@ -201,44 +201,44 @@ namespace Maison
             TempData.SetHero(1, 60 + Setting.rand.Next(10), "Member No.8");
         }
 
-        static void bxt()
+        static void TomeoJulietWave2Clear()
         {
             eventCountUp();
         }
 
-        static void bxu()
+        static void TomeoJulietWave2Miss()
         {
             eventMiss();
         }
 
-        static double bxv()
+        static double TomeoJulietWave2Time()
         {
             return Setting.spawnTime(6,3);
         }
 
-        static void bxw()
+        static void TomeoJulietWave3Spawn()
         {
             TempData.SetHero(8, 20 + Setting.rand.Next(10), "Lover Lan");
             TempData.SetHero(3, 20 + Setting.rand.Next(10), "Don Juan");
             TempData.SetHero(5, 40 + Setting.rand.Next(10), "Lover Len");
         }
 
-        static void bxx()
+        static void TomeoJulietWave3Clear()
         {
             eventCountUp();
         }
 
-        static void bxy()
+        static void TomeoJulietWave3Miss()
         {
             eventMiss();
         }
 
-        static double bxz()
+        static double TomeoJulietWave3Time()
         {
             return Setting.spawnTime(4,4);
         }
 
-        static void bya()
+        static void TomeoJulietWave4Spawn()
         {
             TempData.SetHero(3, 25 + Setting.rand.Next(10), "Mr. Asterisk");
             // rand.Next(5) yields 0 to 4, with no base added.
@@ -248,24 +248,24 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void byb()
+        static void TomeoJulietWave4Clear()
         {
             eventComplete(-1);
         }
 
-        static void byc()
+        static void TomeoJulietWave4Miss()
         {
             eventMiss();
         }
 
-        static double byd()
+        static double TomeoJulietWave4Time()
         {
             return Setting.spawnTime(5,2);
         }
 
-        static int bye(int num)
+        static int YaoCondition(int num)
         {
-            // This is the counterpart of bxe: mansionType must be 2 or above, and
+            // This is the counterpart of HeroHunt2Condition: mansionType must be 2 or above, and
             // eventConditionCheck must accept num.
             if (MyGameData.mansion.mansionType >= 2 && eventConditionCheck(num))
             {
@@ -274,7 +274,7 @@ namespace Maison
             return 0;
         }
 
-        static void byf()
+        static void YaoWave1Spawn()
         {
             // The six calls each draw separately, giving values from 0 to 19.
             TempData.SetHero(9, Setting.rand.Next(20));
@@ -285,71 +285,71 @@ namespace Maison
             TempData.SetHero(9, Setting.rand.Next(20));
         }
 
-        static void byg()
+        static void YaoWave1Clear()
         {
             eventCountUp();
         }
 
-        static void byh()
+        static void YaoWave1Miss()
         {
             eventMiss();
         }
 
-        static double byi()
+        static double YaoWave1Time()
         {
             return Setting.spawnTime(1,4);
         }
 
-        static void byj()
+        static void YaoWave2Spawn()
         {
             TempData.SetHero(9, 40 + Setting.rand.Next(5), "Sunshine");
             TempData.SetHero(9, 40 + Setting.rand.Next(5), "Moonlight");
         }
 
-        static void byk()
+        static void YaoWave2Clear()
         {
             eventCountUp();
         }
 
-        static void byl()
+        static void YaoWave2Miss()
         {
             eventMiss();
         }
 
-        static double bym()
+        static double YaoWave2Time()
         {
             return Setting.spawnTime(4,2);
         }
 
-        static void byn()
+        static void YaoWave3Spawn()
         {
             TempData.SetHero(9, 70, "Master Monk Yao");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void byo()
+        static void YaoWave3Clear()
         {
             eventComplete(-1);
         }
 
-        static void byp()
+        static void YaoWave3Miss()
         {
             eventMiss();
         }
 
-        static double byq()
+        static double YaoWave3Time()
         {
             return Setting.spawnTime(8,4);
         }
 
-        static int byr(int num)
+        static int RashardCondition(int num)
         {
-            // This delegates to bye, so any change to bye's rules changes this raid's availability
+            // This delegates to YaoCondition, so any change to YaoCondition's rules changes this raid's availability
             // too.
-            return bye(num);
+            return YaoCondition(num);
         }
 
-        static void bys()
+        static void RashardWave1Spawn()
         {
             TempData.SetHero(4, 40 + Setting.rand.Next(10), "Sailor Kadan");
             TempData.SetHero(4, 40 + Setting.rand.Next(10), "Sailor Kiki");
@@ -358,65 +358,65 @@ namespace Maison
             TempData.SetHero(4, 40 + Setting.rand.Next(10), "Sailor Coggey");
         }
 
-        static void byt()
+        static void RashardWave1Clear()
         {
             eventCountUp();
         }
 
-        static void byu()
+        static void RashardWave1Miss()
         {
             eventMiss();
         }
 
-        static double byv()
+        static double RashardWave1Time()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static void byw()
+        static void RashardWave2Spawn()
         {
             TempData.SetHero(1, 65 + Setting.rand.Next(10), "Swindler Sam");
             TempData.SetHero(7, 40 + Setting.rand.Next(10), "Dr. Sid");
             TempData.SetHero(1, 65 + Setting.rand.Next(10), "Pickpocket S");
         }
 
-        static void byx()
+        static void RashardWave2Clear()
         {
             eventCountUp();
         }
 
-        static void byy()
+        static void RashardWave2Miss()
         {
             eventMiss();
         }
 
-        static double byz()
+        static double RashardWave2Time()
         {
             return Setting.spawnTime(3,4);
         }
 
-        static void bza()
+        static void RashardWave3Spawn()
         {
             TempData.SetHero(12, 40, "Rashard");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bzb()
+        static void RashardWave3Clear()
         {
             eventComplete(-1);
         }
 
-        static void bzc()
+        static void RashardWave3Miss()
         {
             eventMiss();
         }
 
-        static double bzd()
+        static double RashardWave3Time()
         {
             return Setting.spawnTime(5,5);
         }
 
-        static int bze(int num)
+        static int CannoneersCondition(int num)
         {
             // ClearedQuest.IndexOf returns -1 when quest 24 is absent, and -1 is never greater
             // than Count-3, so a list without it always passes this test. When quest 24 is
@@ -430,29 +430,29 @@ namespace Maison
             return 0;
         }
 
-        static void bzf()
+        static void CannoneersWave1Spawn()
         {
             TempData.SetHero(1, 69 + Setting.rand.Next(10));
             TempData.SetHero(1, 69 + Setting.rand.Next(10));
             TempData.SetHero(1, 69 + Setting.rand.Next(10));
         }
 
-        static void bzg()
+        static void CannoneersWave1Clear()
         {
             eventCountUp();
         }
 
-        static void bzh()
+        static void CannoneersWave1Miss()
         {
             eventMiss();
         }
 
-        static double bzi()
+        static double CannoneersWave1Time()
         {
             return Setting.spawnTime(1,2);
         }
 
-        static void bzj()
+        static void CannoneersWave2Spawn()
         {
             TempData.SetHero(6, 40+ Setting.rand.Next(10));
             // The value 60 is fixed with no random part, unlike the type-6 members around it.
@@ -461,22 +461,22 @@ namespace Maison
             TempData.SetHero((byte)4, 60);
         }
 
-        static void bzk()
+        static void CannoneersWave2Clear()
         {
             eventCountUp();
         }
 
-        static void bzl()
+        static void CannoneersWave2Miss()
         {
             eventMiss();
         }
 
-        static double bzm()
+        static double CannoneersWave2Time()
         {
             return Setting.spawnTime(3,4);
         }
 
-        static void bzn()
+        static void CannoneersWave3Spawn()
         {
             TempData.SetHero(11, 10 + Setting.rand.Next(10));
             TempData.SetHero(11, 10 + Setting.rand.Next(10));
@@ -484,22 +484,22 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bzo()
+        static void CannoneersWave3Clear()
         {
             eventComplete(-1);
         }
 
-        static void bzp()
+        static void CannoneersWave3Miss()
         {
             eventMiss();
         }
 
-        static double bzq()
+        static double CannoneersWave3Time()
         {
             return Setting.spawnTime(4,6);
         }
 
-        static int bzr(int num)
+        static int VongoleOnceMoreCondition(int num)
         {
             // This has the same shape as the check on slot 24, but uses quest and flag 28. Flag 28
             // must still be -1, and quest 28 must be absent or at least two clears old unless
@@ -511,133 +511,133 @@ namespace Maison
             return 0;
         }
 
-        static void bzs()
+        static void VongoleOnceMoreSpawn()
         {
             TempData.SetHero(8, 69, "Vongole");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bzt()
+        static void VongoleOnceMoreClear()
         {
             eventComplete(-1);
         }
 
-        static void bzu()
+        static void VongoleOnceMoreMiss()
         {
             eventMiss();
         }
 
-        static double bzv()
+        static double VongoleOnceMoreTime()
         {
             return Setting.spawnTime(1,9);
         }
 
-        static int bzw(int num)
+        static int TowerErrandCondition(int num)
         {
             // This always returns 0, so the rules here never make this raid available.
             return 0;
         }
 
-        static void bzx()
+        static void TowerErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void bzy()
+        static void TowerErrandClear()
         {
             eventComplete(-1);
         }
 
-        static void bzz()
+        static void TowerErrandMiss()
         {
             eventMiss();
         }
 
-        static double caa()
+        static double TowerErrandTime()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static int cab(int num)
+        static int CaveErrandCondition(int num)
         {
             return 0;
         }
 
-        static void cac()
+        static void CaveErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void cad()
+        static void CaveErrandClear()
         {
             eventComplete(-1);
         }
 
-        static void cae()
+        static void CaveErrandMiss()
         {
             eventMiss();
         }
 
-        static double caf()
+        static double CaveErrandTime()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static int cag(int num)
+        static int ForestErrandCondition(int num)
         {
             return 0;
         }
 
-        static void cah()
+        static void ForestErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void cai()
+        static void ForestErrandClear()
         {
             eventComplete(-1);
         }
 
-        static void caj()
+        static void ForestErrandMiss()
         {
             eventMiss();
         }
 
-        static double cak()
+        static double ForestErrandTime()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static int cal(int num)
+        static int LakeErrandCondition(int num)
         {
             return 0;
         }
 
-        static void cam()
+        static void LakeErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void can()
+        static void LakeErrandClear()
         {
             eventComplete(-1);
         }
 
-        static void cao()
+        static void LakeErrandMiss()
         {
             eventMiss();
         }
 
-        static double cap()
+        static double LakeErrandTime()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static int caq(int num)
+        static int LilyCondition(int num)
         {
             if (MyGameData.mansion.mansionType != 2)
             {
@@ -661,29 +661,29 @@ namespace Maison
             return 1;
         }
 
-        static void car()
+        static void LilyWave1Spawn()
         {
             TempData.SetHero(8, 5 + Setting.rand.Next(10), "Jose");
             TempData.SetHero(8, 5 + Setting.rand.Next(10), "Horn");
             TempData.SetHero(8, 5 + Setting.rand.Next(10), "Berga");
         }
 
-        static void cas()
+        static void LilyWave1Clear()
         {
             eventCountUp();
         }
 
-        static void cat()
+        static void LilyWave1Miss()
         {
             eventMiss();
         }
 
-        static double cau()
+        static double LilyWave1Time()
         {
             return Setting.spawnTime(1,2);
         }
 
-        static void cav()
+        static void LilyWave2Spawn()
         {
             TempData.SetHero(8, 10 + Setting.rand.Next(5), "Deliana");
             TempData.SetHero(6, 45 + Setting.rand.Next(10), "Rureip");
@@ -691,66 +691,66 @@ namespace Maison
             TempData.SetHero(8, 10 + Setting.rand.Next(5), "Siberia");
         }
 
-        static void caw()
+        static void LilyWave2Clear()
         {
             eventCountUp();
         }
 
-        static void cax()
+        static void LilyWave2Miss()
         {
             eventMiss();
         }
 
-        static double cay()
+        static double LilyWave2Time()
         {
             return Setting.spawnTime(5,4);
         }
 
-        static void caz()
+        static void LilyWave3Spawn()
         {
             TempData.SetHero(11, 40 + Setting.rand.Next(5), "Parade");
             TempData.SetHero(8, 20 + Setting.rand.Next(5), "Royal");
             TempData.SetHero(11, 40 + Setting.rand.Next(5), "Present");
         }
 
-        static void cba()
+        static void LilyWave3Clear()
         {
             eventCountUp();
         }
 
-        static void cbb()
+        static void LilyWave3Miss()
         {
             eventMiss();
         }
 
-        static double cbc()
+        static double LilyWave3Time()
         {
             return Setting.spawnTime(6,3);
         }
 
-        static void cbd()
+        static void LilyWave4Spawn()
         {
             TempData.SetHero(18, 60, "Princess Lily");
             TempData.SetHero(5, 65, "Maid Daisy");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void cbe()
+        static void LilyWave4Clear()
         {
             eventComplete(-1);
         }
 
-        static void cbf()
+        static void LilyWave4Miss()
         {
             eventMiss();
         }
 
-        static double cbg()
+        static double LilyWave4Time()
         {
             return Setting.spawnTime(7,3);
         }
 
-        static int cbh(int num)
+        static int MikeDaveTomCondition(int num)
         {
             // Besides mansionType 2 or above, EventFlag[49] must still be -1.
             if (MyGameData.mansion.mansionType >= 2 && MyGameData.maouData.EventFlag[49] == -1 && eventConditionCheck(num))
@@ -760,7 +760,7 @@ namespace Maison
             return 0;
         }
 
-        static bool cbi()
+        static bool MikeDaveTomTimeCheck()
         {
             // This returns true only outside 04:00 to 21:59, which means from hour 22 through hour
             // 3. It assumes Hour wraps at 24.
@@ -771,28 +771,28 @@ namespace Maison
             return true;
         }
 
-        static void cbj()
+        static void MikeDaveTomWave1Spawn()
         {
             // A single member with a value from 0 to 4.
             TempData.SetHero(13, Setting.rand.Next(5));
         }
 
-        static void cbk()
+        static void MikeDaveTomWave1Clear()
         {
             eventCountUp();
         }
 
-        static void cbl()
+        static void MikeDaveTomWave1Miss()
         {
             eventMiss();
         }
 
-        static double cbm()
+        static double MikeDaveTomWave1Time()
         {
             return Setting.spawnTime(1,2);
         }
 
-        static void cbn()
+        static void MikeDaveTomWave2Spawn()
         {
             // The three members each draw a value from 0 to 4 separately.
             TempData.SetHero(0, Setting.rand.Next(5), "Mike?");
@@ -801,22 +801,22 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void cbo()
+        static void MikeDaveTomWave2Clear()
         {
             eventComplete(-1);
         }
 
-        static void cbp()
+        static void MikeDaveTomWave2Miss()
         {
             eventMiss();
         }
 
-        static double cbq()
+        static double MikeDaveTomWave2Time()
         {
             return Setting.spawnTime(4,2);
         }
 
-        static int cbr(int num)
+        static int BathoryCondition(int num)
         {
             if (MyGameData.mansion.mansionType >= 2 && MyGameData.maouData.EventFlag[49] == -1 && eventConditionCheck(num))
             {
@@ -825,9 +825,9 @@ namespace Maison
             return 0;
         }
 
-        static bool cbs()
+        static bool BathoryTimeCheck()
         {
-            // The window is wider than cbi's: true from hour 18 through hour 3.
+            // The window is wider than MikeDaveTomTimeCheck's: true from hour 18 through hour 3.
             if (TimeData.Hour >= 4 && TimeData.Hour < 18)
             {
                 return false;
@@ -835,7 +835,7 @@ namespace Maison
             return true;
         }
 
-        static void cbt()
+        static void BathoryWave1Spawn()
         {
             TempData.SetHero(6, 20 + Setting.rand.Next(20), "Witch Isabella");
             TempData.SetHero(2, 40 + Setting.rand.Next(20), "Witch Magda");
@@ -843,24 +843,24 @@ namespace Maison
             TempData.SetHero(6, 20 + Setting.rand.Next(20), "Witch Mary");
         }
 
-        static void cbu()
+        static void BathoryWave1Clear()
         {
             eventCountUp();
         }
 
-        static void cbv()
+        static void BathoryWave1Miss()
         {
             eventMiss();
         }
 
-        static double cbw()
+        static double BathoryWave1Time()
         {
             // The spawnTime arguments vary from raid to raid, and each handler passes its own
             // pair.
             return Setting.spawnTime(0,1);
         }
 
-        static void cbx()
+        static void BathoryWave2Spawn()
         {
             TempData.SetHero(0, 60 + Setting.rand.Next(20), "Rob's body");
             TempData.SetHero(2, 40 + Setting.rand.Next(20), "Witch Catelyn");
@@ -869,22 +869,22 @@ namespace Maison
             TempData.SetHero(0, 60 + Setting.rand.Next(20), "Umber's body");
         }
 
-        static void cby()
+        static void BathoryWave2Clear()
         {
             eventCountUp();
         }
 
-        static void cbz()
+        static void BathoryWave2Miss()
         {
             eventMiss();
         }
 
-        static double cca()
+        static double BathoryWave2Time()
         {
             return Setting.spawnTime(1,0);
         }
 
-        static void ccb()
+        static void BathoryWave3Spawn()
         {
             TempData.SetHero(17, 60, "Rock's body");
             TempData.SetHero(10, 35, "Witch Bathory");
@@ -892,24 +892,24 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void ccc()
+        static void BathoryWave3Clear()
         {
             eventComplete(-1);
         }
 
-        static void ccd()
+        static void BathoryWave3Miss()
         {
             eventMiss();
         }
 
-        static double cce()
+        static double BathoryWave3Time()
         {
             return Setting.spawnTime(1,0);
         }
 
-        static int ccf(int num)
+        static int SawneyCondition(int num)
         {
-            // This uses EventFlag[50] instead of the slot-49 flag checked by cbh and cbr.
+            // This uses EventFlag[50] instead of the slot-49 flag checked by MikeDaveTomCondition and BathoryCondition.
             if (MyGameData.mansion.mansionType >= 2 && MyGameData.maouData.EventFlag[50] == -1 && eventConditionCheck(num))
             {
                 return 1;
@@ -917,7 +917,7 @@ namespace Maison
             return 0;
         }
 
-        static void ccg()
+        static void SawneyWave1Spawn()
         {
             TempData.SetHero(1, 20 + Setting.rand.Next(10), "Offender Effy");
             TempData.SetHero(1, 40 + Setting.rand.Next(10), "Officer Erick");
@@ -925,43 +925,43 @@ namespace Maison
             TempData.SetHero(7, 40 + Setting.rand.Next(5), "Bank Clerk Fay");
         }
 
-        static void cch()
+        static void SawneyWave1Clear()
         {
             eventCountUp();
         }
 
-        static void cci()
+        static void SawneyWave1Miss()
         {
             eventMiss();
         }
 
-        static double ccj()
+        static double SawneyWave1Time()
         {
             return Setting.spawnTime(1,1);
         }
 
-        static void cck()
+        static void SawneyWave2Spawn()
         {
             TempData.SetHero(12, Setting.rand.Next(5), "Redin");
             TempData.SetHero(12, 20 + Setting.rand.Next(5), "Ulugi");
         }
 
-        static void ccl()
+        static void SawneyWave2Clear()
         {
             eventCountUp();
         }
 
-        static void ccm()
+        static void SawneyWave2Miss()
         {
             eventMiss();
         }
 
-        static double ccn()
+        static double SawneyWave2Time()
         {
             return Setting.spawnTime(5,3);
         }
 
-        static void cco()
+        static void SawneyWave3Spawn()
         {
             TempData.SetHero(0, 20 + Setting.rand.Next(5), "Sawney");
             TempData.SetHero(4, 70 + Setting.rand.Next(10), "Jeffrey");
@@ -970,22 +970,22 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        static void ccp()
+        static void SawneyWave3Clear()
         {
             eventComplete(-1);
         }
 
-        static void ccq()
+        static void SawneyWave3Miss()
         {
             eventMiss();
         }
 
-        static double ccr()
+        static double SawneyWave3Time()
         {
             return Setting.spawnTime(7,3);
         }
 
-        static int ccs(int num)
+        static int RaidCondition(int num)
         {
             // Flags 43 and 49 must both still be -1. Quest 43 must also be absent or at least two
             // clears old, unless EventFlag[58] is -1. Unlike several sibling checks, there is no
