@@ -6,32 +6,32 @@ namespace Maison
         /// Empty description, zero score and no-op start/update make this action inert unless
         /// another entry supplies them.
         /// </summary>
-        private static string dqm(AgentState state)
+        private static string loveCharmUseName(AgentState state)
         {
             return "";
         }
 
-        private static float dqn(AgentState state)
+        private static float loveCharmUseScore(AgentState state)
         {
             return 0f;
         }
 
-        private static void dqo(AgentState state)
+        private static void loveCharmUseEffect(AgentState state)
         {
         }
 
-        private static void dqp(AgentState state, double gameTime)
+        private static void loveCharmUseFinish(AgentState state, double gameTime)
         {
         }
 
-        private static float dqq(AgentState state)
+        private static float loveCharmWeight(AgentState state)
         {
             // Zero for children and anyone with a lover; otherwise weaker charm scores higher,
             // e.g. charm 0.3 gives 0.7.
             return !state.isChild && state.lover < 0 ? 1f - state.atr_charm : 0f;
         }
 
-        private static bool dqr()
+        private static bool loveCharmCanSelect()
         {
             // Available only when mansionType is 0.
             if (Maison.MyGameData.mansion.mansionType != 0)
@@ -41,79 +41,79 @@ namespace Maison
             return true;
         }
 
-        private static string dqs(AgentState state)
+        private static string potionUseName(AgentState state)
         {
             return "drinking a potion";
         }
 
-        private static float dqt(AgentState state)
+        private static float potionUseScore(AgentState state)
         {
             // Regain amount 200 is the same one passed to doRegain in the update below.
             return FurnitureData.calcRegain(ref state, 200f);
         }
 
-        private static void dqu(AgentState state)
+        private static void potionUseEffect(AgentState state)
         {
             FurnitureData.startRegain(ref state);
         }
 
-        private static void dqv(AgentState state, double gameTime)
+        private static void potionUseFinish(AgentState state, double gameTime)
         {
             FurnitureData.doRegain(200f, ref state, ref gameTime);
         }
 
-        private static float dqw(AgentState state)
+        private static float potionWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static string dqx(AgentState state)
+        private static string cupidsArrowUseName(AgentState state)
         {
             return "";
         }
 
-        private static float dqy(AgentState state)
+        private static float cupidsArrowUseScore(AgentState state)
         {
             return 0f;
         }
 
-        private static void dqz(AgentState state)
+        private static void cupidsArrowUseEffect(AgentState state)
         {
         }
 
-        private static void dra(AgentState state, double gameTime)
+        private static void cupidsArrowUseFinish(AgentState state, double gameTime)
         {
         }
 
-        private static float drb(AgentState state)
+        private static float cupidsArrowWeight(AgentState state)
         {
             return !state.isChild && state.lover < 0 ? 1f - state.atr_charm : 0f;
         }
 
-        private static string drc(AgentState state)
+        private static string loveCharmPlusUseName(AgentState state)
         {
             return "";
         }
 
-        private static float drd(AgentState state)
+        private static float loveCharmPlusUseScore(AgentState state)
         {
             return 0f;
         }
 
-        private static void dre(AgentState state)
+        private static void loveCharmPlusUseEffect(AgentState state)
         {
         }
 
-        private static void drf(AgentState state, double gameTime)
+        private static void loveCharmPlusUseFinish(AgentState state, double gameTime)
         {
         }
 
-        private static float drg(AgentState state)
+        private static float loveCharmPlusWeight(AgentState state)
         {
             return !state.isChild && state.lover < 0 ? 1f - state.atr_charm : 0f;
         }
 
-        private static bool drh()
+        private static bool loveCharmPlusCanSelect()
         {
             // Blocked when 1702 is in CannotBuyFurniture, or when mansionType is anything but 1.
             if (Maison.MyGameData.maouData.CannotBuyFurniture.Contains(1702) || Maison.MyGameData.mansion.mansionType != 1)
@@ -123,57 +123,57 @@ namespace Maison
             return true;
         }
 
-        private static string dri(AgentState state)
+        private static string herbElixUseName(AgentState state)
         {
             return "drinking an Herb-Elix";
         }
 
-        private static float drj(AgentState state)
+        private static float herbElixUseScore(AgentState state)
         {
             return FurnitureData.calcRegain(ref state, 300f);
         }
 
-        private static void drk(AgentState state)
+        private static void herbElixUseEffect(AgentState state)
         {
             // The status is added before regain starts, so it is in place when startRegain runs.
             AgentControl.addStatus(ref state, 5, 1.5f, true);
             FurnitureData.startRegain(ref state);
         }
 
-        private static void drl(AgentState state, double gameTime)
+        private static void herbElixUseFinish(AgentState state, double gameTime)
         {
             FurnitureData.doRegain(999f, ref state, ref gameTime);
         }
 
-        private static float drm(AgentState state)
+        private static float herbElixWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static string drn(AgentState state)
+        private static string loveCharmExUseName(AgentState state)
         {
             return "";
         }
 
-        private static float dro(AgentState state)
+        private static float loveCharmExUseScore(AgentState state)
         {
             return 0f;
         }
 
-        private static void drp(AgentState state)
+        private static void loveCharmExUseEffect(AgentState state)
         {
         }
 
-        private static void drq(AgentState state, double gameTime)
+        private static void loveCharmExUseFinish(AgentState state, double gameTime)
         {
         }
 
-        private static float drr(AgentState state)
+        private static float loveCharmExWeight(AgentState state)
         {
             return !state.isChild && state.lover < 0 ? 1f - state.atr_charm : 0f;
         }
 
-        private static bool drs()
+        private static bool loveCharmExCanSelect()
         {
             // Needs mansionType 2 or higher, and 1702 must not be in CannotBuyFurniture.
             if (Maison.MyGameData.maouData.CannotBuyFurniture.Contains(1702) || Maison.MyGameData.mansion.mansionType < 2)
@@ -183,79 +183,79 @@ namespace Maison
             return true;
         }
 
-        private static string drt(AgentState state)
+        private static string flowerUseName(AgentState state)
         {
             return "looking at a \"Flower\"...";
         }
 
-        private static float dru(AgentState state)
+        private static float flowerUseScore(AgentState state)
         {
             return 2000f;
         }
 
-        private static void drv(AgentState state)
+        private static void flowerUseEffect(AgentState state)
         {
             // Starting this action lowers the room's calkManzoku value by 0.03 once.
             Maison.MyGameData.mansion.rooms[state.roomNum].calkManzoku(-0.03f);
         }
 
-        private static void drw(AgentState state, double gameTime)
+        private static void flowerUseFinish(AgentState state, double gameTime)
         {
             // Ends after one game hour.
             AgentControl.finishInRoom(ref state, Setting.TimeHour);
         }
 
-        private static float drx(AgentState state)
+        private static float flowerWeight(AgentState state)
         {
             return -1f;
         }
 
-        private static bool dry()
+        private static bool flowerCanSelect()
         {
             return false;
         }
 
-        private static float drz(AgentState state)
+        private static float exerciseCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsa(AgentState state)
+        private static float booksCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsb(AgentState state)
+        private static float dressingCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsc(AgentState state)
+        private static float gardenCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsd(AgentState state)
+        private static float altarCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dse(AgentState state)
+        private static float hobbyCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsf(AgentState state)
+        private static float totemCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static float dsg(AgentState state)
+        private static float goodsCategoryWeight(AgentState state)
         {
             return 0f;
         }
 
-        private static string dsh(AgentState state)
+        private static string workName(AgentState state)
         {
             // Outside jobs show a preparing message, school for children. In-room work picks by
             // power: below 0.1 gives WorkMes3, 0.1 to under 0.4 gives WorkMes2, 0.4 or more gives
@@ -263,43 +263,43 @@ namespace Maison
             return MonsterVocation[state.vocation].IsOut ? !state.isChild ? "preparing for work" : "preparing for school" : !(state.inRoomDoing.power < 0.1f) ? !(state.inRoomDoing.power < 0.4f) ? MonsterVocation[state.vocation].WorkMes1 : MonsterVocation[state.vocation].WorkMes2 : MonsterVocation[state.vocation].WorkMes3;
         }
 
-        private static string dsi(AgentState state)
+        private static string goOutName(AgentState state)
         {
             return "going out on the town";
         }
 
-        private static string dsj(AgentState state)
+        private static string shoppingName(AgentState state)
         {
             return "going shopping";
         }
 
-        private static string dsk(AgentState state)
+        private static string daydreamName(AgentState state)
         {
             return "daydreaming";
         }
 
-        private static string dsl(AgentState state)
+        private static string leaveHomeName(AgentState state)
         {
             return "leaving home...";
         }
 
-        private static string dsm(AgentState state)
+        private static string sickName(AgentState state)
         {
             return "feeling sick...";
         }
 
-        private static string dsn(AgentState state)
+        private static string runAwayName(AgentState state)
         {
             return "running away...!";
         }
 
-        private static string dso(AgentState state)
+        private static string futureName(AgentState state)
         {
             // Only desire above 0.7 shows the love message; exactly 0.7 does not.
             return !(state.atr_desire > 0.7f) ? "thinking about the future" : "looking for love...";
         }
 
-        private static float dsp(AgentState state)
+        private static float workScore(AgentState state)
         {
             // Work scores only while shouldWork holds and, if the job has a NeedObject, that
             // furniture is in the room. Score runs from 1000 to 6000, e.g. playful 0.2 gives 1000
@@ -321,7 +321,7 @@ namespace Maison
             return 0f;
         }
 
-        private static float dsq(AgentState state)
+        private static float goOutScore(AgentState state)
         {
             // Going out needs hour 0 to 2 or 12 and later, a room without kinbaku, and enough room
             // money. Example: active 0.5, playful 0.5 gives (0.25 + 0.2 + 0.1) * 500 = 275.
@@ -335,35 +335,35 @@ namespace Maison
             return 0f;
         }
 
-        private static float dsr(AgentState state)
+        private static float shoppingScore(AgentState state)
         {
             // Shopping needs hour 10 to 18 inclusive, an adult, no kinbaku and enough money.
             // Example: active 0.5, desire 0.5 gives (0.2 + 0.25 + 0.1) * 500 = 275.
             return TimeData.Hour < 10 || TimeData.Hour > 18 || state.isChild || Maison.MyGameData.mansion.rooms[state.roomNum].kinbaku || Maison.MyGameData.mansion.rooms[state.roomNum].money < AgentControl.calcShoppingMoney(ref state) ? 0f : (state.atr_active * 0.4f + (1f - state.atr_desire) * 0.5f + 0.1f) * 500f;
         }
 
-        private static float dss(AgentState state)
+        private static float daydreamScore(AgentState state)
         {
             // Daydreaming has no conditions. Example: active 0.5, desire 0.5 gives (0.3 + 0.2) *
             // 500 = 250.
             return ((1f - state.atr_active) * 0.6f + state.atr_desire * 0.4f) * 500f;
         }
 
-        private static float dst(AgentState state)
+        private static float leaveHomeScore(AgentState state)
         {
             // Leaving scores only when room mood is below 0.2 and there is no kinbaku. Mood 0.1
             // gives 250; mood 0 gives 500.
             return !(Maison.MyGameData.mansion.rooms[state.roomNum].mood < 0.2f) || Maison.MyGameData.mansion.rooms[state.roomNum].kinbaku ? 0f : (0.2f - Maison.MyGameData.mansion.rooms[state.roomNum].mood) * 2500f;
         }
 
-        private static float dsu(AgentState state)
+        private static float sickScore(AgentState state)
         {
             // furnitures[4] % 100 picks the calcDisease arguments for variants 0 to 4; any other
             // variant scores zero.
             return Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100 != 0 ? (Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100 != 1 ? (Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100 != 2 ? (Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100 != 3 ? (Maison.MyGameData.mansion.rooms[state.roomNum].furnitures[4] % 100 != 4 ? 0f : 500f * FurnitureData.calcDisease(ref state, 0f, 0.25f)) : 500f * FurnitureData.calcDisease(ref state, 1f, 0.25f)) : 500f * FurnitureData.calcDisease(ref state, 0.5f, 0.25f)) : 500f * FurnitureData.calcDisease(ref state, 0.4f, 0.12f)) : 500f * FurnitureData.calcDisease(ref state, 0.5f, 0f);
         }
 
-        private static float dsv(AgentState state)
+        private static float runAwayScore(AgentState state)
         {
             // Fleeing needs tainouTime at or above TainouEscapeDay, hour 4 or earlier or 22 or
             // later, and no kinbaku. Example: tainouTime 10, playful 0.5 gives 10 * 0.1 * 0.55 *
@@ -381,7 +381,7 @@ namespace Maison
             return 0f;
         }
 
-        private static float dsw(AgentState state)
+        private static float futureScore(AgentState state)
         {
             // Only unattached adults score. The score is zero when the room holds children but no
             // other adult. Example: active 0.5, desire 0.5 gives (0.15 + 0.35) * 300 = 150.
@@ -409,7 +409,7 @@ namespace Maison
             return 0f;
         }
 
-        private static void dsx(AgentState state)
+        private static void workEffect(AgentState state)
         {
             // An outside job becomes an outing with doOut Work; finished is cleared so the outing
             // runs.
@@ -423,7 +423,7 @@ namespace Maison
             state.doRoom = AgentRoomDoing.Work;
         }
 
-        private static void dsy(AgentState state)
+        private static void goOutEffect(AgentState state)
         {
             // The charge is clamped so room money never stays below zero.
             Maison.MyGameData.mansion.rooms[state.roomNum].money -= AgentControl.calcPlayMoney(ref state);
@@ -436,7 +436,7 @@ namespace Maison
             state.doOut = AgentOutDoing.Play;
         }
 
-        private static void dsz(AgentState state)
+        private static void shoppingEffect(AgentState state)
         {
             Maison.MyGameData.mansion.rooms[state.roomNum].money -= AgentControl.calcShoppingMoney(ref state);
             if (Maison.MyGameData.mansion.rooms[state.roomNum].money < 0)
@@ -448,11 +448,11 @@ namespace Maison
             state.doOut = AgentOutDoing.Shopping;
         }
 
-        private static void dta(AgentState state)
+        private static void daydreamEffect(AgentState state)
         {
         }
 
-        private static void dtb(AgentState state)
+        private static void leaveHomeEffect(AgentState state)
         {
             // The room number is read once so the loop keeps working on the same room as members
             // are removed.
@@ -469,12 +469,12 @@ namespace Maison
             Maison.Sound.PlaySE("Taikyo");
         }
 
-        private static void dtc(AgentState state)
+        private static void sickEffect(AgentState state)
         {
             FurnitureData.startDisease(ref state);
         }
 
-        private static void dtd(AgentState state)
+        private static void runAwayEffect(AgentState state)
         {
             EventControl.AddScreen(Mes_eventYonige.Replace("#", Maison.MyGameData.mansion.rooms[state.roomNum].roomName), 1);
             int roomNum = state.roomNum;
@@ -488,7 +488,7 @@ namespace Maison
             Maison.Sound.PlaySE("Taikyo");
         }
 
-        private static void dte(AgentState state)
+        private static void futureEffect(AgentState state)
         {
             // Candidate rooms: not full, not empty, not the tenant's own room, and the first
             // member has the same id.
@@ -555,7 +555,7 @@ namespace Maison
             }
         }
 
-        private static void dtf(AgentState state, double gameTime)
+        private static void workFinish(AgentState state, double gameTime)
         {
             // Checked once per game hour. The tick resets even while work continues.
             if (state.tick > Setting.TimeHour)
@@ -573,15 +573,15 @@ namespace Maison
             }
         }
 
-        private static void dtg(AgentState state, double gameTime)
+        private static void goOutFinish(AgentState state, double gameTime)
         {
         }
 
-        private static void dth(AgentState state, double gameTime)
+        private static void shoppingFinish(AgentState state, double gameTime)
         {
         }
 
-        private static void dti(AgentState state, double gameTime)
+        private static void daydreamFinish(AgentState state, double gameTime)
         {
             // Checked every third of an hour; each check ends the daydream with chance 1 - active
             // * 0.5, e.g. active 0.4 gives 80%.
@@ -595,26 +595,26 @@ namespace Maison
             }
         }
 
-        private static void dtj(AgentState state, double gameTime)
+        private static void leaveHomeFinish(AgentState state, double gameTime)
         {
         }
 
-        private static void dtk(AgentState state, double gameTime)
+        private static void sickFinish(AgentState state, double gameTime)
         {
             FurnitureData.doDisease(ref state, ref gameTime);
         }
 
-        private static void dtl(AgentState state, double gameTime)
+        private static void runAwayFinish(AgentState state, double gameTime)
         {
         }
 
-        private static void dtm(AgentState state, double gameTime)
+        private static void futureFinish(AgentState state, double gameTime)
         {
             // Ends after a quarter of a game hour.
             AgentControl.finishInRoom(ref state, Setting.TimeHour / 4.0);
         }
 
-        private static float dtn(AgentState state)
+        private static float dailyLifeWeight(AgentState state)
         {
             return 0f;
         }
