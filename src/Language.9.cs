@@ -3,7 +3,7 @@ namespace Maison {
 		//---------------------------------------------------
 		//便利なメソッド
 
-		private static void labi_ainzin(AgentState state, double gameTime) {
+		private static void futonLoveUpdate(AgentState state, double gameTime) {
 			// Invoked every tick while the activity runs; the rate 0.001 is passed by ref together
 			// with the state and game time.
 			FurnitureData.doLove(0.001f, ref state, ref gameTime);
@@ -12,7 +12,7 @@ namespace Maison {
 		/// <summary>
 		/// Preference score in 0..1 that rises as cleanliness falls: atr_clean 0.3 gives 0.7.
 		/// </summary>
-		private static float labi_neet(AgentState state) {
+		private static float futonWeight(AgentState state) {
 			return 1.0f - state.atr_clean;
 		}
 
@@ -21,7 +21,7 @@ namespace Maison {
 		/// exhaustion caption override every trait caption. Within a power band, cleanliness beats
 		/// bravery, which beats desire, activity and playfulness.
 		/// </summary>
-		private static string lget_normal(AgentState state) {
+		private static string bedSleepName(AgentState state) {
 			// For the first game hour of the activity only the plain caption is shown, whatever
 			// the traits.
 			if(state.tick < Setting.TimeHour) return "sleeping in bed";
@@ -70,11 +70,11 @@ namespace Maison {
 			return "sleeping in bed";
 		}
 
-		private static string lget_servla(AgentState state) {
+		private static string bedLoveName(AgentState state) {
 			return "engaging in pillowtalk";
 		}
 
-		private static string lget_abolva(AgentState state) {
+		private static string bedJumpName(AgentState state) {
 			return "jumping on the bed";
 		}
 
@@ -83,7 +83,7 @@ namespace Maison {
 		/// Desire to sleep here comes straight from the shared sleep score, with no bed-specific
 		/// adjustment.
 		/// </summary>
-		private static float lget_useValu(AgentState state) {
+		private static float bedSleepScore(AgentState state) {
 			return FurnitureData.calcSleep(ref state);
 		}
 		
@@ -91,7 +91,7 @@ namespace Maison {
 		/// The second argument to calcLove varies per bed: 0 here, 0.1 for the double and king
 		/// beds, 0.4 for the hammock, 0.6 for the swivel bed.
 		/// </summary>
-		private static float lget_loveValu(AgentState state) {
+		private static float bedLoveScore(AgentState state) {
 			return FurnitureData.calcLove(ref state, 0f);
 		}
 
@@ -99,47 +99,47 @@ namespace Maison {
 		/// Weighted 3:1 toward playfulness and scaled by 100, so traits in 0..1 give 0..100. For
 		/// example playful 0.8 and active 0.4 give 100*(0.6+0.1)=70.
 		/// </summary>
-		private static float lget_abonValu(AgentState state) {
+		private static float bedJumpScore(AgentState state) {
 			return 100f * (state.atr_playful * 0.75f + state.atr_active * 0.25f);
 		}
 
 		/// <summary>
-		/// Starts the activity. The per-tick work happens in the matching do* method.
+		/// Starts the activity. The per-tick work happens in the matching Finish method.
 		/// </summary>
-		private static void lsys_normal(AgentState state) {
+		private static void bedSleepEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
-		private static void lsys_love(AgentState state) {
+		private static void bedLoveEffect(AgentState state) {
 			FurnitureData.startLove(ref state);
 		}
-		private static void lsys_lovepnct(AgentState state) {
+		private static void bedJumpEffect(AgentState state) {
 			// Applies the same playful/active weighting as the desire score, at 0.001 instead of
 			// 100. Playful 0.8 and active 0.4 give 0.0007.
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(0.001f * (state.atr_playful * 0.75f + state.atr_active * 0.25f), ref state);
 		}
 
-		private static void doNomal(AgentState state, double gameTime) {
+		private static void bedSleepFinish(AgentState state, double gameTime) {
 			// Per-tick sleep rate. Other beds use 0.0006 (hammock), 0.00125 (double), 0.002
 			// (swivel), 0.0045 (king) and 0.01 (recovery pod).
 			FurnitureData.doSleep(0.00075f, ref state, ref gameTime);
 		}
 
-		private static void doLove(AgentState state, double gameTime) {
+		private static void bedLoveFinish(AgentState state, double gameTime) {
 			FurnitureData.doLove(0.001f, ref state, ref gameTime);
 		}
 
-		private static void doAbol(AgentState state, double gameTime) {
+		private static void bedJumpFinish(AgentState state, double gameTime) {
 			// Ends the bed-jumping activity once a third of a game hour has passed.
 			AgentControl.finishInRoom(ref state, Setting.TimeHour / 3.0);
 		}
 
-		private static float labi_good_bed(AgentState state) {
+		private static float bedWeight(AgentState state) {
 			// The weights add to 1 on top of a 0.2 base, so traits in 0..1 give 0.2..1.0. A fully
 			// clean resident with no desire scores 1.0.
 			return 0.2f + (1.0f - state.atr_desire) * 0.3f + state.atr_clean * 0.5f;
 		}
 
-		private static string lsys_hammonc(AgentState state) {
+		private static string hammockSleepName(AgentState state) {
 			if(state.tick < Setting.TimeHour) return "sleeping in a hammock";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
@@ -169,40 +169,40 @@ namespace Maison {
 			return "sleeping in a hammock";
 		}
 
-		private static string lbyp_hammloc(AgentState state) {
+		private static string hammockLoveName(AgentState state) {
 			return "engaging in pillowtalk";
 		}
 
-		private static float lbyp_efuNomal(AgentState state) {
+		private static float hammockSleepScore(AgentState state) {
 			return FurnitureData.calcSleep(ref state);
 		}
-		private static float lpyv_efuLover(AgentState state) {
+		private static float hammockLoveScore(AgentState state) {
 			return FurnitureData.calcLove(ref state, 0.4f);
 		}
 
-		private static void lbyp_doelNomal(AgentState state) {
+		private static void hammockSleepEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
-		private static void lpyv_doel_love(AgentState state) {
+		private static void hammockLoveEffect(AgentState state) {
 			FurnitureData.startLove(ref state);
 		}
 
-		private static void lsys_donslp(AgentState state, double gameTime) {
+		private static void hammockSleepFinish(AgentState state, double gameTime) {
 			FurnitureData.doSleep(0.0006f, ref state, ref gameTime);
 		}
 		/// <summary>
 		/// Shares its name with the one-argument starter above and is told apart only by the extra
 		/// gameTime parameter.
 		/// </summary>
-		private static void lpyv_doel_love(AgentState state, double gameTime) {
+		private static void hammockLoveFinish(AgentState state, double gameTime) {
 			FurnitureData.doLove(0.0015f, ref state, ref gameTime);
 		}
 
-		private static float labi_loverend(AgentState state) {
+		private static float hammockWeight(AgentState state) {
 			return state.atr_desire * 0.5f + state.atr_playful * 0.2f + state.atr_charm * 0.3f;
 		}
 
-		private static string ldup_normal(AgentState state) {
+		private static string doubleBedSleepName(AgentState state) {
 			if(state.tick < Setting.TimeHour) return "sleeping in a double bed";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
@@ -237,46 +237,46 @@ namespace Maison {
 			return "sleeping in a double bed";
 		}
 
-		private static string ldup_cmplsv(AgentState state) {
+		private static string doubleBedLoveName(AgentState state) {
 			return "engaging in pillowtalk";
 		}
 
-		private static string ldup_abolsv(AgentState state) {
+		private static string doubleBedJumpName(AgentState state) {
 			return "jumping on the bed";
 		}
 
 		//	睡眠時の消費
-		private static float ldup_efuNomal(AgentState state) {
+		private static float doubleBedSleepScore(AgentState state) {
 			return FurnitureData.calcSleep(ref state);
 		}
-		private static float ldup_efuLover(AgentState state) {
+		private static float doubleBedLoveScore(AgentState state) {
 			return FurnitureData.calcLove(ref state, 0.1f);
 		}
-		private static float ldup_efuAbol(AgentState state) {
+		private static float doubleBedJumpScore(AgentState state) {
 			return 100f * (state.atr_playful * 0.75f + state.atr_active * 0.25f);
 		}
 		
-		private static void ldup_doelNomal(AgentState state) {
+		private static void doubleBedSleepEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
-		private static void ldup_doel_love(AgentState state) {
+		private static void doubleBedLoveEffect(AgentState state) {
 			FurnitureData.startLove(ref state);
 		}
-		private static void ldup_doel_abol(AgentState state) {
+		private static void doubleBedJumpEffect(AgentState state) {
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(0.001f * (state.atr_playful * 0.75f + state.atr_active * 0.25f), ref state);
 		}
 
-		private static void ldup_donNomal(AgentState state, double gameTime) {
+		private static void doubleBedSleepFinish(AgentState state, double gameTime) {
 			FurnitureData.doSleep(0.00125f, ref state, ref gameTime);
 		}
-		private static void ldup_donLove(AgentState state, double gameTime) {
+		private static void doubleBedLoveFinish(AgentState state, double gameTime) {
 			FurnitureData.doLove(0.001f, ref state, ref gameTime);
 		}
-		private static void ldup_donAbol(AgentState state, double gameTime) {
+		private static void doubleBedJumpFinish(AgentState state, double gameTime) {
 			AgentControl.finishInRoom(ref state, Setting.TimeHour / 3.0);
 		}
 
-		private static float ldup_gdsleep(AgentState state) {
+		private static float doubleBedWeight(AgentState state) {
 			// Favours inactive and high-desire residents. The range is 0.2..1.0, e.g. active 0.5
 			// and desire 0.5 give 0.6.
 			return 0.2f + (1.0f - state.atr_active) * 0.4f + state.atr_desire * 0.4f;
@@ -291,7 +291,7 @@ namespace Maison {
 
 
 
-		private static string lswv_obj_kegai(AgentState state) {
+		private static string swivelBedSleepName(AgentState state) {
 			if(state.tick < Setting.TimeHour) return "sleeping in a swivel bed";
 			if (state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
@@ -312,48 +312,48 @@ namespace Maison {
 		}
 
 		//	恋人用
-		private static string lswv_obj_plvln(AgentState state){
+		private static string swivelBedLoveName(AgentState state){
 			return "engaging in pillowtalk";
 		}
 
-		private static string lswv_obj_ainzn(AgentState state) {
+		private static string swivelBedSpinName(AgentState state) {
 			return "lying in the bed as it rotates";
 		}
 
-		private static float lswv_efuNomal(AgentState state) {
+		private static float swivelBedSleepScore(AgentState state) {
 			return FurnitureData.calcSleep(ref state);
 		}
 		//	恋人用
-		private static float lswv_efuLover(AgentState state) {
+		private static float swivelBedLoveScore(AgentState state) {
 			return FurnitureData.calcLove(ref state, 0.6f);
 		}
-		private static float lswv_efuAinin(AgentState state) {
+		private static float swivelBedSpinScore(AgentState state) {
 			return 100f * (state.atr_playful * 0.75f + state.atr_active * 0.25f);
 		}
 
-		private static void lswv_doelNomal(AgentState state) {
+		private static void swivelBedSleepEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
 		//	恋人用
-		private static void lswv_doelLover(AgentState state) {
+		private static void swivelBedLoveEffect(AgentState state) {
 			FurnitureData.startLove(ref state);
 		}
-		private static void lswv_doelAinin(AgentState state) {
+		private static void swivelBedSpinEffect(AgentState state) {
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(0.001f * (state.atr_playful * 0.75f + state.atr_active * 0.25f), ref state);
 		}
 
-		private static void lswv_donNomal(AgentState state, double gameTime) {
+		private static void swivelBedSleepFinish(AgentState state, double gameTime) {
 			FurnitureData.doSleep(0.002f, ref state, ref gameTime);
 		}
 		//	恋人用
-		private static void lswv_donLover(AgentState state, double gameTime) {
+		private static void swivelBedLoveFinish(AgentState state, double gameTime) {
 			FurnitureData.doLove(0.001f, ref state, ref gameTime);
 		}
-		private static void lswv_donAinin(AgentState state, double gameTime) {
+		private static void swivelBedSpinFinish(AgentState state, double gameTime) {
 			AgentControl.finishInRoom(ref state, Setting.TimeHour / 3.0);
 		}
 
-		private static float lswv_swvbd(AgentState state) {
+		private static float swivelBedWeight(AgentState state) {
 			// The weights add to 1, so the result stays in 0..1. Desire dominates: desire 1, charm
 			// 0 and clean 1 give 0.65.
 			return state.atr_charm * 0.2f + state.atr_desire * 0.65f + (1.0f - state.atr_clean) * 0.15f;
@@ -365,23 +365,23 @@ namespace Maison {
 
 		//	治療
 
-		private static string lrp_obj_ryokai(AgentState state) {
+		private static string recoveryPodName(AgentState state) {
 			if (state.tick < Setting.TimeHour) return "In the recovery pod";
 			// Any missing hitpoint at all counts as being treated, unlike the 40% threshold the
 			// beds use.
 			if (state.hitpoint < state.hitpoint_max) return "being treated in the recovery pod";
 			return "sleeping in the recovery pod";
 		}
-		private static float lrp_efu(AgentState state) {
+		private static float recoveryPodScore(AgentState state) {
 			// A resident already at 90% or more of max hitpoints has no wish to use the pod. Below
 			// that, the pod is scored like any bed.
 			if (state.hitpoint >= state.hitpoint_max * 0.9f) return 0.0f;
 			return FurnitureData.calcSleep(ref state);
 		}
-		private static void lrp_doe(AgentState state) {
+		private static void recoveryPodEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
-		private static void lrp_don(AgentState state, double gameTime) {
+		private static void recoveryPodFinish(AgentState state, double gameTime) {
 			// Once fully healed the resident leaves at once. Clearing the id, switching to Other
 			// and resetting tick has to happen before the sleep step, so no further sleep is
 			// applied.
@@ -393,7 +393,7 @@ namespace Maison {
 			}
 			FurnitureData.doSleep(0.01f, ref state, ref gameTime);
 		}
-		private static float lrp_rdp(AgentState state) {
+		private static float recoveryPodWeight(AgentState state) {
 			// The range is 0.1..1.0. It favours brave residents and those who are not playful.
 			return 0.1f + state.atr_brave * 0.6f + (1.0f - state.atr_playful) * 0.3f;
 		}
@@ -401,7 +401,7 @@ namespace Maison {
 
 
 		//	キングサイズの寝心地
-		private static string lkst_obj_kegai(AgentState state){
+		private static string kingBedSleepName(AgentState state){
 			if(state.tick < Setting.TimeHour) return "sleeping in a king bed";
 			if(state.hitpoint < state.hitpoint_max * 0.4f) return "passed out tired";
 
@@ -424,46 +424,46 @@ namespace Maison {
 			return "sleeping like a king";														//王の寝心地
 		}
 
-		private static string lkst_obj_plvln(AgentState state){
+		private static string kingBedLoveName(AgentState state){
 			return "engaging in pillowtalk";
 		}
 
-		private static string lkst_obj_ainzn(AgentState state) {
+		private static string kingBedJumpName(AgentState state) {
 			return "jumping on the bed";
 		}
 
 		//	睡眠時の消費
-		private static float lkst_efuNomal(AgentState state) {
+		private static float kingBedSleepScore(AgentState state) {
 			return FurnitureData.calcSleep(ref state);
 		}
-		private static float lkst_efuLover(AgentState state) {
+		private static float kingBedLoveScore(AgentState state) {
 			return FurnitureData.calcLove(ref state, 0.1f);
 		}
-		private static float lkst_efuAinin(AgentState state) {
+		private static float kingBedJumpScore(AgentState state) {
 			return 100f * (state.atr_playful * 0.75f + state.atr_active * 0.25f);
 		}
 
-		private static void lkst_doelNomal(AgentState state) {
+		private static void kingBedSleepEffect(AgentState state) {
 			state.doRoom = AgentRoomDoing.Sleep;
 		}
-		private static void lkst_doelLover(AgentState state) {
+		private static void kingBedLoveEffect(AgentState state) {
 			FurnitureData.startLove(ref state);
 		}
-		private static void lkst_doelAinin(AgentState state) {
+		private static void kingBedJumpEffect(AgentState state) {
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(0.001f * (state.atr_playful * 0.75f + state.atr_active * 0.25f), ref state);
 		}
 
-		private static void lkst_donNomal(AgentState state, double gameTime) {
+		private static void kingBedSleepFinish(AgentState state, double gameTime) {
 			FurnitureData.doSleep(0.0045f, ref state, ref gameTime);
 		}
-		private static void lkst_donLover(AgentState state, double gameTime) {
+		private static void kingBedLoveFinish(AgentState state, double gameTime) {
 			FurnitureData.doLove(0.0005f, ref state, ref gameTime);
 		}
-		private static void lkst_donAinin(AgentState state, double gameTime) {
+		private static void kingBedJumpFinish(AgentState state, double gameTime) {
 			AgentControl.finishInRoom(ref state, Setting.TimeHour / 3.0);
 		}
 
-		private static float lkst_gdeat(AgentState state) {
+		private static float kingBedWeight(AgentState state) {
 			return 0.2f + (1.0f - state.atr_active) * 0.5f + state.atr_desire * 0.3f;
 		}
 
@@ -471,81 +471,81 @@ namespace Maison {
 
 
 
-		private static string lmct_eep(AgentState state) {
+		private static string frozenMealName(AgentState state) {
 			return "eating a freezer-burned meal";
 		}
-		private static string lrp_drink(AgentState state) {
+		private static string lukewarmColaName(AgentState state) {
 			return "drinking a lukewarm cola";
 		}
 
-		private static float lmct_efeep(AgentState state){
+		private static float frozenMealScore(AgentState state){
 			// The shared eat score is split across the items this furniture offers: halved for two
 			// items, divided by 3 for three and by 4 for four.
 			return FurnitureData.calcEat(ref state) / 2.0f;
 		}
-		private static float lmct_efdrink(AgentState state) {
+		private static float lukewarmColaScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 2.0f;
 		}
 
-		private static void lmct_doleep(AgentState state) {
+		private static void frozenMealEffect(AgentState state) {
 			// The negative value lowers room satisfaction in proportion to cleanliness, so a fully
 			// clean resident costs 0.003 and a resident with atr_clean 0 costs nothing.
 			float k = 0.003f * state.atr_clean;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkManzoku(-k);
 		}
-		private static void lct_doedrink(AgentState state) {
+		private static void lukewarmColaEffect(AgentState state) {
 			float k = 0.003f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkManzoku(-k);
 		}
 
-		private static void lfct_doneat(AgentState state, double gameTime) {
+		private static void frozenMealFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.001f, ref state, ref gameTime);
 		}
-		private static void lfct_doedrink(AgentState state, double gameTime) {
+		private static void lukewarmColaFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.001f, ref state, ref gameTime);
 		}
 
 		//	こぎたないやつ 0.0f ～ 1.0f
-		private static float lcl_stingy(AgentState state) {
-			// Shares the formula of labi_neet. The range is 0..1, since atr_clean is taken to be
+		private static float freezerWeight(AgentState state) {
+			// Shares the formula of futonWeight. The range is 0..1, since atr_clean is taken to be
 			// 0..1.
 			return 1.0f - state.atr_clean;
 		}
 
 
-		private static string lmct_fruts(AgentState state) {
+		private static string fruitName(AgentState state) {
 			return "eating a fruit";
 		}
-		private static string lrp_bread(AgentState state) {
+		private static string breadName(AgentState state) {
 			return "eating some bread";
 		}
 
-		private static float lmct_feFruts(AgentState state) {
+		private static float fruitScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 2.0f;
 		}
-		private static float lmct_feBread(AgentState state) {
+		private static float breadScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 2.0f;
 		}
 
-		private static void lmct_doFruts(AgentState state) {
+		private static void fruitEffect(AgentState state) {
 			float k = 0.003f * state.atr_desire;
 			// Unlike the freezer meal and the cola, these items raise furniture satisfaction,
 			// scaled by desire.
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmct_doBread(AgentState state) {
+		private static void breadEffect(AgentState state) {
 			float k = 0.003f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
 
-		private static void lct_donFruts(AgentState state, double gameTime) {
+		private static void fruitFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.002f, ref state, ref gameTime);
 		}
-		private static void lct_donBread(AgentState state, double gameTime) {
+		private static void breadFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.002f, ref state, ref gameTime);
 		}
 
-		private static float lrp_sweet(AgentState state) {
+		private static float fruitBasketWeight(AgentState state) {
 			return 0.3f + state.atr_desire * 0.4f + (1.0f - state.atr_brave) * 0.3f;
 		}
 
@@ -554,53 +554,53 @@ namespace Maison {
 
 
 
-		private static string lmdt_grlmht(AgentState state) {
+		private static string grilledMeatName(AgentState state) {
 			return "eating grilled meat";
 		}
-		private static string lmdt_grlveg(AgentState state) {
+		private static string grilledVeggiesName(AgentState state) {
 			return "eating grilled veggies";
 		}
-		private static string lmdt_bragbu(AgentState state) {
+		private static string coldBeerName(AgentState state) {
 			return "guzzling a cold beer";
 		}
 
-		private static float lmdt_feGrlmht(AgentState state) {
+		private static float grilledMeatScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
-		private static float lmdt_feGrlveg(AgentState state) {
+		private static float grilledVeggiesScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
-		private static float lmdt_feBragbu(AgentState state) {
+		private static float coldBeerScore(AgentState state) {
 			// Children never choose the beer: a score of 0 takes it out of the choice regardless
 			// of hunger.
 			if(state.isChild) return 0.0f;
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
 
-		private static void lmdt_doGrlmht(AgentState state) {
+		private static void grilledMeatEffect(AgentState state) {
 			float k = 0.0045f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmdt_doGrlveg(AgentState state) {
+		private static void grilledVeggiesEffect(AgentState state) {
 			float k = 0.0045f * state.atr_clean;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmdt_doBragbu(AgentState state) {
+		private static void coldBeerEffect(AgentState state) {
 			float k = 0.0045f * state.atr_active;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
 
-		private static void lmdt_donGrlmht(AgentState state, double gameTime) {
+		private static void grilledMeatFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.003f, ref state, ref gameTime);
 		}
-		private static void lmdt_donGrlveg(AgentState state, double gameTime) {
+		private static void grilledVeggiesFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.003f, ref state, ref gameTime);
 		}
-		private static void lmdt_donBragbu(AgentState state, double gameTime) {
+		private static void coldBeerFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.003f, ref state, ref gameTime);
 		}
 
-		private static float lmdt_fullst(AgentState state) {
+		private static float grillWeight(AgentState state) {
 			// The three traits share one weight, so the range is 0.1..1.0. All three at 0.5 gives
 			// 0.55.
 			return 0.1f + (state.atr_desire + state.atr_clean + state.atr_active) * 0.3f;
@@ -611,65 +611,65 @@ namespace Maison {
 
 
 
-		private static string lmrey_zrnJpn(AgentState state) {
+		private static string japaneseFoodName(AgentState state) {
 			return "eating some japanese food";
 		}
-		private static string lmrey_pttMsd(AgentState state) {
+		private static string mashedPotatoesName(AgentState state) {
 			return "eating mashed potatoes";
 		}
-		private static string lmrey_zrnChn(AgentState state) {
+		private static string chineseFoodName(AgentState state) {
 			return "eating authentic chinese food";
 		}
-		private static string lmrey_ktnCke(AgentState state) {
+		private static string strawberryCakeName(AgentState state) {
 			return "eating strawberry cake";
 		}
 
-		private static float lmrey_feJpn(AgentState state) {
+		private static float japaneseFoodScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 4.0f;
 		}
-		private static float lmrey_fePtt(AgentState state) {
+		private static float mashedPotatoesScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 4.0f;
 		}
-		private static float lmrey_feChn(AgentState state) {
+		private static float chineseFoodScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 4.0f;
 		}
-		private static float lmrey_feKtn(AgentState state) {
+		private static float strawberryCakeScore(AgentState state) {
 			// Every dish here has the same score, effect and rate, so which one is picked depends
 			// on the caller.
 			return FurnitureData.calcEat(ref state) / 4.0f;
 		}
 
-		private static void lmrey_doJpn(AgentState state) {
+		private static void japaneseFoodEffect(AgentState state) {
 			float k = 0.006f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmrey_doPtt(AgentState state) {
+		private static void mashedPotatoesEffect(AgentState state) {
 			float k = 0.006f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmrey_doChn(AgentState state) {
+		private static void chineseFoodEffect(AgentState state) {
 			float k = 0.006f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lmrey_doKtn(AgentState state) {
+		private static void strawberryCakeEffect(AgentState state) {
 			float k = 0.006f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
 
-		private static void lmrey_donJpn(AgentState state, double gameTime) {
+		private static void japaneseFoodFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.004f, ref state, ref gameTime);
 		}
-		private static void lmrey_donPtt(AgentState state, double gameTime) {
+		private static void mashedPotatoesFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.004f, ref state, ref gameTime);
 		}
-		private static void lmrey_donChn(AgentState state, double gameTime) {
+		private static void chineseFoodFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.004f, ref state, ref gameTime);
 		}
-		private static void lmrey_donKtn(AgentState state, double gameTime) {
+		private static void strawberryCakeFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.004f, ref state, ref gameTime);
 		}
 
-		private static float lmrey_goodMl(AgentState state) {
+		private static float fineKitchenWeight(AgentState state) {
 			return 0.3f + state.atr_desire * 0.3f + state.atr_clean * 0.4f;
 		}
 
@@ -677,50 +677,50 @@ namespace Maison {
 
 
 
-		private static string lgzh_g_aple(AgentState state) {
+		private static string goldenAppleName(AgentState state) {
 			return "eating a golden apple";
 		}
-		private static string lgzh_ambsr(AgentState state) {
+		private static string ambrosiaName(AgentState state) {
 			return "eating ambrosia";
 		}
-		private static string lgzh_dryum(AgentState state) {
+		private static string drumstickName(AgentState state) {
 			return "chewing on a gigantic drumstick";
 		}
 
-		private static float lgzh_efGaple(AgentState state) {
+		private static float goldenAppleScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
-		private static float lgzh_efAmbsr(AgentState state) {
+		private static float ambrosiaScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
-		private static float lgzh_efDryum(AgentState state) {
+		private static float drumstickScore(AgentState state) {
 			return FurnitureData.calcEat(ref state) / 3.0f;
 		}
 
-		private static void lgzh_doGaple(AgentState state) {
+		private static void goldenAppleEffect(AgentState state) {
 			float k = 0.01f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lgzh_doAmbsr(AgentState state) {
+		private static void ambrosiaEffect(AgentState state) {
 			float k = 0.01f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
-		private static void lgzh_doDryum(AgentState state) {
+		private static void drumstickEffect(AgentState state) {
 			float k = 0.01f * state.atr_desire;
 			Maison.MyGameData.mansion.rooms[state.roomNum].calkKaguManzoku(k, ref state);
 		}
 
-		private static void lgzh_donGaple(AgentState state, double gameTime) {
+		private static void goldenAppleFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.01f, ref state, ref gameTime);
 		}
-		private static void lgzh_donAmbsr(AgentState state, double gameTime) {
+		private static void ambrosiaFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.01f, ref state, ref gameTime);
 		}
-		private static void lgzh_donDryum(AgentState state, double gameTime) {
+		private static void drumstickFinish(AgentState state, double gameTime) {
 			FurnitureData.doEat(0.01f, ref state, ref gameTime);
 		}
 
-		private static float lgzh_eclass(AgentState state) {
+		private static float goldenFeastWeight(AgentState state) {
 			return 0.2f + state.atr_desire * 0.3f + state.atr_playful * 0.5f;
 		}
 
@@ -729,15 +729,15 @@ namespace Maison {
 
 
 		//	洗
-		private static string lwa_wasing(AgentState state) {
+		private static string cleanupName(AgentState state) {
 			return "cleaning at the washstand";
 		}
-		private static float lwa_gdWs(AgentState state) {
+		private static float cleanupScore(AgentState state) {
 			// Scaled to 0..600, well above the 0..1 scores of the beds and food. Compare against
 			// other furniture with care.
 			return 600f * state.atr_clean;
 		}
-		private static void lwa_doWs(AgentState state) {
+		private static void cleanupEffect(AgentState state) {
 			// The sign flips at atr_clean 0.8. Above it, room satisfaction drops: 1.0 gives
 			// w=0.001, so -0.001 is applied. Below it, satisfaction rises: 0 gives w=-0.004, so
 			// +0.004 is applied.
