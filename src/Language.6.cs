@@ -452,7 +452,7 @@ namespace Maison
 
         private static void RandomWave2Clear()
         {
-            // This is the only event that completes with 0 instead of -1.
+            // This completes the event with 0 instead of -1.
             eventComplete(0);
         }
 

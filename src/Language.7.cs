@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework.Input;
-using KeyHelper = Microsoft.Xna.Framework.Input.Keyboard;
 
 namespace Maison
 {
@@ -12,15 +11,15 @@ namespace Maison
     public static partial class Language
     {
         //1
-        static void ev_tengu_factory_Update()
+        static void NightWave3Miss()
         {
             eventMiss();
         }
-        static double ev_tengu_factory_Interval()
+        static double NightWave3Time()
         {
             return Setting.spawnTime(5f, 4f);
         }
-        static int ev_tengu_factory_ChkCondition(int num)
+        static int AngelsCondition(int num)
         {
             // Returns 1 to allow the event and 0 to block it. Flag 55 must equal -1 and
             // mansionType must be at least 3 before the quest-order test is reached.
@@ -38,7 +37,7 @@ namespace Maison
             return 0;
 
         }
-        static void ev_tengu_factory_Entrance()
+        static void AngelsSpawn()
         {
             // Heroes are added in call order, so the named hero of type 19 arrives fifth among the
             // eight. All eight have strength 99.
@@ -56,20 +55,20 @@ namespace Maison
             // be valid when the heroes enter.
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_tengu_factory_Start()
+        static void AngelsPreFight()
         {
             // The weather is locked before it is set to Kaminari, so that the thunder holds for
             // the raid.
             MyGameData.mansion.weatherLock = true;
             MyGameData.mansion.weather = Weather.Kaminari;
         }
-        static void ev_tengu_factory_Defeat()
+        static void AngelsClear()
         {
             // The weather is returned to Hare before the event is completed.
             MyGameData.mansion.weather = Weather.Hare;
             eventComplete(-1);
         }
-        static void ev_tengu_factory_Miss()
+        static void AngelsMiss()
         {
             eventMiss();
         }
@@ -80,11 +79,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_nise_tengu_Interval()
+        static double AngelsTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_nise_tengu_ChkCondition(int num)
+        static int JudaCondition(int num)
         {
             if (eventConditionCheck(num) && MyGameData.maouData.EventFlag[60] == -1 &&MyGameData.mansion.mansionType >= 3)
             {
@@ -93,7 +92,7 @@ namespace Maison
             return 0;
 
         }
-        static void ev_nise_tengu_Entrance()
+        static void JudaWave1Spawn()
         {
             // Random.Next(55) returns 0 to 54, so each of these nine heroes gets a strength from
             // 20 to 74.
@@ -110,11 +109,11 @@ namespace Maison
             // it.
             TempData.SetHero(5, 75 + Setting.rand.Next(5));
         }
-        static void ev_nise_tengu_Start()
+        static void JudaWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_nise_tengu_Miss()
+        static void JudaWave1Miss()
         {
             eventMiss();
         }
@@ -126,11 +125,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_tengu_Interval()
+        static double JudaWave1Time()
         {
             return Setting.spawnTime(1f, 6f);
         }
-        static void ev_tengu_Entrance()
+        static void JudaWave2Spawn()
         {
             TempData.SetHero(3, 20 + Setting.rand.Next(55));
             TempData.SetHero(8, 20 + Setting.rand.Next(55));
@@ -148,11 +147,11 @@ namespace Maison
             TempData.SetHero(14, 40 + Setting.rand.Next(5));
             TempData.SetHero(3, 20 + Setting.rand.Next(55));
         }
-        static void ev_tengu_Start()
+        static void JudaWave2Clear()
         {
             eventCountUp();
         }
-        static void ev_tengu_Miss()
+        static void JudaWave2Miss()
         {
             eventMiss();
         }
@@ -163,13 +162,13 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_stella_Interval()
+        static double JudaWave2Time()
         {
             // Both spawn arguments are zero here and in the next few events. This passes the same
             // inputs as the other events through Setting.spawnTime.
             return Setting.spawnTime(0f, 0f);
         }
-        static void ev_stella_Entrance()
+        static void JudaWave3Spawn()
         {
             TempData.SetHero(6, 20 + Setting.rand.Next(55));
             TempData.SetHero(2, 20 + Setting.rand.Next(55));
@@ -181,11 +180,11 @@ namespace Maison
             TempData.SetHero(2, 20 + Setting.rand.Next(55));
             TempData.SetHero(6, 20 + Setting.rand.Next(55));
         }
-        static void ev_stella_Start()
+        static void JudaWave3Clear()
         {
             eventCountUp();
         }
-        static void ev_stella_Miss()
+        static void JudaWave3Miss()
         {
             eventMiss();
         }
@@ -196,11 +195,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_ark_Interval()
+        static double JudaWave3Time()
         {
             return Setting.spawnTime(0f, 0f);
         }
-        static void ev_ark_Entrance()
+        static void JudaWave4Spawn()
         {
             // Random.Next(20) gives the type-11 heroes a strength from 0 to 19. Only the named
             // hero is fixed, at 95.
@@ -214,11 +213,11 @@ namespace Maison
             TempData.SetHero(11, Setting.rand.Next(20));
             TempData.SetHero(11, Setting.rand.Next(20));
         }
-        static void ev_ark_Start()
+        static void JudaWave4Clear()
         {
             eventCountUp();
         }
-        static void ev_ark_Miss()
+        static void JudaWave4Miss()
         {
             eventMiss();
         }
@@ -229,11 +228,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_nekomata_Interval()
+        static double JudaWave4Time()
         {
             return Setting.spawnTime(0f, 0f);
         }
-        static void ev_nekomata_Entrance()
+        static void JudaWave5Spawn()
         {
             // Each strength is base + 0..19. Types 3 and 5 roll 60 to 79, and the rest roll 40 to
             // 59.
@@ -245,13 +244,12 @@ namespace Maison
             TempData.SetHero(11, 40 + Setting.rand.Next(20));
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_nekomata_Start()
+        static void JudaWave5Clear()
         {
-            // This completes the event at Start rather than on defeat, with argument -1. The same
-            // applies to the other events that call eventComplete in Start.
+            // This completes the event with argument -1.
             eventComplete(-1);
         }
-        static void ev_nekomata_Miss()
+        static void JudaWave5Miss()
         {
             eventMiss();
         }
@@ -263,11 +261,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_haru_Interval()
+        static double JudaWave5Time()
         {
             return Setting.spawnTime(0f, 0f);
         }
-        static int ev_haru_ChkCondition(int num)
+        static int DrakeCondition(int num)
         {
             // Both flags 62 and 69 must be -1, on top of the shared eventConditionCheck.
             if (eventConditionCheck(num) && MyGameData.maouData.EventFlag[62] == -1 && MyGameData.maouData.EventFlag[69] == -1)
@@ -277,16 +275,16 @@ namespace Maison
             return 0;
 
         }
-        static void ev_haru_Entrance()
+        static void DrakeWave1Spawn()
         {
             TempData.SetHero(1, 99, "Red-eye");
             TempData.SetHero(0, 99, "Kamikaze");
         }
-        static void ev_haru_Start()
+        static void DrakeWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_haru_Miss()
+        static void DrakeWave1Miss()
         {
             eventMiss();
         }
@@ -297,22 +295,22 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_flint_Interval()
+        static double DrakeWave1Time()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static void ev_flint_Entrance()
+        static void DrakeWave2Spawn()
         {
             TempData.SetHero(11, 99, "Mary Anne");
             TempData.SetHero(12, 99, "Captain Drake");
             TempData.SetHero(11, 80, "Bonny Reed");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_flint_Start()
+        static void DrakeWave2Clear()
         {
             eventComplete(-1);
         }
-        static void ev_flint_Miss()
+        static void DrakeWave2Miss()
         {
             eventMiss();
         }
@@ -324,26 +322,26 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_0_Interval()
+        static double DrakeWave2Time()
         {
             return Setting.spawnTime(6f, 3f);
         }
-        static int ev_gongo_0_ChkCondition(int num)
+        static int RiverErrandCondition(int num)
         {
             // This always returns 0, so the condition never passes by itself. The same holds for
-            // gongo_1 to gongo_6 and mermaid.
+            // the Valley to Sky errands and the mermaid.
             return 0;
         }
-        static void ev_gongo_0_Entrance()
+        static void RiverErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_0_Start()
+        static void RiverErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_0_Miss()
+        static void RiverErrandMiss()
         {
             eventMiss();
         }
@@ -354,24 +352,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_1_Interval()
+        static double RiverErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_1_ChkCondition(int num)
+        static int ValleyErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_1_Entrance()
+        static void ValleyErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_1_Start()
+        static void ValleyErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_1_Miss()
+        static void ValleyErrandMiss()
         {
             eventMiss();
         }
@@ -382,24 +380,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_2_Interval()
+        static double ValleyErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_2_ChkCondition(int num)
+        static int SwampErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_2_Entrance()
+        static void SwampErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_2_Start()
+        static void SwampErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_2_Miss()
+        static void SwampErrandMiss()
         {
             eventMiss();
         }
@@ -410,24 +408,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_3_Interval()
+        static double SwampErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_3_ChkCondition(int num)
+        static int VolcanoErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_3_Entrance()
+        static void VolcanoErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_3_Start()
+        static void VolcanoErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_3_Miss()
+        static void VolcanoErrandMiss()
         {
             eventMiss();
         }
@@ -438,24 +436,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_4_Interval()
+        static double VolcanoErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_4_ChkCondition(int num)
+        static int GlacierErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_4_Entrance()
+        static void GlacierErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_4_Start()
+        static void GlacierErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_4_Miss()
+        static void GlacierErrandMiss()
         {
             eventMiss();
         }
@@ -466,24 +464,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_5_Interval()
+        static double GlacierErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_5_ChkCondition(int num)
+        static int RuinsErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_5_Entrance()
+        static void RuinsErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_5_Start()
+        static void RuinsErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_5_Miss()
+        static void RuinsErrandMiss()
         {
             eventMiss();
         }
@@ -494,24 +492,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_gongo_6_Interval()
+        static double RuinsErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_gongo_6_ChkCondition(int num)
+        static int SkyErrandCondition(int num)
         {
             return 0;
         }
-        static void ev_gongo_6_Entrance()
+        static void SkyErrandSpawn()
         {
             TempData.SetHero(1, 35, "ボンゴレ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_gongo_6_Start()
+        static void SkyErrandClear()
         {
             eventComplete(-1);
         }
-        static void ev_gongo_6_Miss()
+        static void SkyErrandMiss()
         {
             eventMiss();
         }
@@ -522,24 +520,24 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_mermaid_Interval()
+        static double SkyErrandTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_mermaid_ChkCondition(int num)
+        static int MermaidCondition(int num)
         {
             return 0;
         }
-        static void ev_mermaid_Entrance()
+        static void MermaidSpawn()
         {
             TempData.SetHero(8, 75, "プラータ");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_mermaid_Start()
+        static void MermaidClear()
         {
             eventComplete(-1);
         }
-        static void ev_mermaid_Miss()
+        static void MermaidMiss()
         {
             eventMiss();
         }
@@ -551,11 +549,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_angel_Interval()
+        static double MermaidTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_angel_ChkCondition(int num)
+        static int LadyCondition(int num)
         {
             // Unlike the other conditions, this one does not call eventConditionCheck. It depends
             // only on mansionType and flag 69.
@@ -565,7 +563,7 @@ namespace Maison
             }
             return 0;
         }
-        static void ev_angel_Entrance()
+        static void LadyWave1Spawn()
         {
             int angelCount = 0;
             int michael = 0;
@@ -628,17 +626,17 @@ namespace Maison
                 {
                     col.Add(0);
                 }
-                int in_ = Setting.rand.Next(col.Count);
+                int pick = Setting.rand.Next(col.Count);
                 // The cast to byte requires every hero index to stay below 256. All four angels
                 // get strength 15.
-                TempData.SetHero((byte)col[in_], 15, true);
+                TempData.SetHero((byte)col[pick], 15, true);
             }
         }
-        static void ev_angel_Start()
+        static void LadyWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_angel_Miss()
+        static void LadyWave1Miss()
         {
             eventMiss();
         }
@@ -649,11 +647,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_lady_Interval()
+        static double LadyWave1Time()
         {
             return Setting.spawnTime(1f, 4f);
         }
-        static void ev_lady_Entrance()
+        static void LadyWave2Spawn()
         {
             List<int> col = new List<int>();
             int i;
@@ -666,22 +664,22 @@ namespace Maison
                 }
             }
             // Index 0 is the fallback when none of 7 to 11 qualify. It keeps Random.Next and
-            // col[in_] from working on an empty list.
+            // col[pick] from working on an empty list.
             if (col.Count == 0)
             {
                 col.Add(0);
             }
 
-            int in_ = Setting.rand.Next(col.Count);
-            TempData.SetHero((byte)col[in_], 45, true);
+            int pick = Setting.rand.Next(col.Count);
+            TempData.SetHero((byte)col[pick], 45, true);
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_lady_Start()
+        static void LadyWave2Clear()
         {
-            // This passes 0 to eventComplete, where every other completing event passes -1.
+            // This passes 0 to eventComplete, where most completing events pass -1.
             eventComplete(0);
         }
-        static void ev_lady_Miss()
+        static void LadyWave2Miss()
         {
             eventMiss();
         }
@@ -693,11 +691,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_tamara_Interval()
+        static double LadyWave2Time()
         {
             return Setting.spawnTime(5f, 8f);
         }
-        static int ev_tamara_ChkCondition(int num)
+        static int TrinecoCondition(int num)
         {
             // The first shuzokuMood entry must be 0.7 or more, and mansionType at least 1. The
             // three conditions are joined with &&, so eventConditionCheck runs only when the first
@@ -709,7 +707,7 @@ namespace Maison
             return 0;
 
         }
-        static void ev_tamara_Entrance()
+        static void TrinecoSpawn()
         {
             TempData.SetHero(9, 25 + Setting.rand.Next(5));
             // The type-9 heroes roll 25 to 29 and sit on either side of the fixed named hero at
@@ -718,11 +716,11 @@ namespace Maison
             TempData.SetHero(9, 25 + Setting.rand.Next(5));
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_tamara_Start()
+        static void TrinecoClear()
         {
             eventComplete(-1);
         }
-        static void ev_tamara_Miss()
+        static void TrinecoMiss()
         {
             eventMiss();
         }
@@ -733,11 +731,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_kaienniwa_Interval()
+        static double TrinecoTime()
         {
             return Setting.spawnTime(1f, 4f);
         }
-        static int ev_kaienniwa_ChkCondition(int num)
+        static int UndertakersCondition(int num)
         {
             // Mood entry 1 must be at least 0.57. Later events gate on the same entry at 0.8 and
             // 0.95.
@@ -748,7 +746,7 @@ namespace Maison
             return 0;
 
         }
-        static void ev_kaienniwa_Entrance()
+        static void UndertakersWave1Spawn()
         {
             // Four type-1 heroes with fixed strengths 0, 8, 16 and 24, so this event has no
             // randomness.
@@ -757,11 +755,11 @@ namespace Maison
             TempData.SetHero(1, 16);
             TempData.SetHero(1, 24);
         }
-        static void ev_kaienniwa_Start()
+        static void UndertakersWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_kaienniwa_Miss()
+        static void UndertakersWave1Miss()
         {
             eventMiss();
         }
@@ -772,21 +770,21 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_ganker_Interval()
+        static double UndertakersWave1Time()
         {
             return Setting.spawnTime(1f, 4f);
         }
-        static void ev_ganker_Entrance()
+        static void UndertakersWave2Spawn()
         {
             TempData.SetHero(0, 22);
             TempData.SetHero(2, 25);
             TempData.SetHero(0, 2);
         }
-        static void ev_ganker_Start()
+        static void UndertakersWave2Clear()
         {
             eventCountUp();
         }
-        static void ev_ganker_Miss()
+        static void UndertakersWave2Miss()
         {
             eventMiss();
         }
@@ -798,20 +796,20 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_nelinell_Interval()
+        static double UndertakersWave2Time()
         {
             return Setting.spawnTime(4f, 6f);
         }
-        static void ev_nelinell_Entrance()
+        static void UndertakersWave3Spawn()
         {
             TempData.SetHero(7, 10);
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_nelinell_Start()
+        static void UndertakersWave3Clear()
         {
             eventComplete(-1);
         }
-        static void ev_nelinell_Miss()
+        static void UndertakersWave3Miss()
         {
             eventMiss();
         }
@@ -823,11 +821,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_utahimeka_Interval()
+        static double UndertakersWave3Time()
         {
             return Setting.spawnTime(8f, 4f);
         }
-        static int ev_utahimeka_ChkCondition(int num)
+        static int SingersCondition(int num)
         {
             // The checks run left to right and stop at the first one that fails. Flag 81 must be
             // -1, mood entry 1 at least 0.8, and mansionType at least 1.
@@ -838,17 +836,17 @@ namespace Maison
             return 0;
 
         }
-        static void ev_utahimeka_Entrance()
+        static void SingersWave1Spawn()
         {
             TempData.SetHero(0, 45);
             TempData.SetHero(5, 28);
             TempData.SetHero(0, 52);
         }
-        static void ev_utahimeka_Start()
+        static void SingersWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_utahimeka_Miss()
+        static void SingersWave1Miss()
         {
             eventMiss();
         }
@@ -859,21 +857,21 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_yumi_Interval()
+        static double SingersWave1Time()
         {
             return Setting.spawnTime(1f, 2f);
         }
-        static void ev_yumi_Entrance()
+        static void SingersWave2Spawn()
         {
             TempData.SetHero(4, 28);
             TempData.SetHero(1, 61);
             TempData.SetHero(4, 41);
         }
-        static void ev_yumi_Start()
+        static void SingersWave2Clear()
         {
             eventCountUp();
         }
-        static void ev_yumi_Miss()
+        static void SingersWave2Miss()
         {
             eventMiss();
         }
@@ -884,11 +882,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_heart_uke_Interval()
+        static double SingersWave2Time()
         {
             return Setting.spawnTime(4f, 4f);
         }
-        static void ev_heart_uke_Entrance()
+        static void SingersWave3Spawn()
         {
             // Each named hero rolls a strength from 20 to 29.
             TempData.SetHero(10, 20 + Setting.rand.Next(10), "Alphonse");
@@ -896,11 +894,11 @@ namespace Maison
             TempData.SetHero(7, 20 + Setting.rand.Next(10), "Sade");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_heart_uke_Start()
+        static void SingersWave3Clear()
         {
             eventComplete(-1);
         }
-        static void ev_heart_uke_Miss()
+        static void SingersWave3Miss()
         {
             eventMiss();
         }
@@ -911,11 +909,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_bear_Interval()
+        static double SingersWave3Time()
         {
             return Setting.spawnTime(5f, 4f);
         }
-        static int ev_bear_ChkCondition(int num)
+        static int DelusionCondition(int num)
         {
             // This needs mood entry 1 at 0.95 or more and mansionType at least 2, the strictest
             // mood gate in this file.
@@ -926,18 +924,18 @@ namespace Maison
             return 0;
 
         }
-        static void ev_bear_Entrance()
+        static void DelusionWave1Spawn()
         {
             // 10 + Next(30) gives each bear a strength from 10 to 39.
             TempData.SetHero(10, 10 + Setting.rand.Next(30));
             TempData.SetHero(10, 10 + Setting.rand.Next(30));
             TempData.SetHero(10, 10 + Setting.rand.Next(30));
         }
-        static void ev_bear_Start()
+        static void DelusionWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_bear_Miss()
+        static void DelusionWave1Miss()
         {
             eventMiss();
         }
@@ -948,11 +946,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_mari_Interval()
+        static double DelusionWave1Time()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static void ev_mari_Entrance()
+        static void DelusionWave2Spawn()
         {
             // Types 3 and 5 roll 60 to 69, and types 4 and 2 roll 70 to 79.
             TempData.SetHero(3, 60 + Setting.rand.Next(10));
@@ -960,11 +958,11 @@ namespace Maison
             TempData.SetHero(4, 70 + Setting.rand.Next(10));
             TempData.SetHero(2, 70 + Setting.rand.Next(10));
         }
-        static void ev_mari_Start()
+        static void DelusionWave2Clear()
         {
             eventCountUp();
         }
-        static void ev_mari_Miss()
+        static void DelusionWave2Miss()
         {
             eventMiss();
         }
@@ -975,11 +973,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_fis_Interval()
+        static double DelusionWave2Time()
         {
             return Setting.spawnTime(3f, 4f);
         }
-        static void ev_fis_Entrance()
+        static void DelusionWave3Spawn()
         {
             TempData.SetHero(7, 60, "Delu Sion");
             TempData.SetHero(7, 60, "Imagina Tion");
@@ -987,11 +985,11 @@ namespace Maison
             TempData.SetHero(7, 60, "Wither Flower");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_fis_Start()
+        static void DelusionWave3Clear()
         {
             eventComplete(-1);
         }
-        static void ev_fis_Miss()
+        static void DelusionWave3Miss()
         {
             eventMiss();
         }
@@ -1003,11 +1001,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_tennyy_Interval()
+        static double DelusionWave3Time()
         {
             return Setting.spawnTime(4f, 4f);
         }
-        static int ev_tennyy_ChkCondition(int num)
+        static int MolotovCondition(int num)
         {
             // Mood entry 2 must be at least 0.7 and mansionType at least 1.
             if (MyGameData.mansion.shuzokuMood[2] >= 0.7f && MyGameData.mansion.mansionType >= 1 && eventConditionCheck(num))
@@ -1017,16 +1015,16 @@ namespace Maison
             return 0;
 
         }
-        static void ev_tennyy_Entrance()
+        static void MolotovSpawn()
         {
             TempData.SetHero(6, 99, "Mrs. Molotov");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_tennyy_Start()
+        static void MolotovClear()
         {
             eventComplete(-1);
         }
-        static void ev_tennyy_Miss()
+        static void MolotovMiss()
         {
             eventMiss();
         }
@@ -1037,11 +1035,11 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_spiritman_Interval()
+        static double MolotovTime()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static int ev_spiritman_ChkCondition(int num)
+        static int FleshCondition(int num)
         {
             // Mood entry 3 must be at least 0.9 and mansionType at least 3.
             if (MyGameData.mansion.shuzokuMood[3] >= 0.9f && MyGameData.mansion.mansionType >= 3 && eventConditionCheck(num))
@@ -1051,14 +1049,14 @@ namespace Maison
             return 0;
 
         }
-        static void ev_spiritman_Entrance()
+        static void FleshWave1Spawn()
         {
             int angelCount = 0;
             int michael = 0;
             int gabrel = 0;
             int farCount = 0;
             // Draws fifteen heroes, and the scan here starts from index 0. The caps are looser
-            // than in the angel event: ranged heroes are allowed while farCount is below 7, and
+            // than in LadyWave1Spawn: ranged heroes are allowed while farCount is below 7, and
             // index 12 is never a candidate.
             for (int i = 0; i < 15; i++)
             {
@@ -1105,16 +1103,16 @@ namespace Maison
                 {
                     col.Add(0);
                 }
-                int in_ = Setting.rand.Next(col.Count);
+                int pick = Setting.rand.Next(col.Count);
                 // Random.Next(20) gives a strength from 0 to 19 for each of the fifteen heroes.
-                TempData.SetHero((byte)col[in_], Setting.rand.Next(20), true);
+                TempData.SetHero((byte)col[pick], Setting.rand.Next(20), true);
             }
         }
-        static void ev_spiritman_Start()
+        static void FleshWave1Clear()
         {
             eventCountUp();
         }
-        static void ev_spiritman_Miss()
+        static void FleshWave1Miss()
         {
             eventMiss();
         }
@@ -1125,20 +1123,20 @@ namespace Maison
         {
             eventMiss();
         }
-        static double ev_meat_Interval()
+        static double FleshWave1Time()
         {
             return Setting.spawnTime(1f, 1f);
         }
-        static void ev_meat_Entrance()
+        static void FleshWave2Spawn()
         {
             TempData.SetHero(12, 99, "Hunk of Flesh");
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
-        static void ev_meat_Start()
+        static void FleshWave2Clear()
         {
             eventComplete(-1);
         }
-        static void ev_meat_Miss()
+        static void FleshWave2Miss()
         {
             eventMiss();
         }

@@ -12,7 +12,7 @@ namespace Maison
             TempData.enemyMoney = kanbanEvent[MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
-        private static double precedingEventHappen()
+        private static double FleshWave2Time()
         {
             return Setting.spawnTime(4f, 8f);
         }
@@ -634,7 +634,7 @@ namespace Maison
 
         private static void firstMateUp()
         {
-            // The only completion that passes 0 instead of -1.
+            // This completes the event with 0 instead of -1.
             eventComplete(0);
         }
 
