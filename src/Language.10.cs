@@ -51,7 +51,7 @@ namespace Maison {
             // score, and at or above it only the bath, jacuzzi and hot spring can. Change this
             // threshold in every Score and Weight of those four, or a monster type could end up
             // with all of them or none.
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f) : 0;
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f) : 0;
         }
         private static void springEffect(AgentState state) {
             // Uses the same 0.6/0.4 blend as springScore, scaled by 0.0075. With clean 0.5 and
@@ -67,7 +67,7 @@ namespace Maison {
             // Same formula as springScore without the 600 scale, under the same Atr_Hot cutoff.
             // With clean 1 and active 0 it gives 1.0, and it always gives 0 for monsters with
             // Atr_Hot of 0.4 or more.
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f : 0;
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f : 0;
         }
 
         private static string bathName(AgentState state) {
@@ -76,7 +76,7 @@ namespace Maison {
 
         private static float bathScore(AgentState state) {
             // Mirror of springScore: 0 below Atr_Hot 0.4, and the same 600-scaled blend otherwise.
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f);
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f);
         }
 
         private static void bathEffect(AgentState state) {
@@ -92,7 +92,7 @@ namespace Maison {
         }
 
         private static float bathWeight(AgentState state) {
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f;
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f;
         }
         private static string jacuzziName(AgentState state) {
             return "relaxing in the jacuzzi";
@@ -101,7 +101,7 @@ namespace Maison {
         private static float jacuzziScore(AgentState state) {
             // The blend weights playfulness most (0.5), unlike the other baths, and its weights
             // sum to 1, so the score stays within 0..600 while the attributes do.
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.3f + state.atr_playful * 0.5f + (1.0f - state.atr_active) * 0.2f);
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.3f + state.atr_playful * 0.5f + (1.0f - state.atr_active) * 0.2f);
         }
 
         private static void jacuzziEffect(AgentState state) {
@@ -115,14 +115,14 @@ namespace Maison {
         }
 
         private static float jacuzziWeight(AgentState state) {
-                return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.3f + state.atr_playful * 0.5f + (1.0f - state.atr_active) * 0.2f;
+                return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.3f + state.atr_playful * 0.5f + (1.0f - state.atr_active) * 0.2f;
         }
 
         private static string hotSpringName(AgentState state) {
             return "chilling at the hot spring";
         }
         private static float hotSpringScore(AgentState state) {
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f);
+            return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : 600.0f * (state.atr_clean * 0.6f + (1.0f - state.atr_active) * 0.4f);
         }
 
         private static void hotSpringEffect(AgentState state) {
@@ -140,7 +140,7 @@ namespace Maison {
         private static float hotSpringWeight(AgentState state) {
                 // Uses a 0.5/0.5 blend, while hotSpringScore uses 0.6/0.4, so weight and score can
                 // rank tenants differently.
-                return AgentDatas.MonsterData[(int)state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.5f + (1.0f - state.atr_active) * 0.5f;
+                return AgentDatas.MonsterData[state.id].Atr_Hot < 0.4f ? 0f : state.atr_clean * 0.5f + (1.0f - state.atr_active) * 0.5f;
         }
 
         private static string heatStatus1Name(AgentState state) {
@@ -156,7 +156,7 @@ namespace Maison {
             // If calcDisease returns non-zero, the weight becomes 0.5 minus twice that value, so a
             // large return can make it negative. Otherwise the weight grows with distance from
             // 0.4: Atr_Hot 0.9 gives 0.5 + 0.5 = 1.0.
-            return FurnitureData.calcDisease(ref state, 0.4f, 0.12f) != 0f ? 0.5f - FurnitureData.calcDisease(ref state, 0.4f, 0.12f) * 2f : 0.5f + Math.Abs(AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.4f);
+            return FurnitureData.calcDisease(ref state, 0.4f, 0.12f) != 0f ? 0.5f - FurnitureData.calcDisease(ref state, 0.4f, 0.12f) * 2f : 0.5f + Math.Abs(AgentDatas.MonsterData[state.id].Atr_Hot - 0.4f);
 
         }
         private static string heatStatus2Name(AgentState state) {
@@ -170,7 +170,7 @@ namespace Maison {
         private static float heatStatus2Weight(AgentState state) {
             // Same shape as heatStatus1Weight, but with calcDisease arguments (0.5, 0.25) and
             // distance measured from 0.5. Atr_Hot 0.2 with no disease gives 0.8.
-            return FurnitureData.calcDisease(ref state, 0.5f, 0.25f) != 0f ? 0.5f - FurnitureData.calcDisease(ref state, 0.5f, 0.25f) * 2f : 0.5f + Math.Abs(AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f);
+            return FurnitureData.calcDisease(ref state, 0.5f, 0.25f) != 0f ? 0.5f - FurnitureData.calcDisease(ref state, 0.5f, 0.25f) * 2f : 0.5f + Math.Abs(AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f);
         }
         private static string heatStatus3Name(AgentState state) {
             return "";
@@ -183,7 +183,7 @@ namespace Maison {
         private static float heatStatus3Weight(AgentState state) {
             // Unlike statuses 1 and 2, a non-zero calcDisease result makes this weight exactly 0
             // instead of reducing it.
-            return FurnitureData.calcDisease(ref state, 1.0f, 0.25f) != 0f ? 0f : 0.5f + Math.Abs(AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f);
+            return FurnitureData.calcDisease(ref state, 1.0f, 0.25f) != 0f ? 0f : 0.5f + Math.Abs(AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f);
         }
         private static string heatStatus4Name(AgentState state) {
             return "";
@@ -200,7 +200,7 @@ namespace Maison {
         private static float heatStatus4Weight(AgentState state) {
             // Same as heatStatus3Weight but with calcDisease first argument 0. The absolute value
             // makes the order of subtraction irrelevant.
-            return FurnitureData.calcDisease(ref state, 0f, 0.25f) != 0f ? 0f : 0.5f + Math.Abs(0.5f - AgentDatas.MonsterData[(int)state.id].Atr_Hot);
+            return FurnitureData.calcDisease(ref state, 0f, 0.25f) != 0f ? 0f : 0.5f + Math.Abs(0.5f - AgentDatas.MonsterData[state.id].Atr_Hot);
 
         }
         private static string heatStatus5Name(AgentState state) {
@@ -214,7 +214,7 @@ namespace Maison {
         private static float heatStatus5Weight(AgentState state) {
             // Does not depend on calcDisease and always returns at least 0.25. Atr_Hot 0.1 gives
             // 0.25 + 0.4 * 1.5 = 0.85, and Atr_Hot 0.5 gives the minimum of 0.25.
-            return 0.25f + Math.Abs(AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f) * 1.5f;
+            return 0.25f + Math.Abs(AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f) * 1.5f;
 
         }
 

@@ -570,7 +570,7 @@ namespace Maison
             // Residents whose MonsterData entry has AttackMagic get a base of 300 instead of 50
             // for magic reading. With atr_playful 0.5 and atr_active 0.5 the factor is 0.5, so 150
             // against 25. state.id is cast to int to index MonsterData and must be a valid index.
-            return (AgentDatas.MonsterData[(int)state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
+            return (AgentDatas.MonsterData[state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
         }
 
         private static void bookshelfFanficEffect(AgentState state)
@@ -646,7 +646,7 @@ namespace Maison
         private static float fineBookshelfSpellsScore(AgentState state)
         {
             // Same magic-reading weight as the shelf above: 300 or 50 times the same factor.
-            return (AgentDatas.MonsterData[(int)state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
+            return (AgentDatas.MonsterData[state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
         }
 
         private static void novelEffect(AgentState state)
@@ -757,7 +757,7 @@ namespace Maison
         private static float wardsScore(AgentState state)
         {
             // Same magic-reading weight again. Keep these copies in step.
-            return (AgentDatas.MonsterData[(int)state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
+            return (AgentDatas.MonsterData[state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
         }
 
         private static void romanceEffect(AgentState state)
@@ -856,7 +856,7 @@ namespace Maison
         {
             // Only residents whose Shuzoku is Mazoku want this title; every other race gets 0. For
             // them the score is 200 * (1 - atr_brave), so atr_brave 0.25 gives 150.
-            return AgentDatas.MonsterData[(int)state.id].Shuzoku == LimaData.tAgentShuzoku.Mazoku ? 200f * ((1 - state.atr_brave) * 1f) : 0f;
+            return AgentDatas.MonsterData[state.id].Shuzoku == LimaData.tAgentShuzoku.Mazoku ? 200f * ((1 - state.atr_brave) * 1f) : 0f;
         }
 
         private static float devilBiographyScore(AgentState state)
@@ -868,7 +868,7 @@ namespace Maison
         private static float forbiddenShelfSpellsScore(AgentState state)
         {
             // Same magic-reading weight again.
-            return (AgentDatas.MonsterData[(int)state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
+            return (AgentDatas.MonsterData[state.id].AttackMagic ? 300 : 50) * ((1f - state.atr_playful) * 0.8f + (1f - state.atr_active) * 0.2f);
         }
 
         private static void forbiddenShelfFanficEffect(AgentState state)

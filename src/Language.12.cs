@@ -117,7 +117,7 @@ namespace Maison
         /// 0.5*0.3) = 177.5.
         /// </summary>
         private static float sunPrayerScore(AgentState state) {
-            if (AgentDatas.MonsterData[(int)state.id].Wea_Taiyo > 1f || AgentDatas.MonsterData[(int)state.id].Wea_Rain < 1f) {
+            if (AgentDatas.MonsterData[state.id].Wea_Taiyo > 1f || AgentDatas.MonsterData[state.id].Wea_Rain < 1f) {
                 if (MyGameData.mansion.weather != Weather.Tenki) {
                     return 250f * ((1f - state.atr_brave) * 0.7f + (1f - state.atr_active) * 0.3f);
                 }
@@ -138,7 +138,7 @@ namespace Maison
         /// gives 1 even on a Tenki day, when sunPrayerScore gives 0.
         /// </summary>
         private static float sunshineDollWeight(AgentState state) {
-            return (!(AgentDatas.MonsterData[(int)state.id].Wea_Taiyo > 1f) && !(AgentDatas.MonsterData[(int)state.id].Wea_Rain < 1f)) ? 0f : 1f;
+            return (!(AgentDatas.MonsterData[state.id].Wea_Taiyo > 1f) && !(AgentDatas.MonsterData[state.id].Wea_Rain < 1f)) ? 0f : 1f;
         }
 
         private static string rainDanceName(AgentState state) {
@@ -150,7 +150,7 @@ namespace Maison
         /// The weight is non-zero only while the weather is neither Ame nor Kaminari.
         /// </summary>
         private static float rainDanceScore(AgentState state) {
-            if (AgentDatas.MonsterData[(int)state.id].Wea_Taiyo < 1f || AgentDatas.MonsterData[(int)state.id].Wea_Rain > 1f) {
+            if (AgentDatas.MonsterData[state.id].Wea_Taiyo < 1f || AgentDatas.MonsterData[state.id].Wea_Rain > 1f) {
                 if (MyGameData.mansion.weather != Weather.Ame && MyGameData.mansion.weather != Weather.Kaminari) {
                     return 250f * ((1f - state.atr_brave) * 0.7f + (1f - state.atr_active) * 0.3f);
                 }
@@ -174,7 +174,7 @@ namespace Maison
         /// This applies the same monster-data test as rainDanceScore without the weather check.
         /// </summary>
         private static float rainDrumWeight(AgentState state) {
-            return (!(AgentDatas.MonsterData[(int)state.id].Wea_Taiyo < 1f) && !(AgentDatas.MonsterData[(int)state.id].Wea_Rain > 1f)) ? 0f : 1f;
+            return (!(AgentDatas.MonsterData[state.id].Wea_Taiyo < 1f) && !(AgentDatas.MonsterData[state.id].Wea_Rain > 1f)) ? 0f : 1f;
         }
 
         private static string tendGardenName(AgentState state) {
@@ -228,12 +228,12 @@ namespace Maison
         /// 250 * (0.4*1.5 + 0.4*0.25) = 175.
         /// </summary>
         private static float torchFlowerGazeScore(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Atr_Hot > 0.5f) ? (250f * ((AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f)) : 0f;
+            return (AgentDatas.MonsterData[state.id].Atr_Hot > 0.5f) ? (250f * ((AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f)) : 0f;
         }
 
         private static void torchFlowerGazeEffect(AgentState state) {
             Mansion mansion = MyGameData.mansion;
-            mansion.rooms[state.roomNum].calkKaguManzoku(0.0025f * ((AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f), ref state);
+            mansion.rooms[state.roomNum].calkKaguManzoku(0.0025f * ((AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f), ref state);
         }
 
         private static void torchFlowerGazeFinish(AgentState state, double gameTime) {
@@ -245,7 +245,7 @@ namespace Maison
         /// is low.
         /// </summary>
         private static float torchFlowerWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f;
+            return (AgentDatas.MonsterData[state.id].Atr_Hot - 0.5f) * 1.5f + state.atr_brave * 0.25f;
         }
 
         private static string biotopePeekName(AgentState state) {
@@ -690,31 +690,31 @@ namespace Maison
         /// all others.
         /// </summary>
         private static float piyoTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 0) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 0) ? 0f : 0.75f;
         }
 
         private static float undeadTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 1) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 1) ? 0f : 0.75f;
         }
 
         private static float elementsTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 2) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 2) ? 0f : 0.75f;
         }
 
         private static float deepTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 3) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 3) ? 0f : 0.75f;
         }
 
         private static float demiTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 4) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 4) ? 0f : 0.75f;
         }
 
         private static float demonsTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 5) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 5) ? 0f : 0.75f;
         }
 
         private static float beastsTotemWeight(AgentState state) {
-            return (AgentDatas.MonsterData[(int)state.id].Shuzoku != 6) ? 0f : 0.75f;
+            return (AgentDatas.MonsterData[state.id].Shuzoku != 6) ? 0f : 0.75f;
         }
 
         private static string vitaminDrinkUseName(AgentState state) {

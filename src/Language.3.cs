@@ -197,7 +197,7 @@ namespace Maison
         static void startEventOrderHero1()
         {
             // The first tutorial hero: type 0 with 0 as the second argument.
-            Maison.TempData.SetHero((byte)0, 0);
+            Maison.TempData.SetHero(0, 0);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Maison
         {
             // Sets the prize money from the current signboard target's entry, after the hero is
             // placed.
-            Maison.TempData.SetHero((byte)(2), 0);
+            Maison.TempData.SetHero(2, 0);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
 
@@ -297,7 +297,7 @@ namespace Maison
         /// </summary>
         static void startEventMonsterGold()
         {
-            Maison.TempData.SetHero((byte)(0), 0);
+            Maison.TempData.SetHero(0, 0);
         }
 
         //イベント関数
@@ -331,7 +331,7 @@ namespace Maison
         static void startEventMonsterGold2()
         {
             // A single type-0 hero with 20 to 24 as the second argument.
-            Maison.TempData.SetHero((byte)(0), 20 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(0, 20 + Setting.rand.Next(5));
         }
 
         /// <summary>
@@ -363,8 +363,8 @@ namespace Maison
         {
             // Places a type-0 hero with 0 to 4 as the second argument, then a type-2 hero with 0,
             // and sets the prize from the current target.
-            Maison.TempData.SetHero((byte)(0), Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)(2), 0);
+            Maison.TempData.SetHero(0, Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, 0);
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -392,7 +392,7 @@ namespace Maison
 
         static void startEventKingFrog()
         {
-            Maison.TempData.SetHero((byte)(1), 0);
+            Maison.TempData.SetHero(1, 0);
         }
         static void eventKingFrogCount()
         {
@@ -411,8 +411,8 @@ namespace Maison
         {
             // Two type-1 heroes, drawn from 0 to 4 and from 5 to 9, so the second is never lower
             // than the first.
-            Maison.TempData.SetHero((byte)(1), Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)(1), 5 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(1, Setting.rand.Next(5));
+            Maison.TempData.SetHero(1, 5 + Setting.rand.Next(5));
         }
         static void eventKingFrogCount2()
         {
@@ -428,7 +428,7 @@ namespace Maison
         }
         static void startEventBlueFrog()
         {
-            Maison.TempData.SetHero((byte)(4), 0);
+            Maison.TempData.SetHero(4, 0);
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -452,8 +452,8 @@ namespace Maison
         static void startEventKingFrog3()
         {
             // A type-2 hero with 10 to 14 and a type-1 hero with 0.
-            Maison.TempData.SetHero((byte)(2), 10 + Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)(1), 0);
+            Maison.TempData.SetHero(2, 10 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(1, 0);
         }
         static void eventKingFrogCount3()
         {
@@ -470,9 +470,9 @@ namespace Maison
         static void startEventKingFrog4()
         {
             // Three type-2 heroes, each drawn from 0 to 4 on its own.
-            Maison.TempData.SetHero((byte)(2), Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)(2), Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)(2), Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, Setting.rand.Next(5));
         }
         static void eventKingFrogCount4()
         {
@@ -491,7 +491,7 @@ namespace Maison
         /// </summary>
         static void startEventZekre()
         {
-            Maison.TempData.SetHero((byte)(6), 12);
+            Maison.TempData.SetHero(6, 12);
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -521,7 +521,7 @@ namespace Maison
         static void startEventVongole()
         {
             // Spawns under the display name passed as the third argument.
-            Maison.TempData.SetHero((byte)(1), 35, "Vongole");
+            Maison.TempData.SetHero(1, 35, "Vongole");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -552,7 +552,7 @@ namespace Maison
         static void startEventZuppolo()
         {
             // Uses hero type 4 but the same display name as Vongole.
-            Maison.TempData.SetHero((byte)(4), 35, "Vongole");
+            Maison.TempData.SetHero(4, 35, "Vongole");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -582,9 +582,9 @@ namespace Maison
         static void startEventChoromu()
         {
             // Three type-2 heroes, each drawn from 20 to 29.
-            Maison.TempData.SetHero((byte)(2), 20 + Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)(2), 20 + Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)(2), 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(10));
         }
         static void startEventChoromu2()
         {
@@ -612,9 +612,9 @@ namespace Maison
         {
             // Three named heroes: a type 2 from 20 to 29, a type 4 from 0 to 4, and a type 4 from
             // 5 to 9.
-            Maison.TempData.SetHero((byte)(2), 20 + Setting.rand.Next(10), "Musical");
-            Maison.TempData.SetHero((byte)(4), Setting.rand.Next(5), "Silent");
-            Maison.TempData.SetHero((byte)(4), 5 + Setting.rand.Next(5), "Talkie");
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(10), "Musical");
+            Maison.TempData.SetHero(4, Setting.rand.Next(5), "Silent");
+            Maison.TempData.SetHero(4, 5 + Setting.rand.Next(5), "Talkie");
         }
         static void eventNoisyHerocCount()
         {
@@ -633,7 +633,7 @@ namespace Maison
         /// </summary>
         static void startEventRapis()
         {
-            Maison.TempData.SetHero((byte)(2), 99, "Lapis-lazuli");
+            Maison.TempData.SetHero(2, 99, "Lapis-lazuli");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -671,9 +671,9 @@ namespace Maison
         static void startEventRasgoal()
         {
             // Three named type-0 heroes, each drawn from 10 to 19.
-            Maison.TempData.SetHero((byte)(0), 10 + Setting.rand.Next(10), "Faithful Andy");
-            Maison.TempData.SetHero((byte)(0), 10 + Setting.rand.Next(10), "Faithful Burns");
-            Maison.TempData.SetHero((byte)(0), 10 + Setting.rand.Next(10), "Faithful Henry");
+            Maison.TempData.SetHero(0, 10 + Setting.rand.Next(10), "Faithful Andy");
+            Maison.TempData.SetHero(0, 10 + Setting.rand.Next(10), "Faithful Burns");
+            Maison.TempData.SetHero(0, 10 + Setting.rand.Next(10), "Faithful Henry");
         }
         static void eventRasgoalCount()
         {
@@ -694,10 +694,10 @@ namespace Maison
         static void startEventRasgoal2()
         {
             // Two type-0 heroes from 20 to 29 and two type-1 heroes from 0 to 9.
-            Maison.TempData.SetHero((byte)(0), 20 + Setting.rand.Next(10), "Faithful Dag");
-            Maison.TempData.SetHero((byte)(0), 20 + Setting.rand.Next(10), "Faithful Harry");
-            Maison.TempData.SetHero((byte)(1), Setting.rand.Next(10), "Faithful Mike");
-            Maison.TempData.SetHero((byte)(1), Setting.rand.Next(10), "Faithful Hughes");
+            Maison.TempData.SetHero(0, 20 + Setting.rand.Next(10), "Faithful Dag");
+            Maison.TempData.SetHero(0, 20 + Setting.rand.Next(10), "Faithful Harry");
+            Maison.TempData.SetHero(1, Setting.rand.Next(10), "Faithful Mike");
+            Maison.TempData.SetHero(1, Setting.rand.Next(10), "Faithful Hughes");
         }
         static void eventRasgoalCount2()
         {
@@ -718,10 +718,10 @@ namespace Maison
         static void startEventRasgoal3()
         {
             // The final stage places four named heroes and sets the prize from the current target.
-            Maison.TempData.SetHero((byte)(1), 10 + Setting.rand.Next(10), "Faithful Barry");
-            Maison.TempData.SetHero((byte)(0), 20 + Setting.rand.Next(10), "Faithful Palmer");
-            Maison.TempData.SetHero((byte)(2), 10 + Setting.rand.Next(10), "Faithful Claire");
-            Maison.TempData.SetHero((byte)(0), 20 + Setting.rand.Next(10), "Faithful Mills");
+            Maison.TempData.SetHero(1, 10 + Setting.rand.Next(10), "Faithful Barry");
+            Maison.TempData.SetHero(0, 20 + Setting.rand.Next(10), "Faithful Palmer");
+            Maison.TempData.SetHero(2, 10 + Setting.rand.Next(10), "Faithful Claire");
+            Maison.TempData.SetHero(0, 20 + Setting.rand.Next(10), "Faithful Mills");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -747,7 +747,7 @@ namespace Maison
 
         static void startEventToguldoga()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -773,7 +773,7 @@ namespace Maison
 
         static void startEventNefel()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -799,7 +799,7 @@ namespace Maison
 
         static void startEventHagen()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -826,7 +826,7 @@ namespace Maison
 
         static void startEventArudo()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -853,7 +853,7 @@ namespace Maison
 
         static void startEventGool()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -880,7 +880,7 @@ namespace Maison
 
         static void startEventBaggar()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -907,7 +907,7 @@ namespace Maison
 
         static void startEventGabilo()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -934,7 +934,7 @@ namespace Maison
 
         static void startEventParuga()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -961,7 +961,7 @@ namespace Maison
 
         static void startEventMigukirin()
         {
-            Maison.TempData.SetHero((byte)(1), 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -990,7 +990,7 @@ namespace Maison
         }
         static void startEventHeroFright()
         {
-            Maison.TempData.SetHero((byte)(4), Setting.rand.Next(5));
+            Maison.TempData.SetHero(4, Setting.rand.Next(5));
         }
         static void eventHeroFrightCount()
         {
@@ -1006,10 +1006,10 @@ namespace Maison
         }
         static void startEventHeroOrderZ()
         {
-            Maison.TempData.SetHero((byte)(1), 0);
-            Maison.TempData.SetHero((byte)(0), 0);
+            Maison.TempData.SetHero(1, 0);
+            Maison.TempData.SetHero(0, 0);
             // A type-1 and a type-0 hero with 0, plus a type-2 hero from 20 to 24.
-            Maison.TempData.SetHero((byte)(2), 20 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(5));
         }
         static void eventHeroOrderZCount()
         {
@@ -1026,7 +1026,7 @@ namespace Maison
         static void startEventTheBoss()
         {
             // Spawns type 16 with a fixed 40 and a fixed name. The index must exist in HeroData.
-            Maison.TempData.SetHero((byte)(16), 40, "Don Key");
+            Maison.TempData.SetHero(16, 40, "Don Key");
 
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
@@ -1140,7 +1140,7 @@ namespace Maison
         static void startEventMamo()
         {
             // A type-3 hero with a fixed 20.
-            Maison.TempData.SetHero((byte)(3), 20);
+            Maison.TempData.SetHero(3, 20);
         }
         static void eventMamoCount()
         {

@@ -25,8 +25,8 @@ namespace Maison
         {
             // The first argument is the hero type, the second the level, and the optional third a
             // display name.
-            Maison.TempData.SetHero((byte)0, 0, "Guide Douglas");
-            Maison.TempData.SetHero((byte)5, 0);
+            Maison.TempData.SetHero(0, 0, "Guide Douglas");
+            Maison.TempData.SetHero(5, 0);
         }
 
         private static void MamoWave2Clear()
@@ -41,9 +41,9 @@ namespace Maison
 
         private static void MamoWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)5, 0);
-            Maison.TempData.SetHero((byte)3, 0);
-            Maison.TempData.SetHero((byte)3, 0);
+            Maison.TempData.SetHero(5, 0);
+            Maison.TempData.SetHero(3, 0);
+            Maison.TempData.SetHero(3, 0);
             // The reward comes from the kanbanEvent entry for the current kanbanTarget. Events
             // ending in eventComplete set enemyMoney this way.
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
@@ -72,8 +72,8 @@ namespace Maison
         private static void MansionOfLifeWave1Spawn()
         {
             // Levels fall in 20 to 29, since Random.Next(10) yields 0 through 9.
-            Maison.TempData.SetHero((byte)1, 20 + Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)2, 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(1, 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(2, 20 + Setting.rand.Next(10));
         }
         private static void MansionOfLifeWave1Clear()
         { Language.eventCountUp(); }
@@ -86,9 +86,9 @@ namespace Maison
         private static void MansionOfLifeWave2Spawn()
         {
             // Levels 10 to 14. The third hero below gets 0 to 9.
-            Maison.TempData.SetHero((byte)1, 10 + Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)2, 10 + Setting.rand.Next(5));
-            Maison.TempData.SetHero((byte)6, Setting.rand.Next(10));
+            Maison.TempData.SetHero(1, 10 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(2, 10 + Setting.rand.Next(5));
+            Maison.TempData.SetHero(6, Setting.rand.Next(10));
         }
         private static void MansionOfLifeWave2Clear()
         { Language.eventCountUp(); }
@@ -101,9 +101,9 @@ namespace Maison
         private static void MansionOfLifeWave3Spawn()
         {
             // Random levels give John 0 to 4, the second hero 10 to 19, and Jeff 40 to 49.
-            Maison.TempData.SetHero((byte)3, Setting.rand.Next(5), "John");
-            Maison.TempData.SetHero((byte)5, 10 + Setting.rand.Next(10), "John's wife");
-            Maison.TempData.SetHero((byte)0, 40 + Setting.rand.Next(10), "Jeff");
+            Maison.TempData.SetHero(3, Setting.rand.Next(5), "John");
+            Maison.TempData.SetHero(5, 10 + Setting.rand.Next(10), "John's wife");
+            Maison.TempData.SetHero(0, 40 + Setting.rand.Next(10), "Jeff");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void MansionOfLifeWave3Clear()
@@ -123,9 +123,9 @@ namespace Maison
         }
         private static void CreepyFishWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 5);
-            Maison.TempData.SetHero((byte)4, 1);
-            Maison.TempData.SetHero((byte)2, 32);
+            Maison.TempData.SetHero(3, 5);
+            Maison.TempData.SetHero(4, 1);
+            Maison.TempData.SetHero(2, 32);
         }
         private static void CreepyFishWave1Clear()
         { Language.eventCountUp(); }
@@ -137,9 +137,9 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 1.0f); }
         private static void CreepyFishWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)4, 10);
-            Maison.TempData.SetHero((byte)5, 10);
-            Maison.TempData.SetHero((byte)4, 25);
+            Maison.TempData.SetHero(4, 10);
+            Maison.TempData.SetHero(5, 10);
+            Maison.TempData.SetHero(4, 25);
         }
         private static void CreepyFishWave2Clear()
         { Language.eventCountUp(); }
@@ -151,10 +151,10 @@ namespace Maison
         { return Setting.spawnTime(4.0f, 6.0f); }
         private static void CreepyFishWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 12);
-            Maison.TempData.SetHero((byte)5, 8);
-            Maison.TempData.SetHero((byte)6, 25);
-            Maison.TempData.SetHero((byte)1, 15);
+            Maison.TempData.SetHero(3, 12);
+            Maison.TempData.SetHero(5, 8);
+            Maison.TempData.SetHero(6, 25);
+            Maison.TempData.SetHero(1, 15);
              Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
        }
         private static void CreepyFishWave3Clear()
@@ -178,9 +178,9 @@ namespace Maison
         }
         private static void DogCentipedeWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)1, 55);
-            Maison.TempData.SetHero((byte)0, 72);
-            Maison.TempData.SetHero((byte)1, 70);
+            Maison.TempData.SetHero(1, 55);
+            Maison.TempData.SetHero(0, 72);
+            Maison.TempData.SetHero(1, 70);
         }
         private static void DogCentipedeWave1Clear()
         { Language.eventCountUp(); }
@@ -193,9 +193,9 @@ namespace Maison
         private static void DogCentipedeWave2Spawn()
         {
             // Each of the three draws is independent, giving levels 0 to 19.
-            Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
-            Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
-            Maison.TempData.SetHero((byte)5, Setting.rand.Next(20));
+            Maison.TempData.SetHero(5, Setting.rand.Next(20));
+            Maison.TempData.SetHero(5, Setting.rand.Next(20));
+            Maison.TempData.SetHero(5, Setting.rand.Next(20));
         }
         private static void DogCentipedeWave2Clear()
         { Language.eventCountUp(); }
@@ -207,8 +207,8 @@ namespace Maison
         { return Setting.spawnTime(3.0f, 3.0f); }
         private static void DogCentipedeWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 25);
-            Maison.TempData.SetHero((byte)6, 35);
+            Maison.TempData.SetHero(3, 25);
+            Maison.TempData.SetHero(6, 35);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void DogCentipedeWave3Clear()
@@ -229,9 +229,9 @@ namespace Maison
         }
         private static void LandSharkWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)1, 45);
-            Maison.TempData.SetHero((byte)2, 50);
-            Maison.TempData.SetHero((byte)1, 62);
+            Maison.TempData.SetHero(1, 45);
+            Maison.TempData.SetHero(2, 50);
+            Maison.TempData.SetHero(1, 62);
         }
         private static void LandSharkWave1Clear()
         { Language.eventCountUp(); }
@@ -243,8 +243,8 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 1.0f); }
         private static void LandSharkWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)7, 0);
-            Maison.TempData.SetHero((byte)7, 0);
+            Maison.TempData.SetHero(7, 0);
+            Maison.TempData.SetHero(7, 0);
         }
         private static void LandSharkWave2Clear()
         { Language.eventCountUp(); }
@@ -256,9 +256,9 @@ namespace Maison
         { return Setting.spawnTime(2.0f, 4.0f); }
         private static void LandSharkWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)2, 30, "Lana");
-            Maison.TempData.SetHero((byte)4, 42);
-            Maison.TempData.SetHero((byte)2, 30, "Lina");
+            Maison.TempData.SetHero(2, 30, "Lana");
+            Maison.TempData.SetHero(4, 42);
+            Maison.TempData.SetHero(2, 30, "Lina");
         }
         private static void LandSharkWave3Clear()
         { Language.eventCountUp(); }
@@ -270,9 +270,9 @@ namespace Maison
         { return Setting.spawnTime(5.0f, 3.0f); }
         private static void LandSharkWave4Spawn()
         {
-            Maison.TempData.SetHero((byte)5, 5, "Luna");
-            Maison.TempData.SetHero((byte)6, 35, "Bloody Land Shark");
-            Maison.TempData.SetHero((byte)5, 12, "Lena");
+            Maison.TempData.SetHero(5, 5, "Luna");
+            Maison.TempData.SetHero(6, 35, "Bloody Land Shark");
+            Maison.TempData.SetHero(5, 12, "Lena");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void LandSharkWave4Clear()
@@ -301,9 +301,9 @@ namespace Maison
 
         private static void SpiritLeadersWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 0);
-            Maison.TempData.SetHero((byte)3, 5);
-            Maison.TempData.SetHero((byte)3, 21, "Leader-Tar");
+            Maison.TempData.SetHero(3, 0);
+            Maison.TempData.SetHero(3, 5);
+            Maison.TempData.SetHero(3, 21, "Leader-Tar");
         }
         private static void SpiritLeadersWave1Clear()
         { Language.eventCountUp(); }
@@ -315,10 +315,10 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 3.0f); }
         private static void SpiritLeadersWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 0);
-            Maison.TempData.SetHero((byte)5, 5);
-            Maison.TempData.SetHero((byte)5, 5);
-            Maison.TempData.SetHero((byte)5, 21, "Leader-Tail");
+            Maison.TempData.SetHero(3, 0);
+            Maison.TempData.SetHero(5, 5);
+            Maison.TempData.SetHero(5, 5);
+            Maison.TempData.SetHero(5, 21, "Leader-Tail");
         }
         private static void SpiritLeadersWave2Clear()
         { Language.eventCountUp(); }
@@ -330,9 +330,9 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 0.0f); }
         private static void SpiritLeadersWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)6, 21);
-            Maison.TempData.SetHero((byte)10, 0, "Leader-Merle");
-            Maison.TempData.SetHero((byte)6, 21);
+            Maison.TempData.SetHero(6, 21);
+            Maison.TempData.SetHero(10, 0, "Leader-Merle");
+            Maison.TempData.SetHero(6, 21);
         }
         private static void SpiritLeadersWave3Clear()
         { Language.eventCountUp(); }
@@ -344,9 +344,9 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 0.0f); }
         private static void SpiritLeadersWave4Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 21);
-            Maison.TempData.SetHero((byte)8, 0, "Leader-Doll");
-            Maison.TempData.SetHero((byte)3, 21);
+            Maison.TempData.SetHero(3, 21);
+            Maison.TempData.SetHero(8, 0, "Leader-Doll");
+            Maison.TempData.SetHero(3, 21);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void SpiritLeadersWave4Clear()
@@ -367,9 +367,9 @@ namespace Maison
         }
         private static void EliseWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)2, 0, "Elise");
+            Maison.TempData.SetHero(2, 0, "Elise");
             // This is the only SetHero call here with a fourth argument, 12.
-            Maison.TempData.SetHero((byte)4, 70, "Xiaolong", 12);
+            Maison.TempData.SetHero(4, 70, "Xiaolong", 12);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void EliseWave1Clear()
@@ -393,10 +393,10 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 3.0f); }
         private static void EliseWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 21);
-            Maison.TempData.SetHero((byte)3, 12);
-            Maison.TempData.SetHero((byte)5, 21);
-            Maison.TempData.SetHero((byte)10, 0);
+            Maison.TempData.SetHero(3, 21);
+            Maison.TempData.SetHero(3, 12);
+            Maison.TempData.SetHero(5, 21);
+            Maison.TempData.SetHero(10, 0);
             // A fixed reward of 5000, not the amount kanbanEvent gives for the current
             // kanbanTarget.
             Maison.TempData.enemyMoney = 5000;
@@ -429,7 +429,7 @@ namespace Maison
         {
             // The count of 27 sets both the group size and the top level, which is 3 * 26 = 78.
             for (int i = 0; i < 27; i++ )
-                Maison.TempData.SetHero((byte)0, i * 3);
+                Maison.TempData.SetHero(0, i * 3);
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void TwentySevenClear()
@@ -459,7 +459,7 @@ namespace Maison
         }
         private static void VongoleReturnsSpawn()
         {
-            Maison.TempData.SetHero((byte)3, 41, "Vongole");
+            Maison.TempData.SetHero(3, 41, "Vongole");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void VongoleReturnsClear()
@@ -493,14 +493,14 @@ namespace Maison
         }
         private static void FullMoonWave1Spawn()
         {
-            Maison.TempData.SetHero((byte)0, 75);
+            Maison.TempData.SetHero(0, 75);
 
             // The levels are 0 to 9, 20 to 29, and 0 to 9, placed between the fixed 75 and 59
             // heroes.
-            Maison.TempData.SetHero((byte)5, Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)5, 20 + Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)5, Setting.rand.Next(10));
-            Maison.TempData.SetHero((byte)0, 59);
+            Maison.TempData.SetHero(5, Setting.rand.Next(10));
+            Maison.TempData.SetHero(5, 20 + Setting.rand.Next(10));
+            Maison.TempData.SetHero(5, Setting.rand.Next(10));
+            Maison.TempData.SetHero(0, 59);
         }
         /// <summary>
         /// Locks the weather before setting it, so the lock holds the Hare weather that is set
@@ -523,9 +523,9 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 4.0f); }
         private static void FullMoonWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Sunny");
-            Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Shiny");
-            Maison.TempData.SetHero((byte)6, 45, "Passion");
+            Maison.TempData.SetHero(6, Setting.rand.Next(10), "Sunny");
+            Maison.TempData.SetHero(6, Setting.rand.Next(10), "Shiny");
+            Maison.TempData.SetHero(6, 45, "Passion");
         }
         private static void FullMoonWave2Clear()
         { Language.eventCountUp(); }
@@ -537,7 +537,7 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 1.0f); }
         private static void FullMoonWave3Spawn()
         {
-            Maison.TempData.SetHero((byte)9, 25, "Full Moon");
+            Maison.TempData.SetHero(9, 25, "Full Moon");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         /// <summary>
@@ -573,9 +573,9 @@ namespace Maison
         private static void FaithfulReturnWave1Spawn()
         {
             // The levels are 0 to 9, 10 to 19, and 30 to 39.
-            Maison.TempData.SetHero((byte)3, Setting.rand.Next(10), "Faithful Cabin");
-            Maison.TempData.SetHero((byte)5, 10 + Setting.rand.Next(10), "Faithful Peace");
-            Maison.TempData.SetHero((byte)2, 30 + Setting.rand.Next(10), "Faithful Hope");
+            Maison.TempData.SetHero(3, Setting.rand.Next(10), "Faithful Cabin");
+            Maison.TempData.SetHero(5, 10 + Setting.rand.Next(10), "Faithful Peace");
+            Maison.TempData.SetHero(2, 30 + Setting.rand.Next(10), "Faithful Hope");
         }
         private static void FaithfulReturnWave1Clear()
         { Language.eventCountUp(); }
@@ -587,10 +587,10 @@ namespace Maison
         { return Setting.spawnTime(1.0f, 4.0f); }
         private static void FaithfulReturnWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)3, 10 + Setting.rand.Next(10), "Faithful Philip");
-            Maison.TempData.SetHero((byte)3, 10 + Setting.rand.Next(10), "Faithful Morris");
-            Maison.TempData.SetHero((byte)2, 30 + Setting.rand.Next(10), "Faithful Lucky");
-            Maison.TempData.SetHero((byte)6, Setting.rand.Next(10), "Faithful Aura");
+            Maison.TempData.SetHero(3, 10 + Setting.rand.Next(10), "Faithful Philip");
+            Maison.TempData.SetHero(3, 10 + Setting.rand.Next(10), "Faithful Morris");
+            Maison.TempData.SetHero(2, 30 + Setting.rand.Next(10), "Faithful Lucky");
+            Maison.TempData.SetHero(6, Setting.rand.Next(10), "Faithful Aura");
         }
         private static void FaithfulReturnWave2Clear()
         { Language.eventCountUp(); }
@@ -603,9 +603,9 @@ namespace Maison
         private static void FaithfulReturnWave3Spawn()
         {
             // Each of the three gets a level in 20 to 29, drawn separately.
-            Maison.TempData.SetHero((byte)3, 20 + Setting.rand.Next(10), "Faithful Camel");
-            Maison.TempData.SetHero((byte)3, 20 + Setting.rand.Next(10), "Faithful Lark");
-            Maison.TempData.SetHero((byte)11, 20 + Setting.rand.Next(10), "Faithful Capri");
+            Maison.TempData.SetHero(3, 20 + Setting.rand.Next(10), "Faithful Camel");
+            Maison.TempData.SetHero(3, 20 + Setting.rand.Next(10), "Faithful Lark");
+            Maison.TempData.SetHero(11, 20 + Setting.rand.Next(10), "Faithful Capri");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void FaithfulReturnWave3Clear()
@@ -625,7 +625,7 @@ namespace Maison
         { return 0; }
         private static void MansionErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void MansionErrandClear()
@@ -642,7 +642,7 @@ namespace Maison
         { return 0; }
         private static void VampireErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void VampireErrandClear()
@@ -659,7 +659,7 @@ namespace Maison
         { return 0; }
         private static void WerewolfErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void WerewolfErrandClear()
@@ -676,7 +676,7 @@ namespace Maison
         { return 0; }
         private static void ShipwreckErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void ShipwreckErrandClear()
@@ -693,7 +693,7 @@ namespace Maison
         { return 0; }
         private static void DemonErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void DemonErrandClear()
@@ -710,7 +710,7 @@ namespace Maison
         { return 0; }
         private static void BattleshipErrandSpawn()
         {
-            Maison.TempData.SetHero((byte)1, 35, "ボンゴレ");
+            Maison.TempData.SetHero(1, 35, "ボンゴレ");
             Maison.TempData.enemyMoney = kanbanEvent[Maison.MyGameData.mansion.kanbanTarget].GetMoney;
         }
         private static void BattleshipErrandClear()
@@ -737,7 +737,7 @@ namespace Maison
         private static void RockWave1Spawn()
         {
             // Level 20 to 24.
-            Maison.TempData.SetHero((byte)7, 20 + Setting.rand.Next(5), "Mick");
+            Maison.TempData.SetHero(7, 20 + Setting.rand.Next(5), "Mick");
         }
         private static void RockWave1Clear()
         { Language.eventCountUp(); }
@@ -749,7 +749,7 @@ namespace Maison
         { return Setting.spawnTime(2.0f, 4.0f); }
         private static void RockWave2Spawn()
         {
-            Maison.TempData.SetHero((byte)8, 21, "Nicky");
+            Maison.TempData.SetHero(8, 21, "Nicky");
         }
         private static void RockWave2Clear()
         { Language.eventCountUp(); }

@@ -173,8 +173,8 @@ namespace Maison
             TempData.SetHero(3, 20 + Setting.rand.Next(10), "Tomeo");
             // The byte cast selects the SetHero overload without a name argument. The two unnamed
             // members each get their own random roll.
-            TempData.SetHero((byte)1, 40 + Setting.rand.Next(10));
-            TempData.SetHero((byte)1, 40 + Setting.rand.Next(10));
+            TempData.SetHero(1, 40 + Setting.rand.Next(10));
+            TempData.SetHero(1, 40 + Setting.rand.Next(10));
             TempData.SetHero(6, 30 + Setting.rand.Next(10), "Juliet");
         }
 
@@ -456,9 +456,9 @@ namespace Maison
         {
             TempData.SetHero(6, 40+ Setting.rand.Next(10));
             // The value 60 is fixed with no random part, unlike the type-6 members around it.
-            TempData.SetHero((byte)4, 60);
+            TempData.SetHero(4, 60);
             TempData.SetHero(6, 40 + Setting.rand.Next(10));
-            TempData.SetHero((byte)4, 60);
+            TempData.SetHero(4, 60);
         }
 
         static void CannoneersWave2Clear()

@@ -764,7 +764,7 @@ namespace Maison
             // trait adds 40% of the weight.
             if (state.atr_brave <= 0.6f)
                 return 0f;
-            return AgentDatas.MonsterData[(int)state.id].Atr_Hot * 0.4f + state.atr_brave * 0.6f;
+            return AgentDatas.MonsterData[state.id].Atr_Hot * 0.4f + state.atr_brave * 0.6f;
         }
         #endregion
 
@@ -819,7 +819,7 @@ namespace Maison
             // Species 2 gets a floor of 0.4 plus a smaller trait share, so its weight lies in
             // 0.4–1.0 instead of 0–1.0. For example, lazy 0.5 and calm 0.5 give 0.7 rather than
             // 0.5.
-            if (AgentDatas.MonsterData[(int)state.id].Shuzoku == 2)
+            if (AgentDatas.MonsterData[state.id].Shuzoku == 2)
                 return 0.4f + lazy * 0.35f + calm * 0.25f;
             return lazy * 0.6f + calm * 0.4f;
         }
@@ -874,7 +874,7 @@ namespace Maison
         {
             // Night-favouring species (multiplier above 1) get at least 0.5 and weigh only charm.
             // Others mix charm 70% with inactivity 30%.
-            if (AgentDatas.MonsterData[(int)state.id].Wea_Yoru > 1f)
+            if (AgentDatas.MonsterData[state.id].Wea_Yoru > 1f)
                 return 0.5f + state.atr_charm * 0.5f;
             return state.atr_charm * 0.7f + (1f - state.atr_active) * 0.3f;
         }

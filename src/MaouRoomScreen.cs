@@ -941,10 +941,10 @@ namespace Maison
                                         new Vector2(
                                             chrPosition[i].point.X,
                                             chrPosition[i].point.Y + AgentDatas.MonsterData[thisNum].StateAnimCenter.Y),
-                                        StateAnimData.AnimPlace[(int)stateAnim[i].AnimationId],
+                                        StateAnimData.AnimPlace[stateAnim[i].AnimationId],
                                         Color.White * stateAnim[i].Alpha,
                                         stateAnim[i].Rotation,
-                                        new Vector2(StateAnimData.AnimPlace[(int)stateAnim[i].AnimationId].Width / 2, StateAnimData.AnimPlace[(int)stateAnim[i].AnimationId].Height),
+                                        new Vector2(StateAnimData.AnimPlace[stateAnim[i].AnimationId].Width / 2, StateAnimData.AnimPlace[stateAnim[i].AnimationId].Height),
                                         0.8f * stateAnim[i].Size,
                                         0, 0);
                                 }

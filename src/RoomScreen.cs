@@ -762,8 +762,8 @@ namespace Maison
                 for (int a = 0; a < agentstates.Count; a++)
                 {
                     float c = agentstates[a].isChild ? AgentDatas.getData(agentstates[a].id,agentstates[a].type).FaceSize * Setting.ChildSize : AgentDatas.getData(agentstates[a].id, agentstates[a].type).FaceSize;
-                    sb.Draw(ScreenManager.monsterTex[(int)agentstates[a].id, (int)agentstates[a].sex], agentPositions[a].point, AgentDatas.MonsterData[(int)agentstates[a].id].AnimationPlace[2], Color.White * screenCol, 0,
-                        AgentDatas.MonsterData[(int)agentstates[a].id].Center,
+                    sb.Draw(ScreenManager.monsterTex[agentstates[a].id, agentstates[a].sex], agentPositions[a].point, AgentDatas.MonsterData[agentstates[a].id].AnimationPlace[2], Color.White * screenCol, 0,
+                        AgentDatas.MonsterData[agentstates[a].id].Center,
                         1*c, 0, 0);
                 }
                 // The rent is shown as the whole-number value of kati * yatin.
@@ -1013,42 +1013,42 @@ namespace Maison
                 float siz = ti.isChild ? AgentDatas.getData(ti.id, ti.type).FaceSize * Setting.ChildSize : AgentDatas.getData(ti.id, ti.type).FaceSize;
                 StringBuilder temp = new StringBuilder(Language.ShuzokuName[ta.Shuzoku]);
                 temp.Append("/");
-                temp.Append(Language.MonsterTypeName[(int)ti.id]);
+                temp.Append(Language.MonsterTypeName[ti.id]);
                 spriteBatch.DrawString(ScreenManager.Font, temp, WindowDrawPos.raceNamePos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.6f, 0, 0);
                 spriteBatch.DrawString(ScreenManager.Font, Language.MonsterVocation[ti.vocation].Name, WindowDrawPos.vocNamePos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.65f, 0, 0);
                 // Vocation 108 draws the face in grey. The same vocation also has its own speech
                 // line and a "+" status line below.
-                spriteBatch.Draw(ScreenManager.monsterTex[(int)ti.id, (int)ti.sex], WindowDrawPos.facePos + WindowDrawPos.inRoomWindowPos, ta.AnimationPlace[0], ti.vocation == 108 ? Color.Gray : Color.White, 0f, ta.Size / 2, 1.2f * siz, 0, 0);
+                spriteBatch.Draw(ScreenManager.monsterTex[ti.id, ti.sex], WindowDrawPos.facePos + WindowDrawPos.inRoomWindowPos, ta.AnimationPlace[0], ti.vocation == 108 ? Color.Gray : Color.White, 0f, ta.Size / 2, 1.2f * siz, 0, 0);
                 spriteBatch.Draw(fukidashiTex, WindowDrawPos.inRoomFukidashiPos, Color.White);
                 // The speech bubble shows the first problem that applies, in priority order. Only
                 // when none applies does it fall through to rent, value and mood messages.
                 temp = new StringBuilder();
                 if (ti.inRoomDoing.id == TempData.furnitureDict[3001] && ti.inRoomDoing.useType == 5)
-                    temp.Append(Language.Mes_InRoomIll.Replace("#",Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                    temp.Append(Language.Mes_InRoomIll.Replace("#",Language.MonsterGobi[ti.id][ti.sex]));
                 else if (Language.furniture[TempData.furnitureDict[3001]].SelectUse[5].Invoke(ti) > 0)
                 {
-                    if (FurnitureData.checkTemperature(ref ti) > AgentDatas.MonsterData[(int)ti.id].Atr_Hot)
-                        temp.Append(Language.Mes_InRoomTempHot.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                    if (FurnitureData.checkTemperature(ref ti) > AgentDatas.MonsterData[ti.id].Atr_Hot)
+                        temp.Append(Language.Mes_InRoomTempHot.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else
-                        temp.Append(Language.Mes_InRoomTempCold.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.Mes_InRoomTempCold.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                 }
                 else if (ti.vocation == 108)
-                    temp.Append(Language.Mes_InRoomNoWord.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                    temp.Append(Language.Mes_InRoomNoWord.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                 else if (Language.MonsterVersus[ta.Shuzoku] != -1 && MyGameData.mansion.ShuzokuSearch(Language.MonsterVersus[ta.Shuzoku]) > 0)
-                    temp.Append(Language.Mes_InRoomShuzokuBad.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%", Language.ShuzokuName[Language.MonsterVersus[ta.Shuzoku]]));
+                    temp.Append(Language.Mes_InRoomShuzokuBad.Replace("#", Language.MonsterGobi[ti.id][ti.sex]).Replace("%", Language.ShuzokuName[Language.MonsterVersus[ta.Shuzoku]]));
                 else
                 {
                     int y = 0;
-                    foreach (int x in AgentDatas.MonsterData[(int)ti.id].Needs)
+                    foreach (int x in AgentDatas.MonsterData[ti.id].Needs)
                     {
                         if (!AgentControl.checkFurnitureExist(ti.roomNum, x))
                         {
                             // Need ids above 100 name a specific furniture serial. Smaller ids
                             // name a furniture type, looked up as id - 1.
                             if (x > 100)
-                                temp.Append(Language.Mes_InRoomNoFurniture.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%",Language.furniture[TempData.furnitureDict[x]].Name));
+                                temp.Append(Language.Mes_InRoomNoFurniture.Replace("#", Language.MonsterGobi[ti.id][ti.sex]).Replace("%",Language.furniture[TempData.furnitureDict[x]].Name));
                             else
-                                temp.Append(Language.Mes_InRoomNoFurniture.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%", Language.FurnitureTypeName[x - 1]));
+                                temp.Append(Language.Mes_InRoomNoFurniture.Replace("#", Language.MonsterGobi[ti.id][ti.sex]).Replace("%", Language.FurnitureTypeName[x - 1]));
                             y++;
                         }
                         // At most two missing needs are listed, so the bubble stays short.
@@ -1058,31 +1058,31 @@ namespace Maison
                     if (Language.MonsterVocation[ti.vocation].NeedObject != 0 && !AgentControl.checkFurnitureExist(ti.roomNum, Language.MonsterVocation[ti.vocation].NeedObject))
                     {
                         if (Language.MonsterVocation[ti.vocation].NeedObject > 100)
-                            temp.Append(Language.Mes_InRoomNoFurnitureVoc.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%", Language.furniture[TempData.furnitureDict[Language.MonsterVocation[ti.vocation].NeedObject]].Name));
+                            temp.Append(Language.Mes_InRoomNoFurnitureVoc.Replace("#", Language.MonsterGobi[ti.id][ti.sex]).Replace("%", Language.furniture[TempData.furnitureDict[Language.MonsterVocation[ti.vocation].NeedObject]].Name));
                         else
-                            temp.Append(Language.Mes_InRoomNoFurnitureVoc.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%", Language.FurnitureTypeName[Language.MonsterVocation[ti.vocation].NeedObject - 1]));
+                            temp.Append(Language.Mes_InRoomNoFurnitureVoc.Replace("#", Language.MonsterGobi[ti.id][ti.sex]).Replace("%", Language.FurnitureTypeName[Language.MonsterVocation[ti.vocation].NeedObject - 1]));
                     }
                 }
                 if (temp.Length == 0)
                 {
                     if (MyGameData.mansion.rooms[roomNum].tainouTime >= Setting.TainouEscapeDay)
-                        temp.Append(Language.Mes_InRoomTainouYaba.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.Mes_InRoomTainouYaba.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else if (MyGameData.mansion.rooms[roomNum].money_tainou > 0)
-                        temp.Append(Language.Mes_InRoomTainou.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
-                    else if (MyGameData.mansion.rooms[roomNum].kati < AgentDatas.MonsterData[(int)ti.id].minKati)
-                        temp.Append(Language.Mes_InRoomLowKati.Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.Mes_InRoomTainou.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
+                    else if (MyGameData.mansion.rooms[roomNum].kati < AgentDatas.MonsterData[ti.id].minKati)
+                        temp.Append(Language.Mes_InRoomLowKati.Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else if (agentManzoku[cursorControl.targetSerial] < -0.03f)
-                        temp.Append(Language.MoodRateMes[0].Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.MoodRateMes[0].Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else if (agentManzoku[cursorControl.targetSerial] < -0.01f)
-                        temp.Append(Language.MoodRateMes[1].Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.MoodRateMes[1].Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else if (agentManzoku[cursorControl.targetSerial] < 0.01f)
-                        temp.Append(Language.MoodRateMes[2].Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.MoodRateMes[2].Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else if (agentManzoku[cursorControl.targetSerial] < 0.02f)
-                        temp.Append(Language.MoodRateMes[3].Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.MoodRateMes[3].Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     else
-                        temp.Append(Language.MoodRateMes[4].Replace("#", Language.MonsterGobi[(int)ti.id][(int)ti.sex]));
+                        temp.Append(Language.MoodRateMes[4].Replace("#", Language.MonsterGobi[ti.id][ti.sex]));
                     if (ti.wantKagu >= 0)
-                        temp.Append(Language.Mes_InRoomWantFurniture.Replace("#",Language.MonsterGobi[(int)ti.id][(int)ti.sex]).Replace("%",Language.furniture[ti.wantKagu].Name));
+                        temp.Append(Language.Mes_InRoomWantFurniture.Replace("#",Language.MonsterGobi[ti.id][ti.sex]).Replace("%",Language.furniture[ti.wantKagu].Name));
                 }
                 int oldLS = ScreenManager.Font.LineSpacing;
                 ScreenManager.Font.LineSpacing = 40;
