@@ -312,7 +312,6 @@ namespace Maison
         {
             AgentData data = AgentDatas.MonsterData[state.id];
             Room room = Maison.MyGameData.mansion.rooms[roomNum];
-            AgentState s = state;
             int needObject = Language.MonsterVocation[state.vocation].NeedObject;
             int versus = Language.MonsterVersus[data.Shuzoku];
             float mood = (data.payLine - room.yatin) * 0.02f
@@ -321,7 +320,7 @@ namespace Maison
                 - (versus != -1 && Maison.MyGameData.mansion.ShuzokuSearch(versus) > 0 ? 0.01f : 0f)
                 - (room.kati < data.minKati ? 0.01f : 0f)
                 - (state.wantKagu >= 0 ? 0.003f : 0f)
-                - (Language.furniture[Maison.TempData.furnitureDict[3001]].SelectUse[5](s) > 0f ? 0.005f : 0f)
+                - (Language.furniture[Maison.TempData.furnitureDict[3001]].SelectUse[5](state) > 0f ? 0.005f : 0f)
                 + (calcWeatherStatus(state.id) - 1f) * 0.01f;
             return mood * data.manzokuLine;
         }

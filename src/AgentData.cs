@@ -49,7 +49,7 @@ namespace Maison
         /// </summary>
         public float Speed = 1f;
         public float AttackPower;
-        public double AttackTick = 1000.0;
+        public double AttackTick = Setting.DefaultTick;
         public float Defence;
         public float DefenceFar;
         public string AttackSound = "Attack";

@@ -63,7 +63,7 @@ namespace Maison
         }
 
         /// <summary>
-        /// Room temperature (0 cold, 1 hot) for each variant of the air conditioner in slot 4.
+        /// Room temperature (0 cold, 1 hot) for each variant of the climate unit in slot 4.
         /// </summary>
         static readonly float[] Temperature = { 0.5f, 0.4f, 0.5f, 1f, 0f, 0.5f };
 

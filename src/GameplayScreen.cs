@@ -156,11 +156,10 @@ namespace Maison
             float kumoriTarget = mansion.weather == Weather.Hare ? 0f : mansion.weather == Weather.Kumori ? 0.5f : 1f;
             mansion.kumori += MathHelper.Clamp(kumoriTarget - mansion.kumori, -0.002f, 0.002f);
 
-            CursorControl cursor = cursorControl;
             foreach (Agent agent in MyGameData.agents)
-                agent.Update(gameTime, ref cursor);
+                agent.Update(gameTime, ref cursorControl);
             foreach (Agent agent in TempData.enemys.ToArray())
-                agent.Update(gameTime, ref cursor);
+                agent.Update(gameTime, ref cursorControl);
             MyGameData.agents.AddRange(MyGameData.addAgents);
             MyGameData.addAgents.Clear();
             MyGameData.agents.RemoveAll(a => a.State.move == AgentMove.Remove);
@@ -203,7 +202,6 @@ namespace Maison
         /// </summary>
         void UpdateKouji(double elapsed)
         {
-            CursorControl cursor = cursorControl;
             if (TempData.koujiState == KoujiState.Init)
             {
                 TempData.koujiPosY = AgentControl.DoorPos.Y - Setting.FloorHeiY * MansionDatas.Data[TempData.targetMansionType].Floor;
@@ -213,7 +211,7 @@ namespace Maison
                 for (byte i = 0; i < 5; i++)
                 {
                     KoujiAgent worker = new KoujiAgent(i);
-                    worker.State.position = new Vector2(Setting.FloorPosX + 40, TempData.koujiPosY + 68f);
+                    worker.State.position = new Vector2(AgentControl.DoorPos.X, TempData.koujiPosY + 68f);
                     TempData.sagyoin.Add(worker);
                 }
                 koujiTick = 0;
@@ -223,7 +221,7 @@ namespace Maison
             {
                 TempData.cranePosY = Math.Min(TempData.cranePosY + TempData.koujiVectorY * (float)elapsed, TempData.koujiPosY - 200f);
                 foreach (Agent worker in TempData.sagyoin)
-                    worker.Update(elapsed, ref cursor);
+                    worker.Update(elapsed, ref cursorControl);
                 if ((koujiTick += elapsed) >= 10000)
                 {
                     MyGameData.mansion.mansionType = TempData.targetMansionType;
@@ -291,8 +289,8 @@ namespace Maison
             if (ScreenManager.ShouldCapture && !ScreenManager.IsCapture)
             {
                 RenderTarget2D target = (RenderTarget2D)ScreenManager.GraphicsDevice.GetRenderTargets()[0].RenderTarget;
-                ScreenManager.GraphicsDevice.SetRenderTarget(ScreenManager.RenderTarget);
-                DrawMansion(Matrix.CreateScale((float)ScreenManager.RenderTarget.Width / Setting.ScreenWidth));
+                ScreenManager.GraphicsDevice.SetRenderTarget(ScreenManager.CaptureTarget);
+                DrawMansion(Matrix.CreateScale((float)ScreenManager.CaptureTarget.Width / Setting.ScreenWidth));
                 ScreenManager.GraphicsDevice.SetRenderTarget(target);
                 ScreenManager.IsCapture = true;
             }

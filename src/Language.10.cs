@@ -438,7 +438,7 @@ namespace Maison {
         private static void studySlowlyEffect(AgentState state) {
             // Adds to status slot 3. The amounts rise from 0.1 (slowly) through 0.15 and 0.3 to
             // 0.5 (diligently), and all four pass false as the last argument.
-            AgentControl.addStatus(ref state, 3, 0.1f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.1f, false);
 
         }
         private static void studySlowlyFinish(AgentState state, double gameTime) {
@@ -458,7 +458,7 @@ namespace Maison {
 
         }
         private static void studyHardEffect(AgentState state) {
-            AgentControl.addStatus(ref state, 3, 0.15f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.15f, false);
         }
         private static void studyHardFinish(AgentState state, double gameTime) {
             AgentControl.finishInRoom(ref state,
@@ -476,7 +476,7 @@ namespace Maison {
 
         }
         private static void studyHappilyEffect(AgentState state) {
-            AgentControl.addStatus(ref state, 3, 0.3f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.3f, false);
         }
         private static void studyHappilyFinish(AgentState state, double gameTime) {
             AgentControl.finishInRoom(ref state,
@@ -494,7 +494,7 @@ namespace Maison {
 
         }
         private static void studyDiligentlyEffect(AgentState state) {
-            AgentControl.addStatus(ref state, 3, 0.5f, false);
+            AgentControl.addStatus(ref state, Status.Reason, 0.5f, false);
         }
         private static void studyDiligentlyFinish(AgentState state, double gameTime) {
             AgentControl.finishInRoom(ref state,

@@ -186,7 +186,7 @@ namespace Maison
         /// </summary>
         private void OnSaveMessageBoxDrawed(object sender, EventArgs e)
         {
-                Maison.MyStorageControl.SaveGameData(SelectedEntry, this.ScreenManager.RenderTarget);
+                Maison.MyStorageControl.SaveGameData(SelectedEntry, this.ScreenManager.CaptureTarget);
                 // Only when storage still reports ready does the saved message appear; either way
                 // the dialog closes and the music resumes, and otherwise the list chooses storage
                 // again.

@@ -37,7 +37,7 @@ namespace Maison
             {
                 CMouseState mouseState = Setting.GetMouseState();
                 this.spriteBatch.Begin();
-                this.spriteBatch.Draw(this.mouseCursorTex[this.mouseCursorType], new Vector2((float) mouseState.X, (float) mouseState.Y), Color.White);
+                this.spriteBatch.Draw(this.mouseCursorTex[this.mouseCursorType], new Vector2(mouseState.X, mouseState.Y), Color.White);
                 this.spriteBatch.End();
             }
             base.GraphicsDevice.SetRenderTarget(null);
@@ -47,13 +47,13 @@ namespace Maison
             {
                 // Full screen uses one uniform scale taken from the display width. A display twice
                 // the target width draws the image at 2.0, and height scales by the same factor.
-                this.spriteBatch.Draw(this.renderTarget, Vector2.Zero, null, Color.White, 0f, Vector2.Zero, ((float) base.GraphicsDevice.DisplayMode.Width) / ((float) Setting.ScreenWidth), SpriteEffects.None, 0f);
+                this.spriteBatch.Draw(this.renderTarget, Vector2.Zero, null, Color.White, 0f, Vector2.Zero, ((float) base.GraphicsDevice.DisplayMode.Width) / Setting.ScreenWidth, SpriteEffects.None, 0f);
             }
             else
             {
                 // Windowed mode stretches the whole target into the rectangle chosen by
                 // ScreenType.
-                this.spriteBatch.Draw(this.renderTarget, Setting.ScreenSetting[Maison.MyProperty.ScreenType], new Rectangle?(new Rectangle(0, 0, Setting.ScreenWidth, Setting.ScreenHeight)), Color.White);
+                this.spriteBatch.Draw(this.renderTarget, Setting.ScreenSetting[Maison.MyProperty.ScreenType], new Rectangle(0, 0, Setting.ScreenWidth, Setting.ScreenHeight), Color.White);
             }
             this.spriteBatch.End();
         }
@@ -353,7 +353,7 @@ namespace Maison
         /// <summary>
         /// Returns the capture target, not the target Draw renders into.
         /// </summary>
-        public RenderTarget2D RenderTarget
+        public RenderTarget2D CaptureTarget
         {
             get
             {

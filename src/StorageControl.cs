@@ -347,17 +347,17 @@ namespace Maison
                 // GetFileDates sets storageFlag; without one, the flag is set directly.
                 if (renderTarget != null)
                 {
-                    Stream file1 = container.CreateFile("S" + num.ToString("00") + ".png");
+                    Stream thumbnailFile = container.CreateFile("S" + num.ToString("00") + ".png");
                     try
                     {
                         // より小さく
-                        renderTarget.SaveAsPng(file1, (int)(Setting.ScreenWidth * 0.4414), (int)(Setting.ScreenHeight * 0.4414));
+                        renderTarget.SaveAsPng(thumbnailFile, (int)(Setting.ScreenWidth * 0.4414), (int)(Setting.ScreenHeight * 0.4414));
                     }
                     catch (Exception)
                     {
                     }
 
-                    file1.Close();
+                    thumbnailFile.Close();
 
                     container.Dispose();
 

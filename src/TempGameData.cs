@@ -73,7 +73,7 @@ namespace Maison
             {
                 if (Maison.MyGameData.mansion.rooms[j].families.Count > 0)
                 {
-                    this.MonsterCount[AgentDatas.MonsterData[(int) AgentControl.getStateFromSerial(Maison.MyGameData.mansion.rooms[j].families[0]).id].Shuzoku] += Maison.MyGameData.mansion.rooms[j].families.Count;
+                    this.MonsterCount[AgentDatas.MonsterData[AgentControl.getStateFromSerial(Maison.MyGameData.mansion.rooms[j].families[0]).id].Shuzoku] += Maison.MyGameData.mansion.rooms[j].families.Count;
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace Maison
             {
                 if (Maison.MyGameData.mansion.rooms[j].families.Count > 0)
                 {
-                    this.MonsterNum[(int) AgentControl.getStateFromSerial(Maison.MyGameData.mansion.rooms[j].families[0]).id]++;
+                    this.MonsterNum[AgentControl.getStateFromSerial(Maison.MyGameData.mansion.rooms[j].families[0]).id]++;
                 }
             }
         }
@@ -258,7 +258,7 @@ namespace Maison
                 {
                     Maison.Sound.PlaySE("MoneyGain");
                 }
-                if (Math.Abs((int) (money - this.viewMoney)) >= 0x186a0)
+                if (Math.Abs(money - this.viewMoney) >= 0x186a0)
                 {
                     if (money > this.viewMoney)
                     {
@@ -269,7 +269,7 @@ namespace Maison
                         this.viewMoney -= 0x2710;
                     }
                 }
-                else if (Math.Abs((int) (money - this.viewMoney)) >= 0x2710)
+                else if (Math.Abs(money - this.viewMoney) >= 0x2710)
                 {
                     if (money > this.viewMoney)
                     {
@@ -280,7 +280,7 @@ namespace Maison
                         this.viewMoney -= 0x3e8;
                     }
                 }
-                else if (Math.Abs((int) (money - this.viewMoney)) >= 0x3e8)
+                else if (Math.Abs(money - this.viewMoney) >= 0x3e8)
                 {
                     if (money > this.viewMoney)
                     {
@@ -291,7 +291,7 @@ namespace Maison
                         this.viewMoney -= 100;
                     }
                 }
-                else if (Math.Abs((int) (money - this.viewMoney)) >= 100)
+                else if (Math.Abs(money - this.viewMoney) >= 100)
                 {
                     if (money > this.viewMoney)
                     {
@@ -333,7 +333,7 @@ namespace Maison
             // a random X in 0..1279.
             if ((Maison.MyGameData.mansion.kumori > 0.8) && (this.rains.Count < 250))
             {
-                this.rains.Add(new Vector2((float) Setting.rand.Next(1280), -300f));
+                this.rains.Add(new Vector2(Setting.rand.Next(Setting.ScreenWidth), -300f));
             }
             // The flash fades 0.05 per call, about 20 calls from 1 to 0. During Kaminari weather
             // each call has a 1% chance to restart it.
