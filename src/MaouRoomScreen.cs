@@ -377,7 +377,7 @@ namespace Maison
 
                     if (TempData.mouseUse >= Setting.MouseUseDelay)
                     {
-                        float studyDis = 40.0f;
+                        float nearestDis = 40.0f;
                         bool findFlag = false;
                         // Distances are measured with X stretched by 1.2 and the mouse shifted 35
                         // px down. The catch area is therefore an ellipse narrower in X, centred
@@ -390,9 +390,9 @@ namespace Maison
                         foreach (var p in cursorControl.pointList)
                         {
                             float thisDis = Vector2.Distance(new Vector2(p.point.X * 1.2f, p.point.Y), msPos);
-                            if (thisDis < studyDis)
+                            if (thisDis < nearestDis)
                             {
-                                studyDis = thisDis;
+                                nearestDis = thisDis;
                                 findFlag = true;
                                 if (cursorControl.Target != p.serial)
                                 {
@@ -872,21 +872,21 @@ namespace Maison
                         if (build >= 3)
                         {
                             int zmon = Setting.ZoutikuMoney[MyGameData.mansion.mansionType];
-                            Color tColor2;
+                            Color feeColor;
                             if (build == 3)
                             {
-                                tColor2 = new Color(217, 83, 10);
+                                feeColor = new Color(217, 83, 10);
                             }
                             else
                             {
-                                tColor2 = WindowDrawPos.fColor;
+                                feeColor = WindowDrawPos.fColor;
                             }
 
                             spriteBatch.DrawString(
                                 ScreenManager.Font,
                                 Language.Mes_InRoomBuy,
                                 new Vector2(781, 110),
-                                tColor2,
+                                feeColor,
                                 0.0f,
                                 new Vector2(0, 0),
                                 0.8f,
@@ -896,7 +896,7 @@ namespace Maison
                                 ScreenManager.Font,
                                 zmon + Language.Win_Gold,
                                 new Vector2(1040, 110),
-                                tColor2,
+                                feeColor,
                                 0.0f,
                                 new Vector2(ScreenManager.Font.MeasureString(zmon + Language.Win_Gold).X, 0),
                                 0.8f,
@@ -999,9 +999,9 @@ namespace Maison
                                 sbb.AppendLine(Language.Mes_MaouLoveRank[tLove].Replace("#", Language.ShuzokuName[shuzoku]) + "\n");
 
                                 //居住区のせいで、下に行っちゃう
-                                Vector2 sp2 = new Vector2(0, shuzoku < 4 ? 250 : -70);
+                                Vector2 desOffset = new Vector2(0, shuzoku < 4 ? 250 : -70);
 
-                                spriteBatch.Draw(desTex, WindowDrawPos.inRoomDesPos + sp2, Color.White);
+                                spriteBatch.Draw(desTex, WindowDrawPos.inRoomDesPos + desOffset, Color.White);
 
                                 int fSpace = ScreenManager.Font.LineSpacing;
                                 ScreenManager.Font.LineSpacing = 42;
@@ -1009,7 +1009,7 @@ namespace Maison
                                 spriteBatch.DrawString(
                                     ScreenManager.Font,
                                     sbb,
-                                    WindowDrawPos.inRoomHelpPos + sp2 + new Vector2(0,-8),
+                                    WindowDrawPos.inRoomHelpPos + desOffset + new Vector2(0,-8),
                                     WindowDrawPos.fColor,
                                     0.0f,
                                     new Vector2(0, 0),
@@ -1019,7 +1019,7 @@ namespace Maison
                                 spriteBatch.DrawString(
                                 ScreenManager.Font,
                                 Language.ShuzokuDescription[shuzoku],
-                                WindowDrawPos.inRoomHelpPos + sp2 + new Vector2(0, 36),
+                                WindowDrawPos.inRoomHelpPos + desOffset + new Vector2(0, 36),
                                 WindowDrawPos.fColor,
                                 0.0f,
                                 new Vector2(0, 0),
@@ -1054,27 +1054,27 @@ namespace Maison
                         {
                             for (int i = 0; i < chdPosition.Count; i++)
                             {
-                                int testT = chdPosition[i].serial % 2000;
+                                int charaNum = chdPosition[i].serial % 2000;
 
                                 // Characters not yet seen are drawn black as silhouettes.
-                                Color tColor = MyGameData.maouData.MonsterSpawn[testT] ? Color.White : Color.Black;
+                                Color tColor = MyGameData.maouData.MonsterSpawn[charaNum] ? Color.White : Color.Black;
 
                                 spriteBatch.Draw(
-                                    ScreenManager.monsterTex[testT, 0],
+                                    ScreenManager.monsterTex[charaNum, 0],
                                     chdPosition[i].point,
-                                    AgentDatas.MonsterData[testT].AnimationPlace[0],
+                                    AgentDatas.MonsterData[charaNum].AnimationPlace[0],
                                     tColor,
                                     0.0f,
-                                    AgentDatas.MonsterData[testT].Center,
-                                    1.0f * AgentDatas.MonsterData[testT].FaceSize,
+                                    AgentDatas.MonsterData[charaNum].Center,
+                                    1.0f * AgentDatas.MonsterData[charaNum].FaceSize,
                                     0, 0);
 
                                 if (chdPosition[i].serial == cursorControl.Target)
                                 {
                                     DrawMonsterInfo(
                                         ref spriteBatch,
-                                        testT,
-                                        MyGameData.maouData.MonsterSpawn[testT] ? MyGameData.maouData.MonsterJoin[testT] > 0 ? 2 : 1 : 0
+                                        charaNum,
+                                        MyGameData.maouData.MonsterSpawn[charaNum] ? MyGameData.maouData.MonsterJoin[charaNum] > 0 ? 2 : 1 : 0
                                     );
                                 }
                             }
@@ -1083,17 +1083,17 @@ namespace Maison
                         {
                             for (int i = 0; i < chdPosition.Count; i++)
                             {
-                                int testT = chdPosition[i].serial % 2000;
+                                int charaNum = chdPosition[i].serial % 2000;
 
-                                Color tColor = MyGameData.maouData.HeroSpawn[testT] ? Color.White : Color.Black;
+                                Color tColor = MyGameData.maouData.HeroSpawn[charaNum] ? Color.White : Color.Black;
 
                                 spriteBatch.Draw(
-                                    ScreenManager.heroTex[testT],
+                                    ScreenManager.heroTex[charaNum],
                                     chdPosition[i].point,
-                                    AgentDatas.HeroData[testT].AnimationPlace[0],
+                                    AgentDatas.HeroData[charaNum].AnimationPlace[0],
                                     tColor,
                                     0.0f,
-                                    AgentDatas.HeroData[testT].Center,
+                                    AgentDatas.HeroData[charaNum].Center,
                                     1.0f,
                                     0, 0);
 
@@ -1101,8 +1101,8 @@ namespace Maison
                                 {
                                     DrawHeroInfo(
                                         ref spriteBatch,
-                                        testT,
-                                        MyGameData.maouData.HeroSpawn[testT] ? MyGameData.maouData.HeroKilled[testT] > 0 ? 2 : 1 : 0
+                                        charaNum,
+                                        MyGameData.maouData.HeroSpawn[charaNum] ? MyGameData.maouData.HeroKilled[charaNum] > 0 ? 2 : 1 : 0
                                     );
                                 }
                             }

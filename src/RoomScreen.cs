@@ -291,8 +291,8 @@ namespace Maison
                         for (int a = 0; a < agentstates.Count; a++)
                         {
                             float far = 40;
-                            float far2 = Vector2.Distance(new Vector2(agentPositions[a].point.X * 1.2f, agentPositions[a].point.Y), mousePos);
-                            if (far2 < far)
+                            float distance = Vector2.Distance(new Vector2(agentPositions[a].point.X * 1.2f, agentPositions[a].point.Y), mousePos);
+                            if (distance < far)
                             {
                                 // Later tenants within range overwrite earlier ones, so the last
                                 // matching tenant in list order wins.
@@ -301,7 +301,7 @@ namespace Maison
                                     cursorControl.Target = a;
                                     Sound.PlaySE("CursorMagnet");
                                 }
-                                far = far2;
+                                far = distance;
                                 isSelect = true;
                                 selectMenu = a;
                             }
@@ -716,7 +716,7 @@ namespace Maison
             {
                 // Dragging on the bar sets rent from the pointer's position along the bar. A
                 // pointer at barX - 2 gives 0, and one at barX + width - 2 gives 1.
-                float value = (float)(input.CurrentMouseState.X + 2 - WindowDrawPos.inRoomYatinBarRect.X) / (float)WindowDrawPos.inRoomYatinBarRect.Width;
+                float value = (float)(input.CurrentMouseState.X + 2 - WindowDrawPos.inRoomYatinBarRect.X) / WindowDrawPos.inRoomYatinBarRect.Width;
                 if (value < 0)
                     value = 0;
                 else if (value > 1)
@@ -962,8 +962,7 @@ namespace Maison
                 spriteBatch.DrawString(ScreenManager.Font, Language.Win_Hp, WindowDrawPos.HPPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.65f, 0, 0);
                 StringBuilder num = new StringBuilder(Math.Ceiling(ti.hitpoint) + @"/" + Math.Ceiling(ti.hitpoint_max));
                 spriteBatch.DrawString(ScreenManager.Font, num, WindowDrawPos.HPSuchiPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, ScreenManager.Font.MeasureString(num) / 2, 0.65f, 0, 0);
-                int tempAP=(int)ti.attackpower;
-                num = new StringBuilder(tempAP.ToString());
+                num = new StringBuilder(((int)ti.attackpower).ToString());
                 spriteBatch.DrawString(ScreenManager.Font, num, WindowDrawPos.attackSuchiPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, ScreenManager.Font.MeasureString(num) / 2, 0.7f, 0, 0);
                 // Each stat shows its base value, plus a signed difference when the effective
                 // value differs after truncation. For example, base 40 and effective 47.6 show
@@ -976,8 +975,7 @@ namespace Maison
                 }
                 // Defence values are fractions shown as whole percentages. For example, 0.35 shows
                 // 35.
-                tempAP = (int)(ti.defence * 100);
-                num = new StringBuilder(tempAP.ToString());
+                num = new StringBuilder(((int)(ti.defence * 100)).ToString());
                 spriteBatch.DrawString(ScreenManager.Font, num, WindowDrawPos.defenceSuchiPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, ScreenManager.Font.MeasureString(num) / 2, 0.7f, 0, 0);
                 if ((int)(ti.defence * 100) != (int)(ti.Defence * 100))
                 {
@@ -985,8 +983,7 @@ namespace Maison
                     spriteBatch.DrawString(ScreenManager.Font, num, new Vector2(WindowDrawPos.defenceSuchiPos.X + 30, WindowDrawPos.defenceSuchiPos.Y) + WindowDrawPos.inRoomWindowPos, senseiritsuColor, 0, ScreenManager.Font.MeasureString(num) / 2, 0.7f, 0, 0);
                     isDrew = true;
                 }
-                tempAP = (int)(ti.defenceFar * 100);
-                num = new StringBuilder(tempAP.ToString());
+                num = new StringBuilder(((int)(ti.defenceFar * 100)).ToString());
                 spriteBatch.DrawString(ScreenManager.Font, num, WindowDrawPos.defenceMagicSuchiPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, ScreenManager.Font.MeasureString(num) / 2, 0.7f, 0, 0);
                 if ((int)(ti.defenceFar * 100) != (int)(ti.DefenceFar * 100))
                 {
@@ -1000,7 +997,7 @@ namespace Maison
                 spriteBatch.Draw(tempTex, new Rectangle(WindowDrawPos.HPBarRect.X + (int)WindowDrawPos.inRoomWindowPos.X, WindowDrawPos.HPBarRect.Y + (int)WindowDrawPos.inRoomWindowPos.Y, WindowDrawPos.HPBarRect.Width, WindowDrawPos.HPBarRect.Height), new Color(234, 85, 4));
                 // The green fill is the hit-point ratio of the bar's width over an orange
                 // background.
-                spriteBatch.Draw(tempTex, new Rectangle(WindowDrawPos.HPBarRect.X + (int)WindowDrawPos.inRoomWindowPos.X, WindowDrawPos.HPBarRect.Y + (int)WindowDrawPos.inRoomWindowPos.Y, (int)(WindowDrawPos.HPBarRect.Width * ((float)ti.hitpoint / ti.hitpoint_max)), WindowDrawPos.HPBarRect.Height), new Color(111, 186, 44));
+                spriteBatch.Draw(tempTex, new Rectangle(WindowDrawPos.HPBarRect.X + (int)WindowDrawPos.inRoomWindowPos.X, WindowDrawPos.HPBarRect.Y + (int)WindowDrawPos.inRoomWindowPos.Y, (int)(WindowDrawPos.HPBarRect.Width * (ti.hitpoint / ti.hitpoint_max)), WindowDrawPos.HPBarRect.Height), new Color(111, 186, 44));
 
                 spriteBatch.DrawString(ScreenManager.Font, Language.getDoingMes(ref ti), WindowDrawPos.mesPos + WindowDrawPos.inRoomWindowPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.65f, 0, 0);
                 if (ti.sex == 0)
@@ -1147,8 +1144,8 @@ namespace Maison
                     spriteBatch.DrawString(ScreenManager.Font, Language.furniture[t].Description, WindowDrawPos.inRoomFurnitureMesDescPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.65f, 0, 0);
                     ScreenManager.Font.LineSpacing = br;
                     // Targets above 2000 show the placeholder price text instead of a number.
-                    StringBuilder tt = new StringBuilder(cursorControl.Target > 2000 ? Language.Mes_InRoomNedanVal : Language.furniture[t].Nedan + Language.Win_Gold);
-                    spriteBatch.DrawString(ScreenManager.Font, tt, WindowDrawPos.inRoomFurnitureMesNedanPos, WindowDrawPos.fColor, 0, new Vector2(ScreenManager.Font.MeasureString(tt).X, 0), 0.65f, 0, 0);
+                    StringBuilder priceText = new StringBuilder(cursorControl.Target > 2000 ? Language.Mes_InRoomNedanVal : Language.furniture[t].Nedan + Language.Win_Gold);
+                    spriteBatch.DrawString(ScreenManager.Font, priceText, WindowDrawPos.inRoomFurnitureMesNedanPos, WindowDrawPos.fColor, 0, new Vector2(ScreenManager.Font.MeasureString(priceText).X, 0), 0.65f, 0, 0);
 
                     if (cursorControl.Target >= 101 && cursorControl.Target < Setting.FurnitureShurui * 100)
                     {
@@ -1159,27 +1156,27 @@ namespace Maison
                             spriteBatch.DrawString(ScreenManager.Font, ((Language.furniture[TempData.furnitureDict[MyGameData.mansion.rooms[roomNum].furnitures[oldCursorSerial - 10]]].Nedan) / 2 )+ Language.Win_Gold, new Vector2(1040, 110), new Color(0, 137, 190), 0, new Vector2(ScreenManager.Font.MeasureString(((Language.furniture[TempData.furnitureDict[MyGameData.mansion.rooms[roomNum].furnitures[oldCursorSerial - 10]]].Nedan) / 2) + Language.Win_Gold).X, 0), 0.8f, 0, 0);
                             if (MyGameData.mansion.rooms[roomNum].furnitures[oldCursorSerial - 10] != cursorControl.Target)
                             {
-                                int ple=Language.furniture[t].Nedan - (Language.furniture[TempData.furnitureDict[MyGameData.mansion.rooms[roomNum].furnitures[oldCursorSerial - 10]]].Nedan) / 2;
-                                Color nedan;
-                                if (ple > MyGameData.mansion.money)
-                                    nedan = new Color(217, 83, 10);
-                                else if (ple < 0)
-                                    nedan = new Color(0, 137, 190);
+                                int cost=Language.furniture[t].Nedan - (Language.furniture[TempData.furnitureDict[MyGameData.mansion.rooms[roomNum].furnitures[oldCursorSerial - 10]]].Nedan) / 2;
+                                Color nedanColor;
+                                if (cost > MyGameData.mansion.money)
+                                    nedanColor = new Color(217, 83, 10);
+                                else if (cost < 0)
+                                    nedanColor = new Color(0, 137, 190);
                                 else
-                                    nedan = WindowDrawPos.fColor;
-                                spriteBatch.DrawString(ScreenManager.Font, Language.Mes_InRoomBuy, new Vector2(781, 140), nedan, 0, Vector2.Zero, 0.8f, 0, 0);
-                                spriteBatch.DrawString(ScreenManager.Font, ple + Language.Win_Gold, new Vector2(1040, 140), nedan, 0, new Vector2(ScreenManager.Font.MeasureString(ple + Language.Win_Gold).X, 0), 0.8f, 0, 0);
+                                    nedanColor = WindowDrawPos.fColor;
+                                spriteBatch.DrawString(ScreenManager.Font, Language.Mes_InRoomBuy, new Vector2(781, 140), nedanColor, 0, Vector2.Zero, 0.8f, 0, 0);
+                                spriteBatch.DrawString(ScreenManager.Font, cost + Language.Win_Gold, new Vector2(1040, 140), nedanColor, 0, new Vector2(ScreenManager.Font.MeasureString(cost + Language.Win_Gold).X, 0), 0.8f, 0, 0);
                             }
                         }
                         else//持ってないもの
                         {
-                            Color nedan;
+                            Color nedanColor;
                             if (Language.furniture[t].Nedan > MyGameData.mansion.money)
-                                nedan = new Color(217, 83, 10);
+                                nedanColor = new Color(217, 83, 10);
                             else
-                                nedan = WindowDrawPos.fColor;
-                            spriteBatch.DrawString(ScreenManager.Font, Language.Mes_InRoomBuy, new Vector2(781, 110), nedan, 0, Vector2.Zero, 0.8f, 0, 0);
-                            spriteBatch.DrawString(ScreenManager.Font, Language.furniture[t].Nedan + Language.Win_Gold, new Vector2(1040, 110), nedan, 0, new Vector2(ScreenManager.Font.MeasureString(Language.furniture[t].Nedan + Language.Win_Gold).X, 0), 0.8f, 0, 0);
+                                nedanColor = WindowDrawPos.fColor;
+                            spriteBatch.DrawString(ScreenManager.Font, Language.Mes_InRoomBuy, new Vector2(781, 110), nedanColor, 0, Vector2.Zero, 0.8f, 0, 0);
+                            spriteBatch.DrawString(ScreenManager.Font, Language.furniture[t].Nedan + Language.Win_Gold, new Vector2(1040, 110), nedanColor, 0, new Vector2(ScreenManager.Font.MeasureString(Language.furniture[t].Nedan + Language.Win_Gold).X, 0), 0.8f, 0, 0);
                         }
                     }
                 }
@@ -1195,8 +1192,8 @@ namespace Maison
                     ScreenManager.Font.LineSpacing = 50;
                     spriteBatch.DrawString(ScreenManager.Font, Language.furniture[t].Description, WindowDrawPos.inRoomFurnitureMesDescPos, WindowDrawPos.fColor, 0, Vector2.Zero, 0.65f, 0, 0);
                     ScreenManager.Font.LineSpacing = br;
-                    StringBuilder tt = new StringBuilder(cursorControl.Target > 2000 ? Language.Mes_InRoomNedanVal : Language.furniture[t].Nedan + Language.Win_Gold);
-                    spriteBatch.DrawString(ScreenManager.Font, tt, WindowDrawPos.inRoomFurnitureMesNedanPos, WindowDrawPos.fColor, 0, new Vector2(ScreenManager.Font.MeasureString(tt).X, 0), 0.65f, 0, 0);
+                    StringBuilder priceText = new StringBuilder(cursorControl.Target > 2000 ? Language.Mes_InRoomNedanVal : Language.furniture[t].Nedan + Language.Win_Gold);
+                    spriteBatch.DrawString(ScreenManager.Font, priceText, WindowDrawPos.inRoomFurnitureMesNedanPos, WindowDrawPos.fColor, 0, new Vector2(ScreenManager.Font.MeasureString(priceText).X, 0), 0.65f, 0, 0);
                 }
             }
             spriteBatch.DrawString(ScreenManager.Font, Language.Win_MyGold, new Vector2(840, 80), WindowDrawPos.fColor, 0, Vector2.Zero, 0.8f, 0, 0);
